@@ -1,0 +1,54 @@
+using DaliControlGear.Controls;
+namespace DaliControlGear.Panels
+{
+  partial class Panel_ControlGearEd2Terminal
+  {
+    /// <summary>
+    /// Required designer variable.
+    /// </summary>
+    private System.ComponentModel.IContainer components = null;
+
+    #region Windows Form Designer generated code
+
+    /// <summary>
+    /// Required method for Designer support - do not modify
+    /// the contents of this method with the code editor.
+    /// </summary>
+    private void InitializeComponent()
+    {
+      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Panel_ControlGearEd2Terminal));
+      this.controlGearTerminalControl = new ControlGearEd2TerminalControl();
+      this.SuspendLayout();
+      // 
+      // controlGearTerminalControl
+      // 
+      this.controlGearTerminalControl.AutoScroll = true;
+      this.controlGearTerminalControl.DaliPortContainer = null;
+      this.controlGearTerminalControl.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.controlGearTerminalControl.Location = new System.Drawing.Point(0, 0);
+      this.controlGearTerminalControl.Name = "controlGearTerminalControl";
+      this.controlGearTerminalControl.Size = new System.Drawing.Size(915, 601);
+      this.controlGearTerminalControl.TabIndex = 0;
+      // 
+      // Panel_ControlGearEd2Terminal
+      // 
+      this.AutoScroll = true;
+      this.BackColor = System.Drawing.Color.WhiteSmoke;
+      this.ClientSize = new System.Drawing.Size(915, 601);
+      this.Controls.Add(this.controlGearTerminalControl);
+      this.HideOnClose = true;
+      this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+      this.Name = "Panel_ControlGearEd2Terminal";
+      this.TabText = "TabText = \"Ballast Ed2 Terminal - No Connection";
+      this.Text = "Vorlage";
+      this.ResumeLayout(false);
+    }
+
+    #endregion
+
+    /// <summary>
+    /// The controll gear terminal control
+    /// </summary>
+    private ControlGearEd2TerminalControl controlGearTerminalControl;
+  }
+}
