@@ -34,6 +34,10 @@ namespace Common
     /// </summary>
     ExpertIII = 0x10,
     /// <summary>
+    /// Any of the expert levels.
+    /// </summary>
+    Expert = ExpertI | ExpertII | ExpertIII,
+    /// <summary>
     /// Dali Basic with this right the user is able to address ballasts.
     /// </summary>
     DaliBasic = 0x8000,

@@ -9,6 +9,7 @@ using WeifenLuo.WinFormsUI.Docking;
 
 using Common;
 using Common.Forms;
+using Common.Interfaces;
 
 using DaliCommunication;
 using DaliControlGear;

@@ -67,11 +67,15 @@ namespace Common
     {
       if( specialFeature )
       {
-        // An installed resolver takes over completely, so the dictionaries and the English
-        // fallback are never consulted.
+        // An installed resolver answers first; a name it leaves unresolved (it returns the name
+        // itself) is looked up in the dictionaries, so both table styles are consulted.
         if( GetStringResolver != null )
         {
-          return GetStringResolver( name, culture );
+          string resolved = GetStringResolver( name, culture );
+          if( resolved != name )
+          {
+            return resolved;
+          }
         }
 
         // An unknown name comes back as the name itself, never null.
@@ -143,7 +147,11 @@ namespace Common
     }
 
 
-    static public List<EventHandler> factories
+    /// <summary>
+    /// Holds both kinds of table factory: EventHandler (static tables that install a resolver)
+    /// and Factory (tables filled through the manager passed in).
+    /// </summary>
+    static public List<Delegate> factories
     {
       get
       {
@@ -163,23 +171,47 @@ namespace Common
     /// </summary>
     public void Factory()
     {
-      foreach( EventHandler eh in factories )
+      foreach( Delegate d in factories.ToArray() )
       {
-        eh( null, null );
+        if( d is EventHandler )
+        {
+          ( (EventHandler)d )( null, null );
+        }
+        else
+        {
+          ( (Common.Factory)d )( this );
+        }
       }
     }
 
     // Tatsächlich benötigt für die neuen DemoData_Generated
-    public static Dictionary<string, Dictionary<string, string>> texts = new Dictionary<string, Dictionary<string, string>>();
+    // The tables are shared by every manager; the generated factories reach them through the
+    // manager they are given (self.texts, self.inverse).
+    public Dictionary<string, Dictionary<string, string>> texts
+    {
+      get
+      {
+        return texts_;
+      }
+    }
 
     // Tatsächlich benötigt
-    public static Dictionary<string, string> inverse = new Dictionary<string, string>();
+    public Dictionary<string, string> inverse
+    {
+      get
+      {
+        return inverse_;
+      }
+    }
+
+    static private Dictionary<string, Dictionary<string, string>> texts_ = new Dictionary<string, Dictionary<string, string>>();
+    static private Dictionary<string, string> inverse_ = new Dictionary<string, string>();
 
     // Tatsächlich benötigt
     public static string defaultLanguage = "eng";
 
     static private System.Globalization.CultureInfo ci = System.Threading.Thread.CurrentThread.CurrentUICulture;
     static private bool flagLaguageSet = false;
-    static private List<EventHandler> factories_ = new List<EventHandler>();
+    static private List<Delegate> factories_ = new List<Delegate>();
   }
 }

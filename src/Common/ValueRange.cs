@@ -29,6 +29,10 @@ namespace Common
             ValueDouble     = 9,      /// Value double
             IndifferentColour = 10, /// Colour
             Unknown = 11,          /// Unknown
+            Standard = 12,         /// Level set by a standard command
+            Recall = 13,           /// Level set by a recall (max/min/scene) command
+            Direct = 14,           /// Level set by direct arc power
+            QueryLevel = 15,       /// Level read back from the gear
         }
 
 

@@ -113,7 +113,7 @@ namespace Common
                                 break;
                         }
                         //Colour mode					   
-                        result.ColourMode = (byte)wertMin;
+                        result.ColourMode = (ValidColour.TypeColourMode)wertMin;
                         result.ValidState = Common.TypeValidState.Valid;
                         break;
 
@@ -141,7 +141,7 @@ namespace Common
                 if (this.state == TypeValueRangeState.Clear)
                 {
                     // First time valid. Write valid data to attribute
-                    this.wertMin = paramValidColour.ColourMode;
+                    this.wertMin = (uint)paramValidColour.ColourMode;
                     this.state = TypeValueRangeState.Set;
 
                     // Clear colour data of the lighting element
@@ -159,7 +159,7 @@ namespace Common
                     if (this.state != TypeValueRangeState.Invalid)
                     {
                         // Check if colour mode is the same
-                        if (wertMin != paramValidColour.ColourMode)
+                        if (wertMin != (uint)paramValidColour.ColourMode)
                         {
                             // A different mode makes the components incomparable, so they are not
                             // merged.

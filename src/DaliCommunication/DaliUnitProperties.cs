@@ -648,13 +648,13 @@ namespace DaliCommunication
                     data[0] = 1;
                 byte[] messageOption = DaliCommunication.Adapter.Adapter_Base.HelperSetParameterOption(
                     (byte)DaliCommunication.Adapter.TypeAdapterOption.PARA_DST, data);
-                daliUnit.adapter.OptionSendBuffered(messageOption, new DaliCommunication.Adapter.AdapterResultEventHandler(DlgDaylightSavingTimeResult));
+                daliUnit.adapter.OptionSendBuffered(messageOption, new DaliCommunication.Adapter.AdapterResultEventHandler(DlgDaylightSavingTimeResult), null);
             }
             // Returns false on every path; the outcome is stored only when
             // DlgDaylightSavingTimeResult runs.
             return false;
         }
-        private void DlgDaylightSavingTimeResult(byte[] data, object tag, bool timeOut)
+        private void DlgDaylightSavingTimeResult(byte[] data, object tag)
         {
             byte[] result = DaliCommunication.Adapter.Adapter_Base.HelperGetParameterOption((byte)DaliCommunication.Adapter.TypeAdapterOption.PARA_DST, data);
             if (result != null)
@@ -692,14 +692,14 @@ namespace DaliCommunication
 					(byte)DaliCommunication.Adapter.TypeAdapterOption.PARA_IP);
                 // Both queries are buffered on the adapter; their answers arrive later through the
                 // handlers.
-                daliUnit.adapter.OptionSendBuffered(messageOption, new DaliCommunication.Adapter.AdapterResultEventHandler(DlgIpAddressResult));
+                daliUnit.adapter.OptionSendBuffered(messageOption, new DaliCommunication.Adapter.AdapterResultEventHandler(DlgIpAddressResult), null);
 
                 messageOption = DaliCommunication.Adapter.Adapter_Base.HelperQueryParameterOption(
                     (byte)DaliCommunication.Adapter.TypeAdapterOption.PARA_DST);
-                daliUnit.adapter.OptionSendBuffered(messageOption, new DaliCommunication.Adapter.AdapterResultEventHandler(DlgDaylightSavingTimeResult));
+                daliUnit.adapter.OptionSendBuffered(messageOption, new DaliCommunication.Adapter.AdapterResultEventHandler(DlgDaylightSavingTimeResult), null);
             }
         }
-        private void DlgIpAddressResult(byte[] data, object tag, bool timeOut)
+        private void DlgIpAddressResult(byte[] data, object tag)
         {
 			byte[] result = DaliCommunication.Adapter.Adapter_Base.HelperGetParameterOption(
 				(byte)DaliCommunication.Adapter.TypeAdapterOption.PARA_IP, data);

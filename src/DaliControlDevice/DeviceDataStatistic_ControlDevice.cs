@@ -10,6 +10,14 @@ namespace DaliControlDevice
 	{
 		public static DeviceDataStatisticContainer CalculateStatistic(DeviceTitelContainer parDeviceTitelContainer, bool parOnlyReal)
 		{
+			return CalculateStatistic(parDeviceTitelContainer, parOnlyReal, TypeDeviceTitelClass.ControlCoupler, "ControlDevice", DeviceDataProviderItem.DeviceClass.IecCoupler);
+		}
+
+		/// <summary>
+		/// The statistic of the titles of one class, whose device is linked under deviceXmlName.
+		/// </summary>
+		protected static DeviceDataStatisticContainer CalculateStatistic(DeviceTitelContainer parDeviceTitelContainer, bool parOnlyReal, TypeDeviceTitelClass parTitelClass, string parDeviceXmlName, DeviceDataProviderItem.DeviceClass parDeviceClass)
+		{
 			DeviceDataStatisticContainer result = new DeviceDataStatisticContainer();
 			// These values are declared outside the loop, so a device without its own
 			// ControlDevice reuses the version, GTIN and firmware text of the previous device.
@@ -25,11 +33,11 @@ namespace DaliControlDevice
 					DeviceTitel deviceTitel = parDeviceTitelContainer.GetElement(index) as DeviceTitel;
 					if(deviceTitel != null)
 					{
-						if(deviceTitel.deviceTitelClass == TypeDeviceTitelClass.ControlCoupler)
+						if(deviceTitel.deviceTitelClass == parTitelClass)
 						{
 							Common.StringObject firmwareVersion = null;
 
-							ControlDevice controlDevice = deviceTitel.UserGetElementByXmlName("ControlDevice") as ControlDevice;
+							ControlDevice controlDevice = deviceTitel.UserGetElementByXmlName(parDeviceXmlName) as ControlDevice;
 							if(controlDevice != null)
 							{
 								deviceVersion = controlDevice.GetDataItemString("version");
@@ -55,7 +63,7 @@ namespace DaliControlDevice
 					}
 				}
 			}
-			result.UpdateTitle(DeviceDataProviderItem.DeviceClass.IecCoupler, false);
+			result.UpdateTitle(parDeviceClass, false);
 			return result;
 		}
 	}

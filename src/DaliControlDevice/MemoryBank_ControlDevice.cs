@@ -130,7 +130,7 @@ namespace DaliControlDevice
     public override void AddCommandQueryContent(DaliCommunication.DaliSequence daliSequence, object parTag)
     {
       // A null device passes this check and then fails at the cast below.
-      if (device != null && device.GetType() != typeof(ControlDevice))
+      if (device != null && !(device is ControlDevice))
         return;
 
       ControlDevice controlDevice = (ControlDevice)device;
@@ -145,7 +145,7 @@ namespace DaliControlDevice
     /// </summary>
     public override bool ScanStep_IfBankExisting(ScanManager_Base scanManager)
     {
-      if (device.GetType() != typeof(ControlDevice))
+      if (!(device is ControlDevice))
         return false;
 
       ControlDevice controlDevice = (ControlDevice)device;
@@ -158,7 +158,7 @@ namespace DaliControlDevice
     /// </summary>
     public override bool SetScanStepResult_IfBankExisting(ScanManager_Base scanManager, DaliSequence sequence)
     {
-      if (device.GetType() != typeof(ControlDevice))
+      if (!(device is ControlDevice))
         return false;
 
       ControlDevice controlDevice = (ControlDevice)device;

@@ -4,11 +4,6 @@ namespace DaliControlGear
   using System.Collections.Generic;
   using System.Xml.Serialization;
   using Common;
-  using Common.Utils;
-  using Common.CommissionningToolInterface;
-  using Common.Hardware;
-  using DaliLamp;
-  using Enumerations;
 
 
 

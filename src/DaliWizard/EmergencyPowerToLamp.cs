@@ -10,6 +10,7 @@ using Common.Interfaces;
 using Common.Controls;
 using Common;
 using DaliWizard.DaliWizard_Properties;
+using LogbookTypes = Common.Interfaces.LogbookTypes;
 
 namespace DaliWizard
 {

@@ -20,6 +20,7 @@ using DaliCommunication;
 using DaliControlGear;
 
 using DaliWizard.Panels;
+using LogbookTypes = Common.Interfaces.LogbookTypes;
 
 
 #endregion using
@@ -310,6 +311,7 @@ namespace DaliWizard
                 // The timestamp format is fixed-width on a 24-hour clock, so the file names sort
                 // in time order.
                 string logData = Path.Combine(logDataFolder, string.Format("{0}_{1}_Log.csv", DateTime.Now.ToString("yyyy_MM_dd-HH_mm_ss"), Application.ProductName));
+                ProtocolCenter.Init(logData);
 
                 try
                 {
@@ -346,6 +348,11 @@ namespace DaliWizard
                 // Created after AddPanels, when the manager holds every panel the persist strings
                 // can refer to.
                 m_deserializeDockContent = new DeserializeDockContent(twManager.GetContentFromPersistString);
+
+                // The first read above runs before InitializeComponent and AddPanels, so only the
+                // language and options come back there; the panel data and the dock layout are read
+                // again now that the panels and the dock panel exist.
+                this.LoadSettings(fileNameSettings, XmlMode.Backup);
 
             }
             catch
@@ -389,7 +396,7 @@ namespace DaliWizard
 
                 try
                 {
-                    formUtil.SetByForm(this);
+                    // Applies the window size and position read from the settings file.
                     formUtil.SetToForm(this);
                 }
                 catch
@@ -442,7 +449,7 @@ namespace DaliWizard
         /// <param name="e"></param>
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            ProtocolCenter.Add(LogbookTypes.RaiseCategory.INFO, Common.LogbookTypes.Logging.FILE, "program aborted by user - logfile closed. << (c) SYROVIO GmbH");
+            ProtocolCenter.Add(LogbookTypes.RaiseCategory.INFO, Common.Interfaces.LogbookTypes.Logging.FILE, "program aborted by user - logfile closed. << (c) SYROVIO GmbH");
 
             #region save configuration
 
@@ -450,6 +457,9 @@ namespace DaliWizard
 
             try
             {
+                // The panels finish their work (e.g. close a spy recording) before the settings
+                // are written.
+                twManager.ApplicationIsClosing();
                 // Copies the current window bounds into formUtil so SaveSettingsData writes them.
                 formUtil.SetByForm(this);
                 this.SaveSettingsFile(fileNameSettings, XmlMode.Backup);
@@ -571,7 +581,7 @@ namespace DaliWizard
           #region Light Level EXPERT
 
           translatedCategoryName = Resource.GetString("IDS_Panel_LightLevelSimpleControl");
-          twManager.AddPanel(new Panel_LightLevelSimpleControl(), "IDS_Panel_LightLevelSimpleControl", translatedCategoryName, DockState.Document, true, AccessRight.None, GlobalAccessValue.Access, panel_Count);
+          twManager.AddPanel(new Panel_LightLevelControl(), "IDS_Panel_LightLevelSimpleControl", translatedCategoryName, DockState.Document, true, AccessRight.None, GlobalAccessValue.Access, panel_Count);
 
           #endregion Light Level EXPERT
 
@@ -594,9 +604,20 @@ namespace DaliWizard
           #region Spy
 
           translatedCategoryName = Resource.GetString("IDS_Panel_Spy");
-          twManager.AddPanel(new Spy.Panels.Panel_Spy(), "IDS_Panel_Spy", translatedCategoryName, DockState.DockBottom, true, AccessRight.None, GlobalAccessValue.Access, panel_Count);
+          twManager.AddPanel(new Spy.Panels.Panel_Spy(), "Spy", translatedCategoryName, DockState.DockBottom, true, AccessRight.None, GlobalAccessValue.Access, panel_Count);
 
           #endregion Spy
+
+          #region Expert panels (ids the expert menu toggles)
+
+          twManager.AddPanel(new DaliControlGear.Panels.Panel_ControlGear(), "Control_Gears", toolStripMenuItem_ControlGearList.Text, DockState.Document, false, AccessRight.ExpertIII, GlobalAccessValue.Access, panel_Count);
+          twManager.AddPanel(new DaliControlGear.Panels.Panel_ControlGearTerminal(), "Control_Gear_Terminal", toolStripMenuItem_ControlGearTerminalEd1.Text, DockState.Document, false, AccessRight.ExpertIII, GlobalAccessValue.Access, panel_Count);
+          twManager.AddPanel(new DaliControlGear.Panels.Panel_ControlGearEd2Terminal(), "Control_Gear_Terminal_Ed2", toolStripMenuItem_ControlGearTerminalEd2.Text, DockState.Document, false, AccessRight.ExpertIII, GlobalAccessValue.Access, panel_Count);
+          twManager.AddPanel(new DaliControlDevice.Panels.Panel_ControlDevice(), "Control_Device", toolStripMenuItem_ControlDeviceListDevices.Text, DockState.Document, false, AccessRight.ExpertIII, GlobalAccessValue.Access, panel_Count);
+          twManager.AddPanel(new DaliControlDevice.Panels.Panel_ControlDeviceInstances(), "Control_Device_Instances", toolStripMenuItem_ControlDeviceListInstances.Text, DockState.Document, false, AccessRight.ExpertIII, GlobalAccessValue.Access, panel_Count);
+          twManager.AddPanel(new DaliControlDevice.Panels.Panel_ControlDeviceTerminal(), "Control_Device_Terminal", toolStripMenuItem_ControlDeviceTerminal.Text, DockState.Document, false, AccessRight.ExpertIII, GlobalAccessValue.Access, panel_Count);
+
+          #endregion Expert panels
 
           // save the default Layout
           twManager.StoreAsDefaultLayout();
@@ -737,6 +758,14 @@ namespace DaliWizard
                 ledStateList.Add(LedStateType.SupplyOnLow,              new LedState(ledInternalSupply, Color.Yellow));
                 ledStateList.Add(LedStateType.SupplyOff,                new LedState(ledInternalSupply, Color.LightGray));
 
+                // The unit label and the four LEDs, each behind its caption, start the status bar.
+                ToolStripControlHost ledHost = null;
+                statusStrip1.Items.Add(labelDaliUnit);
+                AddLed(ref ledHost, ledInternalSupply,  LedStateType.SupplyDisabled,        new ToolStripStatusLabel(), "IDS_Internal_DALI_Supply");
+                AddLed(ref ledHost, ledDaliPower,       LedStateType.DaliVoltageDisabled,   new ToolStripStatusLabel(), "IDS_DALI_Voltage");
+                AddLed(ref ledHost, ledOverVoltage,     LedStateType.OverVoltageDisabled,   new ToolStripStatusLabel(), "IDS_Overvoltage");
+                AddLed(ref ledHost, ledCommunication,   LedStateType.CommunicationDisabled, new ToolStripStatusLabel(), "IDS_Communication");
+
                 int height = this.statusStrip1.Size.Height;
                 int width = 6;
                 new ToolStripSeparator().Size = new Size(width, height);
@@ -861,11 +890,16 @@ namespace DaliWizard
 
         public void SaveSettingsDockPanel(XmlWriter writer, XmlFileItemWrite parInfo)
         {
-            if (this.dockPanel_MainWindow != null)
+            // After "reset layout" no layout is written, so the default layout comes back at the
+            // next start.
+            if (this.dockPanel_MainWindow != null && !twManager.RestoreDefaultLayout)
             {
-                // The cast throws if writer.Xml is another writer type. This method has no catch,
-                // so SaveSettingsFile reports it.
-                this.dockPanel_MainWindow.SaveAsXml((System.Xml.XmlTextWriter)writer.Xml);
+                // The layout is written to a stream and copied into the settings file as its
+                // DockPanel element. This method has no catch, so SaveSettingsFile reports errors.
+                MemoryStream layout = new MemoryStream();
+                this.dockPanel_MainWindow.SaveAsXml(layout, new UTF8Encoding(false), true);
+                layout.Position = 0;
+                writer.Xml.WriteNode(System.Xml.XmlReader.Create(layout), true);
             }
         }
 
@@ -1026,9 +1060,10 @@ namespace DaliWizard
                                     // Set before LoadFromXml, so it is true even when loading the
                                     // layout throws.
                                     panelDataRead = true;
-                                    // Same cast rule as on saving: the reader must be an
-                                    // XmlTextReader.
-                                    dockPanel_MainWindow.LoadFromXml((System.Xml.XmlTextReader)reader.Xml, m_deserializeDockContent);
+                                    // The DockPanel element is read as a whole and handed on as a
+                                    // stream; the reader then stands behind it.
+                                    MemoryStream layout = new MemoryStream(Encoding.UTF8.GetBytes(reader.Xml.ReadOuterXml()));
+                                    dockPanel_MainWindow.LoadFromXml(layout, m_deserializeDockContent, true);
                                 }
 
                                 successful |= reader.isItemEnd();
@@ -2229,7 +2264,7 @@ namespace DaliWizard
         private System.Windows.Forms.ToolStripProgressBar toolStripProgress;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private Common.Controls.StatusControl statusControl_Application;
-        private System.Windows.Forms.ToolStrip toolStrip1;
+        public System.Windows.Forms.ToolStrip toolStrip1;
         private System.Windows.Forms.ToolStripButton toolStripButton_Connect;
         private System.Windows.Forms.ToolStripButton toolStripButton_Disconnect;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
@@ -2262,6 +2297,7 @@ namespace DaliWizard
         private System.Windows.Forms.ToolStripDropDownButton toolStripButton_Help;
         private System.Windows.Forms.ToolStripMenuItem toolStripButton_Help_About;
         private System.Windows.Forms.ToolStripMenuItem toolStripButton_Help_Help;
+        private System.Windows.Forms.ToolStripMenuItem toolStripButton_ResetLayout;
 
         /// <summary>
         /// release the used resources
@@ -2329,6 +2365,7 @@ namespace DaliWizard
             this.toolStripButton_Help = new System.Windows.Forms.ToolStripDropDownButton();
             this.toolStripButton_Help_About = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripButton_Help_Help = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripButton_ResetLayout = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripButton_Info = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton_Language = new System.Windows.Forms.ToolStripDropDownButton();
             this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
@@ -2609,7 +2646,8 @@ namespace DaliWizard
             this.toolStripButton_Help.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.toolStripButton_Help.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripButton_Help_About,
-            this.toolStripButton_Help_Help});
+            this.toolStripButton_Help_Help,
+            this.toolStripButton_ResetLayout});
             this.toolStripButton_Help.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton_Help.Image")));
             this.toolStripButton_Help.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton_Help.Name = "toolStripButton_Help";
@@ -2629,6 +2667,13 @@ namespace DaliWizard
             this.toolStripButton_Help_Help.Size = new System.Drawing.Size(224, 26);
             this.toolStripButton_Help_Help.Text = "Help";
             this.toolStripButton_Help_Help.Click += new System.EventHandler(this.toolStripButton_Help_Help_Click);
+            // 
+            // toolStripButton_ResetLayout
+            // 
+            this.toolStripButton_ResetLayout.Name = "toolStripButton_ResetLayout";
+            this.toolStripButton_ResetLayout.Size = new System.Drawing.Size(224, 26);
+            this.toolStripButton_ResetLayout.Text = "Reset layout";
+            this.toolStripButton_ResetLayout.Click += new System.EventHandler(this.toolStripButton_ResetLayout_Click);
             // 
             // toolStripButton_Info
             // 
@@ -2704,9 +2749,7 @@ namespace DaliWizard
             this.dockPanel_MainWindow.DockBackColor = System.Drawing.SystemColors.Window;
             this.dockPanel_MainWindow.DocumentStyle = WeifenLuo.WinFormsUI.Docking.DocumentStyle.DockingSdi;
             this.dockPanel_MainWindow.Location = new System.Drawing.Point(0, 0);
-            this.dockPanel_MainWindow.MinimumFloatWindowSize = new System.Drawing.Size(100, 100);
             this.dockPanel_MainWindow.Name = "dockPanel_MainWindow";
-            this.dockPanel_MainWindow.RestoreLayout = false;
             this.dockPanel_MainWindow.Size = new System.Drawing.Size(1010, 640);
             dockPanelGradient1.EndColor = System.Drawing.SystemColors.ControlLight;
             dockPanelGradient1.StartColor = System.Drawing.SystemColors.ControlLight;
@@ -2723,7 +2766,6 @@ namespace DaliWizard
             tabGradient3.EndColor = System.Drawing.SystemColors.Control;
             tabGradient3.StartColor = System.Drawing.SystemColors.Control;
             tabGradient3.TextColor = System.Drawing.SystemColors.ControlText;
-            dockPaneStripGradient1.ActiveTabInactiveCaptionGradient = tabGradient3;
             dockPanelGradient2.EndColor = System.Drawing.SystemColors.Control;
             dockPanelGradient2.StartColor = System.Drawing.SystemColors.Control;
             dockPaneStripGradient1.DockStripGradient = dockPanelGradient2;
@@ -2744,7 +2786,6 @@ namespace DaliWizard
             tabGradient7.EndColor = System.Drawing.SystemColors.Control;
             tabGradient7.StartColor = System.Drawing.SystemColors.Control;
             tabGradient7.TextColor = System.Drawing.SystemColors.ControlText;
-            dockPaneStripToolWindowGradient1.ActiveTabInactiveCaptionGradient = tabGradient7;
             dockPanelGradient3.EndColor = System.Drawing.SystemColors.ControlLight;
             dockPanelGradient3.StartColor = System.Drawing.SystemColors.ControlLight;
             dockPaneStripToolWindowGradient1.DockStripGradient = dockPanelGradient3;
@@ -2759,7 +2800,7 @@ namespace DaliWizard
             dockPaneStripToolWindowGradient1.InactiveTabGradient = tabGradient9;
             dockPaneStripSkin1.ToolWindowGradient = dockPaneStripToolWindowGradient1;
             dockPanelSkin1.DockPaneStripSkin = dockPaneStripSkin1;
-            this.dockPanel_MainWindow.Skin = dockPanelSkin1;
+            this.dockPanel_MainWindow.Theme = new WeifenLuo.WinFormsUI.Docking.DockTheme();
             this.dockPanel_MainWindow.TabIndex = 2;
             this.dockPanel_MainWindow.SizeChanged += new System.EventHandler(this.OnSizeDockPanelChanged);
             // 

@@ -626,7 +626,7 @@ namespace DaliWizard
             }
         }
 
-        private void AddressingFinished(bool ready)
+        private void AddressingFinished(bool ready, object tag, Common.ErrorContainer parErrorContainer)
         {
             if (controlGearContainer != null)
             {

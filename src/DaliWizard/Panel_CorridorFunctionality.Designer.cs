@@ -166,9 +166,7 @@ namespace DaliWizard
             this.corridorDockPanel.DocumentStyle = WeifenLuo.WinFormsUI.Docking.DocumentStyle.DockingSdi;
             this.corridorDockPanel.Location = new System.Drawing.Point(0, 35);
             this.corridorDockPanel.Margin = new System.Windows.Forms.Padding(0);
-            this.corridorDockPanel.MinimumFloatWindowSize = new System.Drawing.Size(100, 100);
             this.corridorDockPanel.Name = "corridorDockPanel";
-            this.corridorDockPanel.RestoreLayout = false;
             this.corridorDockPanel.Size = new System.Drawing.Size(768, 535);
             dockPanelGradient1.EndColor = System.Drawing.SystemColors.ControlLight;
             dockPanelGradient1.StartColor = System.Drawing.SystemColors.ControlLight;
@@ -185,7 +183,6 @@ namespace DaliWizard
             tabGradient3.EndColor = System.Drawing.SystemColors.ControlLightLight;
             tabGradient3.StartColor = System.Drawing.SystemColors.ControlLightLight;
             tabGradient3.TextColor = System.Drawing.SystemColors.ControlText;
-            dockPaneStripGradient1.ActiveTabInactiveCaptionGradient = tabGradient3;
             dockPanelGradient2.EndColor = System.Drawing.SystemColors.Control;
             dockPanelGradient2.StartColor = System.Drawing.SystemColors.Control;
             dockPaneStripGradient1.DockStripGradient = dockPanelGradient2;
@@ -206,7 +203,6 @@ namespace DaliWizard
             tabGradient7.EndColor = System.Drawing.SystemColors.Control;
             tabGradient7.StartColor = System.Drawing.SystemColors.Control;
             tabGradient7.TextColor = System.Drawing.SystemColors.ControlText;
-            dockPaneStripToolWindowGradient1.ActiveTabInactiveCaptionGradient = tabGradient7;
             dockPanelGradient3.EndColor = System.Drawing.SystemColors.ControlLight;
             dockPanelGradient3.StartColor = System.Drawing.SystemColors.ControlLight;
             dockPaneStripToolWindowGradient1.DockStripGradient = dockPanelGradient3;
@@ -221,7 +217,7 @@ namespace DaliWizard
             dockPaneStripToolWindowGradient1.InactiveTabGradient = tabGradient9;
             dockPaneStripSkin1.ToolWindowGradient = dockPaneStripToolWindowGradient1;
             dockPanelSkin1.DockPaneStripSkin = dockPaneStripSkin1;
-            this.corridorDockPanel.Skin = dockPanelSkin1;
+            this.corridorDockPanel.Theme = new WeifenLuo.WinFormsUI.Docking.DockTheme();
             this.corridorDockPanel.TabIndex = 3;
             // 
             // Panel_CorridorFunctionality

@@ -585,7 +585,7 @@ namespace DaliWizard
             }
             else
             {
-                (sender as MainForm).toolStrip_Main.Enabled = true;
+                (sender as MainForm).toolStrip1.Enabled = true;
                 (sender as MainForm).panel1.Enabled = true;
             }
         }
@@ -598,7 +598,7 @@ namespace DaliWizard
             }
             else
             {
-                (sender as MainForm).toolStrip_Main.Enabled = false;
+                (sender as MainForm).toolStrip1.Enabled = false;
                 (sender as MainForm).panel1.Enabled = false;
             }
         }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using DaliWizard.Common;
+using Common;
 
 using DaliCommunication;
 using DaliControlGear.Types;

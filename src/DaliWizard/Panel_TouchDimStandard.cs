@@ -1269,7 +1269,7 @@ namespace DaliWizard
             Panel_DaliUnitTree panel_DaliUnitTree = message.Sender as Panel_DaliUnitTree;
             // Selections from the device tree with this id are ignored here, so this panel does
             // not follow that tree directly.
-            if (panel_DaliUnitTree != null && panel_DaliUnitTree.id == "IDS_DaliTree")
+            if (panel_DaliUnitTree != null && panel_DaliUnitTree.id == "IDS_DALI_Tree")
             {
                 return;
             }

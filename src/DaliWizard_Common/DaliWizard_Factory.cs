@@ -1,6 +1,5 @@
 using Common;
 using Common.Interfaces;
-using Common.Interfaces.DialogTypes;
 using Common.Interfaces.LogbookTypes;
 
 namespace DaliWizard_Common

@@ -12,7 +12,7 @@ namespace DaliWizard_Common
         {
             // Sets the language unconditionally, unlike every entry below, so a second call resets
             // any default chosen in between.
-            self.defaultLanguage = "eng";
+            ResourceManager.defaultLanguage = "eng";
 
             // Both language tables must exist before the texts["eng"] and texts["deu"] indexers
             // further down, which throw KeyNotFoundException on a missing key. A table created

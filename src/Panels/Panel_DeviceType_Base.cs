@@ -6,7 +6,7 @@ using DaliCommunication;
 using DaliControlGear;
 using System.Collections.Generic;
 
-namespace Panels {
+namespace DaliWizard.Panels {
 	/// <summary>
 	/// Tool panel with one tab per device type 0 to 8; tabs are removed and reinserted rather than
 	/// hidden, so the tab control holds only the types the selected gear reports.

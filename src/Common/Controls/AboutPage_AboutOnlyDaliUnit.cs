@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
+using Common.Interfaces;
 
 namespace Common.Controls {
     /// <summary>

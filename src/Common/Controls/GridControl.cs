@@ -37,7 +37,7 @@ namespace Common.Controls
     private int bordersY = 5;
 
     private GridControlData dragStart;
-    public enum grdEvnt {GridLedMouseHover = 0, GridLedSelected, GridLedDragDropStart, GridLedDragDropEnd};
+    public enum grdEvnt {GridLedMouseHover = 0, GridLedSelected, GridLedDragDropStart, GridLedDragDropEnd, GridLedUp, GridEventInfo};
     /// <summary>
     /// The return value only matters for GridLedDragDropStart, where true allows the drag.
     /// </summary>
@@ -747,6 +747,7 @@ namespace Common.Controls
         led.Click += new EventHandler(this.led_Click);
         led.MouseHover += new EventHandler(led_MouseHover);
         led.MouseDown += new MouseEventHandler(led_MouseDown);
+        led.MouseUp += new MouseEventHandler(led_MouseUp);
 
         // Any exception while creating or adding the LED is swallowed, so AddData returns true
         // either way.
@@ -785,6 +786,15 @@ namespace Common.Controls
               DoDragDrop((GridControlData)led.Tag, DragDropEffects.Move);
             }
          }
+      }
+    }
+
+    private void led_MouseUp(object sender, MouseEventArgs e)
+    {
+      Led led = (Led)sender;
+      if ((led != null) && (led.Tag != null))
+      {
+        CallGridEvent((GridControlData)led.Tag, grdEvnt.GridLedUp);
       }
     }
 

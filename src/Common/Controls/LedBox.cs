@@ -10,6 +10,17 @@ namespace Common.Controls
 	/// </summary>
 	public class LedBox : Control
 	{
+		/// <summary>
+		/// The check states of the box's Led, so callers can name them through LedBox.
+		/// </summary>
+		public static class CheckState
+		{
+			public const Led.CheckState Unchecked = Led.CheckState.Unchecked;
+			public const Led.CheckState Checked = Led.CheckState.Checked;
+			public const Led.CheckState Indeterminate = Led.CheckState.Indeterminate;
+			public const Led.CheckState Unknown = Led.CheckState.Unknown;
+		}
+
 		public enum TextLedRelationType
 		{
 			TextBeforeLed,

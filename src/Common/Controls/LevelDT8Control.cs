@@ -629,10 +629,10 @@ namespace Common.Controls
         private ByteControl byteControl_Level;
         private ColorTempControl colorTempControl_Tw;
         private TextBoxControl textBoxControl_Rgb;
-        private RadioButton radioButton_Tw;
-        private RadioButton radioButton_Rgb;
+        private System.Windows.Forms.RadioButton radioButton_Tw;
+        private System.Windows.Forms.RadioButton radioButton_Rgb;
         private Button btn_OpenControl;
-        private RadioButton radioButton_MASK;
+        private System.Windows.Forms.RadioButton radioButton_MASK;
         private LabelControl labelContro_Mask;
         private LabelControl labelControl_Colour;
 

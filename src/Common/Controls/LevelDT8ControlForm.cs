@@ -11,14 +11,14 @@ namespace Common.Controls
         
         private Button btn_Cancel;
         private Button btn_Ok;
-        private RadioButton radioButton_MASK;
-        private RadioButton radioButton_Rgb;
-        private RadioButton radioButton_Tw;
+        private System.Windows.Forms.RadioButton radioButton_MASK;
+        private System.Windows.Forms.RadioButton radioButton_Rgb;
+        private System.Windows.Forms.RadioButton radioButton_Tw;
         private SliderTuneableWhite2 sliderTuneableWhite;
         private SliderRGBWCircle2 sliderRGBWCircle;
         private GroupBox groupBox_ColourMode;
-        private RadioButton radioButton_ColourMode_Normal;
-        private RadioButton radioButton_ColourMode_Extended;
+        private System.Windows.Forms.RadioButton radioButton_ColourMode_Normal;
+        private System.Windows.Forms.RadioButton radioButton_ColourMode_Extended;
 
         private ValidColour colour = new ValidColour();
 
@@ -73,7 +73,7 @@ namespace Common.Controls
             // Any other ColourMode leaves MASK checked and nothing shown.
             switch (this.colour.ColourMode)
             {
-                case 0x01://tw
+                case ValidColour.TypeColourMode.TC://tw
                     {
                         int Kelvin = TwUtil.HelperMiredToKelvin(this.colour.mired.Wert);
                         this.radioButton_Tw.Checked = true;
@@ -82,7 +82,7 @@ namespace Common.Controls
                     }
                     break;
 
-                case 0x03://rgb
+                case ValidColour.TypeColourMode.RGBWAF://rgb
                     {
                         this.radioButton_Rgb.Checked = true;
                         if ((this.mode & ColorUtil.TypeSupportedMode.RGBW) == ColorUtil.TypeSupportedMode.RGBW)
@@ -122,8 +122,8 @@ namespace Common.Controls
             // visible in Load even if the caller's mode leaves it out.
             switch (colour.ColourMode)
             {
-                case 0x01: this.mode |= ColorUtil.TypeSupportedMode.TW; break;
-                case 0x03: if (((this.mode & ColorUtil.TypeSupportedMode.RGB) == 0x00) && ((this.mode & ColorUtil.TypeSupportedMode.RGBW) == 0x00)) this.mode |= ColorUtil.TypeSupportedMode.RGB; break;
+                case ValidColour.TypeColourMode.TC: this.mode |= ColorUtil.TypeSupportedMode.TW; break;
+                case ValidColour.TypeColourMode.RGBWAF: if (((this.mode & ColorUtil.TypeSupportedMode.RGB) == 0x00) && ((this.mode & ColorUtil.TypeSupportedMode.RGBW) == 0x00)) this.mode |= ColorUtil.TypeSupportedMode.RGB; break;
             }
 
             // Zero or negative limits fall back to 100..500 mired, and reversed limits are

@@ -31,7 +31,7 @@ namespace Common.Controls
 		/// <summary>
 		/// 构造函数。 
 		/// </summary>
-		public ListViewItemComparerUtil(int column, Common.Controls.DataItemDiscriptor dataItemDiscriptor)
+		public ListViewItemComparerUtil(int column, Common.DataItemDiscriptor dataItemDiscriptor)
 		{
 			this.col = column;
 			if(dataItemDiscriptor!=null)

@@ -1,4 +1,3 @@
-using DaliCommunication.DataSet;
 using System;
 using System.Threading;
 

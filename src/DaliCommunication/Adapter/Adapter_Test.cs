@@ -7,16 +7,17 @@ using System.Windows.Forms;
 
 using Common;
 using DaliCommunication;
-using DaliCommunication.Simulator;
 using DaliCommunication.Adapter;
-using DaliCommunication.Device;
-using DaliWizard.Bus;
 
 namespace DaliCommunication.Adapter
 {
 	/// <summary>
 	/// Test adapter that answers every transmitted package locally and queues the replies, which a
 	/// background thread hands back through SetReceivedData as if they came from hardware.
+	/// It is the stand-in for the DALI interface (see README): its SystemSimulator holds simulated
+	/// control gear and control devices that keep the state the program writes, the bus supply
+	/// can be switched, and it speaks DaliPort's protocol (events answered by number, sequences
+	/// in blocks acknowledged with Start_Ok/Data_Ack and answered with Finish and AnswerBlock).
 	/// </summary>
 	public class Adapter_Test : Adapter_Base
 	{
@@ -30,7 +31,28 @@ namespace DaliCommunication.Adapter
 		/// item is a 64-byte reply buffer whose first byte is the package type.
 		/// </summary>
 		public System.Collections.Queue queueDaliSequenceItem = new System.Collections.Queue();
+		/// <summary>
+		/// Guards queueDaliSequenceItem and the simulated bus: packages are sent from the caller's
+		/// thread and from the delivery thread.
+		/// </summary>
+		private object simulatorLocker = new object();
 		public bool simulataDaliEvent_Spy = true;
+		/// <summary>
+		/// Spy mode of the interface: 0 off, 1 only signal, 2 on.
+		/// </summary>
+		public byte simulateSpyMode = 2;
+		/// <summary>
+		/// The interface's bus supply; the simulated devices answer only while it is on.
+		/// </summary>
+		public bool simulateSupplyOn = true;
+		/// <summary>
+		/// Sequences received in blocks wait here per port until their last block.
+		/// </summary>
+		public bool[] simulateSequenceCancel = new bool[4];
+		/// <summary>
+		/// Free sequence buffers reported to DaliPort: 0 sends one sequence at a time.
+		/// </summary>
+		public const byte simulateFreeSequenceBuffer = 0;
 		/// <summary>
 		/// Per-port counters, indexed by the sequence step's port. They match the four sequence
 		/// simulators created in the constructor.
@@ -73,12 +95,14 @@ namespace DaliCommunication.Adapter
 			base.Open();
 			if (!isOnline.Wert)
 			{
+				// The online flag is set before Start, so ThreadProc runs its loop from the first
+				// check on.
+				isOnline.ValidWert = true;
+				isAvailable.ValidWert = true;
 				thread = new Thread(new ThreadStart(ThreadProc));
 				thread.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
+				thread.IsBackground = true;
 				thread.Start();
-				// The online flag is set after Start. ThreadProc may see it as false on its first
-				// check and exit at once.
-				isOnline.ValidWert = true;
 				if (daliUnit != null)
 				{
 					daliUnit.GoOnline();
@@ -88,14 +112,33 @@ namespace DaliCommunication.Adapter
 		}
 		public override void Close()
 		{
-			// Clearing the flag makes ThreadProc leave its loop within about 5 ms.
+			// Clearing the flag makes ThreadProc leave its loop within about 5 ms. Replies not yet
+			// delivered are lost with the connection, so a later Open starts without them.
 			isOnline.ValidWert = false;
+			lock (simulatorLocker)
+			{
+				queueDaliSequenceItem.Clear();
+				for (int i = 0; i < sequenceSimulator.Length; i++)
+				{
+					sequenceSimulator[i].Start();
+					simulateSequenceIndex[i] = 0;
+					simulateSequenceNr[i] = 0;
+				}
+			}
 			base.Close();
 		}
 		#endregion general method
 
 		#region event
 		public override bool TransmitRawData(byte[] data)
+		{
+			lock (simulatorLocker)
+			{
+				return TransmitRawDataLocked(data);
+			}
+		}
+
+		private bool TransmitRawDataLocked(byte[] data)
 		{
 			// A zero-length array throws here. Package types received from the bus side are
 			// ignored.
@@ -124,6 +167,10 @@ namespace DaliCommunication.Adapter
 					SimulatePing(data[1]);
 					break;
 
+				case (byte)typePackageType.Option:
+					SimulateOption(data);
+					break;
+
 				case (byte)typePackageType.DaliRX:
 				case (byte)typePackageType.SequenceRX:
 				default:
@@ -138,13 +185,32 @@ namespace DaliCommunication.Adapter
 			while (isOnline.Wert)
 			{
 				Thread.Sleep(5);
-				if (queueDaliSequenceItem.Count > 0)
+				byte[] sendRawData = null;
+				lock (simulatorLocker)
 				{
-					byte[] sendRawData = (byte[])queueDaliSequenceItem.Dequeue();
+					if (queueDaliSequenceItem.Count > 0)
+					{
+						sendRawData = (byte[])queueDaliSequenceItem.Dequeue();
+					}
+				}
+				if (sendRawData != null)
+				{
 					SetReceivedData(sendRawData);
 				}
 			}
 		}
+
+		/// <summary>
+		/// Queues a reply package for the delivery thread.
+		/// </summary>
+		private void Deliver(byte[] sendRawData)
+		{
+			lock (simulatorLocker)
+			{
+				queueDaliSequenceItem.Enqueue(sendRawData);
+			}
+		}
+
 		public void SetEventTime(DaliEvent daliEvent)
 		{
 			// Times are in 10 ms units since the adapter was created. For example, 1234 ms elapsed
@@ -172,8 +238,10 @@ namespace DaliCommunication.Adapter
 			if( daliEvent.type == TypeDaliEventType.Flexi && daliEvent.bitSize == 24 )
 				daliEvent.type = TypeDaliEventType.ThreeByte ;
 
-			// The first switch builds the echo or acknowledgement for the command itself. The
-			// second switch below adds the simulated bus answer.
+			// The first switch builds the echo of a bus frame (number 0: it only feeds the bus
+			// monitor) or the interface's reply to its own requests, under the names DaliPort
+			// reads (Version, Serial, Gtin, Feature, PowerOn/PowerOff, Supply*, SpyOn/SpyOff/
+			// SpyOnlySignal). The second switch below adds the simulated bus answer.
 			switch (daliEvent.type)
 			{
 				case TypeDaliEventType.TwoByte:
@@ -185,14 +253,16 @@ namespace DaliCommunication.Adapter
 					break ;
 
 				case TypeDaliEventType.QueryPower:
-					answerDaliEvent = new DaliEvent(TypeDaliEventType.PowerState);
-					answerDaliEvent.nr = daliEvent.nr;
-					break;
+					answerDaliEvent = new DaliEvent(simulateSupplyOn ? TypeDaliEventType.PowerOn : TypeDaliEventType.PowerOff);
+					DeliverReply(answerDaliEvent, daliEvent, true);
+					return;
 
 				case TypeDaliEventType.QuerySerial:
-					answerDaliEvent = new DaliEvent(TypeDaliEventType.SerialNumber);
-					answerDaliEvent.nr = daliEvent.nr;
-					break;
+					// Serial number 00 00 00 00 00 00 00 01 (time, bitSize, b2, b1, b0).
+					answerDaliEvent = new DaliEvent(TypeDaliEventType.Serial);
+					answerDaliEvent.b0 = 1;
+					DeliverReply(answerDaliEvent, daliEvent, false);
+					return;
 
 				case TypeDaliEventType.QueryVersion:
 					answerDaliEvent = new DaliEvent(TypeDaliEventType.Version);
@@ -201,31 +271,30 @@ namespace DaliCommunication.Adapter
 					answerDaliEvent.b1 = 00 ;
 					answerDaliEvent.b2 = 7;
 					answerDaliEvent.bitSize = 0;
-					answerDaliEvent.nr = daliEvent.nr;
-					break;
+					// Version replies keep their fixed time of 5 instead of the current clock.
+					DeliverReply(answerDaliEvent, daliEvent, false);
+					return;
 
 				case TypeDaliEventType.QuerySpy:
-					if (simulataDaliEvent_Spy)
-					{
-						answerDaliEvent = new DaliEvent(TypeDaliEventType.SpyOk);
-					}
-					else
-					{
-						answerDaliEvent = new DaliEvent(TypeDaliEventType.SpyNok);
-					}
-					answerDaliEvent.nr = daliEvent.nr;
-					break;
+					answerDaliEvent = new DaliEvent(SpyModeEventType);
+					DeliverReply(answerDaliEvent, daliEvent, true);
+					return;
 
 				case TypeDaliEventType.SpyOn:
+					simulateSpyMode = 2;
 					simulataDaliEvent_Spy = true;
-					answerDaliEvent = new DaliEvent(TypeDaliEventType.SpyOk);
-					answerDaliEvent.nr = daliEvent.nr;
-					break;
-				case TypeDaliEventType.SpyOff:
+					DeliverReply(new DaliEvent(TypeDaliEventType.SpyOn), daliEvent, true);
+					return;
+				case TypeDaliEventType.SpyOnlySignal:
+					simulateSpyMode = 1;
 					simulataDaliEvent_Spy = false;
-					answerDaliEvent = new DaliEvent(TypeDaliEventType.SpyNok);
-					answerDaliEvent.nr = daliEvent.nr;
-					break;
+					DeliverReply(new DaliEvent(TypeDaliEventType.SpyOnlySignal), daliEvent, true);
+					return;
+				case TypeDaliEventType.SpyOff:
+					simulateSpyMode = 0;
+					simulataDaliEvent_Spy = false;
+					DeliverReply(new DaliEvent(TypeDaliEventType.SpyOff), daliEvent, true);
+					return;
 
 				case TypeDaliEventType.QueryGtin:
 					answerDaliEvent = new DaliEvent(TypeDaliEventType.Gtin);
@@ -234,38 +303,47 @@ namespace DaliCommunication.Adapter
 					answerDaliEvent.b1 = 5 ;
 					answerDaliEvent.b2 = 4;
 					answerDaliEvent.bitSize = 3;
-					answerDaliEvent.nr = daliEvent.nr;
-
-					break;
+					DeliverReply(answerDaliEvent, daliEvent, false);
+					return;
 
 				case TypeDaliEventType.QueryFeature:
-					answerDaliEvent = new DaliEvent(TypeDaliEventType.FeatureValue);
-					answerDaliEvent.nr = daliEvent.nr;
-					break;
+					// Feature word 0: no features enabled.
+					answerDaliEvent = new DaliEvent(TypeDaliEventType.Feature);
+					DeliverReply(answerDaliEvent, daliEvent, false);
+					return;
 
 				case TypeDaliEventType.QuerySupply:
-					answerDaliEvent = new DaliEvent(TypeDaliEventType.SupplyVoltageState);
-					answerDaliEvent.nr = daliEvent.nr;
-					break;
+					answerDaliEvent = new DaliEvent(simulateSupplyOn ? TypeDaliEventType.SupplyOn : TypeDaliEventType.SupplyOff);
+					DeliverReply(answerDaliEvent, daliEvent, true);
+					return;
+
+				case TypeDaliEventType.SupplyGoOn:
+				case TypeDaliEventType.SupplyOn:
+					// The supply reports its new state, then the bus voltage comes.
+					simulateSupplyOn = true;
+					DeliverReply(new DaliEvent(TypeDaliEventType.SupplyOn), daliEvent, true);
+					GenerateDaliEvent(PortEvent(TypeDaliEventType.PowerOn, daliEvent.FlagPort));
+					return;
+
+				case TypeDaliEventType.SupplyOff:
+					simulateSupplyOn = false;
+					DeliverReply(new DaliEvent(TypeDaliEventType.SupplyOff), daliEvent, true);
+					GenerateDaliEvent(PortEvent(TypeDaliEventType.PowerOff, daliEvent.FlagPort));
+					return;
 
 				default:
 					answerDaliEvent = new DaliEvent(TypeDaliEventType.Empty);
-					answerDaliEvent.nr = daliEvent.nr;
-					break;
+					DeliverReply(answerDaliEvent, daliEvent, true);
+					return;
 			}
 
 			if (answerDaliEvent != null)
 			{
-				// Version replies keep their fixed time of 5 instead of the current clock.
-				if( answerDaliEvent.type != TypeDaliEventType.Version )
-					SetEventTime(answerDaliEvent);
-				byte[] sendRawData = new byte[64];
-				sendRawData[0] = (byte)typePackageType.DaliTX;
-				answerDaliEvent.ToBinary(sendRawData, 1);
-				queueDaliSequenceItem.Enqueue(sendRawData);
+				answerDaliEvent.FlagPort = daliEvent.FlagPort;
+				GenerateDaliEvent(answerDaliEvent);
 			}
 
-			//Spy
+			//bus answer, carrying the number of the sent frame
 
 			switch (daliEvent.type)
 			{
@@ -277,36 +355,77 @@ namespace DaliCommunication.Adapter
 					break;
 
 				case TypeDaliEventType.ThreeByte:
-					// The answer event is always overwritten by one of the three reply kinds, or
-					// it stays ValueReceived with b0 of 0.
-					SimulatorAnswer simulatorAnswer = simulator.TreeByteCommand(daliEvent.b0, daliEvent.b1, daliEvent.b2);
-					DaliEvent spyAnswerDaliEvent = new DaliEvent(TypeDaliEventType.ValueReceived);
-					switch (simulatorAnswer.type)
-					{
-						case TypeReply.Value:
-							spyAnswerDaliEvent = new DaliEvent(TypeDaliEventType.ValueReceived);
-							spyAnswerDaliEvent.b0 = simulatorAnswer.value;
-							break;
-						case TypeReply.Invalid:
-							spyAnswerDaliEvent = new DaliEvent(TypeDaliEventType.Invalid);
-							break;
-						case TypeReply.Nothing:
-						case TypeReply.Timeout:
-							spyAnswerDaliEvent = new DaliEvent(TypeDaliEventType.Timeout);
-							break;
-					}
-					spyAnswerDaliEvent.nr = daliEvent.nr;
-					SetEventTime(spyAnswerDaliEvent);
-					byte[] spyRawData = new byte[64];
-					spyRawData[0] = (byte)typePackageType.DaliTX;
-					spyAnswerDaliEvent.ToBinary(spyRawData, 1);
-					queueDaliSequenceItem.Enqueue(spyRawData);
+					SimulatorAnswer simulatorAnswer = simulateSupplyOn
+						? simulator.TreeByteCommand(daliEvent.b0, daliEvent.b1, daliEvent.b2)
+						: new SimulatorAnswer(TypeReply.Timeout);
+					DeliverBusAnswer(simulatorAnswer, daliEvent);
 					break;
 
 				default :
 					break;
 			}
 		}
+
+		private TypeDaliEventType SpyModeEventType
+		{
+			get
+			{
+				switch (simulateSpyMode)
+				{
+					case 2: return TypeDaliEventType.SpyOn;
+					case 1: return TypeDaliEventType.SpyOnlySignal;
+					default: return TypeDaliEventType.SpyOff;
+				}
+			}
+		}
+
+		private static DaliEvent PortEvent(TypeDaliEventType type, byte port)
+		{
+			DaliEvent daliEvent = new DaliEvent(type);
+			daliEvent.FlagPort = port;
+			return daliEvent;
+		}
+
+		/// <summary>
+		/// Queues an interface reply answering the event nr; stampTime is false for replies whose
+		/// time field carries data.
+		/// </summary>
+		private void DeliverReply(DaliEvent answerDaliEvent, DaliEvent daliEvent, bool stampTime)
+		{
+			answerDaliEvent.nr = daliEvent.nr;
+			answerDaliEvent.FlagPort = daliEvent.FlagPort;
+			if (stampTime)
+				SetEventTime(answerDaliEvent);
+			byte[] sendRawData = new byte[64];
+			sendRawData[0] = (byte)typePackageType.DaliTX;
+			answerDaliEvent.ToBinary(sendRawData, 1);
+			Deliver(sendRawData);
+		}
+
+		/// <summary>
+		/// The backward frame of a sent bus frame: a value, a collision (Invalid) or no answer
+		/// (Timeout), numbered like the frame so that it completes it.
+		/// </summary>
+		private void DeliverBusAnswer(SimulatorAnswer simulatorAnswer, DaliEvent daliEvent)
+		{
+			DaliEvent answerDaliEvent;
+			switch (simulatorAnswer.type)
+			{
+				case TypeReply.Value:
+					answerDaliEvent = new DaliEvent(TypeDaliEventType.ValueReceived);
+					answerDaliEvent.b0 = simulatorAnswer.value;
+					break;
+				case TypeReply.Invalid:
+				case TypeReply.Multi:
+					answerDaliEvent = new DaliEvent(TypeDaliEventType.Invalid);
+					break;
+				default:
+					answerDaliEvent = new DaliEvent(TypeDaliEventType.Timeout);
+					break;
+			}
+			DeliverReply(answerDaliEvent, daliEvent, true);
+		}
+
 		public void GenerateDaliEvent(DaliEvent daliEvent)
 		{
 			if (daliEvent != null)
@@ -315,47 +434,22 @@ namespace DaliCommunication.Adapter
 				byte[] sendRawData = new byte[64];
 				sendRawData[0] = (byte)typePackageType.DaliTX;
 				daliEvent.ToBinary(sendRawData, 1);
-				queueDaliSequenceItem.Enqueue(sendRawData);
+				Deliver(sendRawData);
 			}
 		}
+
+		/// <summary>
+		/// The simulated control gear execute the frame; their merged answer goes back. Without
+		/// bus supply nobody answers.
+		/// </summary>
 		public void SimulateDaliEventGear(DaliEvent daliEvent)
 		{
-			DaliEvent answerDaliEvent = null;
-			// Gear answers are simulated only when b0 passes one of these three bit-mask tests.
-			// Any other address, and any other b1, yields a Timeout.
-			if (daliEvent.b0 == 255 || ((daliEvent.b0 & 0x81) == 0x01) || ((daliEvent.b0 & 0xe1) == 0x81))
-			{
-				switch (daliEvent.b1)
-				{
-					case 145:
-						answerDaliEvent = new DaliEvent(TypeDaliEventType.ValueReceived);
-						answerDaliEvent.b0 = 255;
-						break;
-					case 146:
-						answerDaliEvent = new DaliEvent(TypeDaliEventType.Invalid);
-						break;
-					case 160:
-						answerDaliEvent = new DaliEvent(TypeDaliEventType.ValueReceived);
-						answerDaliEvent.b0 = 101;
-						break;
-					default:
-						break;
-				}
-			}
-			if (answerDaliEvent == null)
-			{
-				answerDaliEvent = new DaliEvent(TypeDaliEventType.Timeout);
-			}
-			if (answerDaliEvent != null)
-			{
-				answerDaliEvent.nr = daliEvent.nr;
-				SetEventTime(answerDaliEvent);
-				byte[] sendRawData = new byte[64];
-				sendRawData[0] = (byte)typePackageType.DaliTX;
-				answerDaliEvent.ToBinary(sendRawData, 1);
-				queueDaliSequenceItem.Enqueue(sendRawData);
-			}
+			SimulatorAnswer simulatorAnswer = simulateSupplyOn
+				? simulator.TwoByteCommand(daliEvent.b0, daliEvent.b1)
+				: new SimulatorAnswer(TypeReply.Timeout);
+			DeliverBusAnswer(simulatorAnswer, daliEvent);
 		}
+
 		public void SimulateDaliSequence(DaliSequenceStep daliSequenceStep)
 		{
 			DaliEvent answerDaliEvent = null;
@@ -365,9 +459,24 @@ namespace DaliCommunication.Adapter
 			{
 				return;
 			}
+			// Ports beyond the four simulated ones use the first.
+			if (daliSequenceStep.port >= sequenceSimulator.Length)
+			{
+				daliSequenceStep.port = 0;
+			}
 
 			switch (daliSequenceStep.type)
 			{
+				case TypeDaliSequenceStepType.Abort:
+					sequenceSimulator[daliSequenceStep.port].Start();
+					simulateSequenceNr[daliSequenceStep.port] = 0;
+					simulateSequenceIndex[daliSequenceStep.port] = 0;
+					break;
+
+				case TypeDaliSequenceStepType.AnswerBlock:
+					SimulateDaliSequenceBlock(daliSequenceStep);
+					break;
+
 				case TypeDaliSequenceStepType.Start:
 					// Start resets the step index. Each following Data step is answered with its
 					// index before the counter increments, so the first step gets index 0.
@@ -421,6 +530,81 @@ namespace DaliCommunication.Adapter
 					break;
 			}
 		}
+
+		/// <summary>
+		/// One block of a sequence from DaliPort: the first carries the sequence number (param_0)
+		/// and priority, the last has bit 0x80 of param_1. Each block but the last is acknowledged
+		/// (Start_Ok for the first, Data_Ack after). After the last the steps have run on the
+		/// simulated bus: the bus frames go to the monitor while spy is on, then come Finish
+		/// (number, trials) and the answers in AnswerBlocks; without bus supply the sequence is
+		/// cancelled (Start_Cancel with ErrorNoVoltage).
+		/// </summary>
+		private void SimulateDaliSequenceBlock(DaliSequenceStep block)
+		{
+			byte port = block.port;
+			bool first = block.param_0 != 0;
+			bool last = (block.param_1 & 0x80) != 0;
+			if (first)
+			{
+				sequenceSimulator[port].Start();
+				simulateSequenceNr[port] = block.param_0;
+				simulateSequenceIndex[port] = 0;
+				simulateSequenceCancel[port] = !simulateSupplyOn;
+			}
+			foreach (DaliSequenceStep step in block.blockSteps)
+			{
+				step.port = port;
+				if (!simulateSequenceCancel[port])
+				{
+					sequenceSimulator[port].Set(step);
+				}
+				simulateSequenceIndex[port]++;
+			}
+			if (!last)
+			{
+				SimulateDaliSequenceStore(new DaliSequenceStep(port, first ? TypeDaliSequenceStepType.Start_Ok : TypeDaliSequenceStepType.Data_Ack, simulateSequenceNr[port]));
+				return;
+			}
+			byte nr = simulateSequenceNr[port];
+			if (simulateSequenceCancel[port])
+			{
+				SimulateDaliSequenceStore(new DaliSequenceStep(port, TypeDaliSequenceStepType.Start_Cancel, nr, (byte)TypeSequenceResult.ErrorNoVoltage));
+				return;
+			}
+			byte count = simulateSequenceIndex[port];
+			if (simulataDaliEvent_Spy)
+			{
+				for (byte i = 0; i < count; i++)
+				{
+					GenerateDaliEvent(sequenceSimulator[port].GetStepDaliEvent(port, i));
+					GenerateDaliEvent(sequenceSimulator[port].GetAnswerDaliEvent(port, i));
+				}
+			}
+			SimulateDaliSequenceStore(new DaliSequenceStep(port, TypeDaliSequenceStepType.Finish, nr, (byte)1));
+
+			int perBlock = (UserPackageSize - 6) / DaliSequenceStep.BlockEntrySize;
+			byte index = 0;
+			do
+			{
+				DaliSequenceStep answerBlock = new DaliSequenceStep(port, TypeDaliSequenceStepType.AnswerBlock, nr, 0, simulateFreeSequenceBuffer);
+				for (int n = 0; n < perBlock && index < count; n++, index++)
+				{
+					DaliSequenceStep answer = sequenceSimulator[port].GetAnswer(index);
+					DaliSequenceStep entry = new DaliSequenceStep();
+					entry.param_0 = index;
+					entry.param_1 = answer != null ? answer.param_1 : (byte)TypeReply.Nothing;
+					entry.param_2 = answer != null ? answer.param_2 : (byte)0;
+					answerBlock.AddBlockStep(index, entry);
+				}
+				if (index >= count)
+				{
+					answerBlock.param_1 |= 0x80;
+				}
+				SimulateDaliSequenceStore(answerBlock);
+			}
+			while (index < count);
+		}
+
 		public void SimulateDaliSequenceStore(DaliSequenceStep answer)
 		{
 			if (answer != null)
@@ -428,7 +612,7 @@ namespace DaliCommunication.Adapter
 				byte[] sendRawData = new byte[64];
 				sendRawData[0] = (byte)typePackageType.SequenceTX;
 				answer.ToBinary(sendRawData, 1);
-				queueDaliSequenceItem.Enqueue(sendRawData);
+				Deliver(sendRawData);
 			}
 		}
 		public void SimulateTextMessage(string text)
@@ -481,7 +665,7 @@ namespace DaliCommunication.Adapter
 				sendRawData[0] = (byte)typePackageType.Text;
 				Common.Binary.StringToBinary(answer, sendRawData, 1);
 
-				queueDaliSequenceItem.Enqueue(sendRawData);
+				Deliver(sendRawData);
 			}
 		}
 		public void SimulateDisk(byte[] data)
@@ -519,7 +703,7 @@ namespace DaliCommunication.Adapter
 				sendRawData[2] = (byte)(0xff & addr);
 				sendRawData[3] = (byte)((0xff00 & addr) >> 8);
 				sendRawData[4] = (byte)((0xff0000 & addr) >> 16);
-				sendRawData[5] = (byte)((0xff000000 & addr) >> 16);
+				sendRawData[5] = (byte)((0xff000000 & addr) >> 24);
 				sendRawData[6] = len;
 				for (i = 0; i < len; i++)
 				{
@@ -533,7 +717,28 @@ namespace DaliCommunication.Adapter
 			{
 				sendRawData[1] = 2;
 			}
-			queueDaliSequenceItem.Enqueue(sendRawData);
+			Deliver(sendRawData);
+		}
+		/// <summary>
+		/// Option packages: the USB interface has none of the unit parameters (IP address,
+		/// daylight saving time), so a query or write is answered with the parameter id and no
+		/// value; other requests as not supported.
+		/// </summary>
+		public void SimulateOption(byte[] data)
+		{
+			byte[] sendRawData = new byte[64];
+			sendRawData[0] = (byte)typePackageType.Option;
+			if (data[1] == (byte)HelperId.QueryParameter || data[1] == (byte)HelperId.SetParameter)
+			{
+				sendRawData[1] = (byte)HelperId.ParameterResult;
+				sendRawData[2] = data[2];
+				sendRawData[3] = 0;
+			}
+			else
+			{
+				sendRawData[1] = (byte)HelperId.NotSupported;
+			}
+			Deliver(sendRawData);
 		}
 		/// <summary>
 		/// The ping number is echoed back unchanged.
@@ -543,7 +748,7 @@ namespace DaliCommunication.Adapter
 			byte[] sendRawData = new byte[64];
 			sendRawData[0] = (byte)typePackageType.Ping;
 			sendRawData[1] = number;
-			queueDaliSequenceItem.Enqueue(sendRawData);
+			Deliver(sendRawData);
 		}
 		#endregion DaliEvent
 	}

@@ -3,13 +3,18 @@ using System.Collections.Generic;
 namespace DaliCommunication.Adapter
 {
     /// <summary>
-    /// Holds two separate groups of simulated devices: two-byte commands go to ballasts, three-byte
-    /// commands to couplers.
+    /// Holds the simulated devices of the bus: two-byte commands go to ballasts (control gear),
+    /// three-byte commands to couplers and control devices.
     /// </summary>
     public class SystemSimulator
     {
         public List<DeviceTitelSymulator> couplerContainer;
         public List<DeviceTitelSymulator> ballastContainer;
+        /// <summary>
+        /// IEC 62386-103 control devices (a push-button coupler and an occupancy/light sensor);
+        /// three-byte commands reach them together with the couplers.
+        /// </summary>
+        public List<DaliControlDevice.ControlDeviceSimulator> controlDeviceContainer;
 
         /// <summary>
         /// Each group is capped at 64 and gets short addresses 0..n-1; a count of 0 leaves that
@@ -44,56 +49,82 @@ namespace DaliCommunication.Adapter
                     couplerContainer.Add(device);
                 }
             }
+
+            controlDeviceContainer = new List<DaliControlDevice.ControlDeviceSimulator>();
+            controlDeviceContainer.Add(new DaliControlDevice.ControlDeviceSimulator(0));
+            controlDeviceContainer.Add(new DaliControlDevice.ControlDeviceSimulator(1));
         }
 
 
         /// <summary>
         /// Every device sees the command, even after a reply, so all keep their state in step.
+        /// No reply gives Timeout; replies merge as on the bus (see Merge).
         /// </summary>
         public SimulatorAnswer TwoByteCommand(byte highByte, byte lowByte)
         {
             SimulatorAnswer answer = null;
             if (this.ballastContainer == null)
-                return new SimulatorAnswer(Common.TypeReply.Invalid);
+                return new SimulatorAnswer(Common.TypeReply.Timeout);
             foreach (DeviceTitelSymulator device in ballastContainer)
             {
                 SimulatorAnswer newAnswer = device.TwoByteCommand(highByte, lowByte);
-                // One reply passes through; two or more non-null replies become Multi, like a bus
-                // collision.
-                if (answer == null)
-                    answer = newAnswer;
-                else
-                    if (newAnswer != null)
-                        answer = new SimulatorAnswer(Common.TypeReply.Multi);
-
+                answer = Merge(answer, newAnswer);
             }
-            // No reply or no ballasts give Invalid, so the result is never null.
+            // No reply gives Timeout, so the result is never null.
             if (answer == null)
-                answer = new SimulatorAnswer(Common.TypeReply.Invalid);
+                answer = new SimulatorAnswer(Common.TypeReply.Timeout);
 
             return answer;
         }
         public SimulatorAnswer TreeByteCommand(byte highByte, byte lowByte, byte thirdByte)
         {
             SimulatorAnswer answer = null;
-            // No couplers give Invalid without querying anything.
-            if (this.couplerContainer == null)
-                return new SimulatorAnswer(Common.TypeReply.Invalid);
-
-            foreach (DeviceTitelSymulator device in couplerContainer)
+            if (this.couplerContainer != null)
             {
-                SimulatorAnswer newAnswer = device.TreeByteCommand(highByte, lowByte, thirdByte);
-                if (answer == null)
-                    answer = newAnswer;
-                else
-                    if (newAnswer != null)
-                        answer = new SimulatorAnswer(Common.TypeReply.Multi);
-
+                foreach (DeviceTitelSymulator device in couplerContainer)
+                {
+                    SimulatorAnswer newAnswer = device.TreeByteCommand(highByte, lowByte, thirdByte);
+                    answer = Merge(answer, newAnswer);
+                }
+            }
+            foreach (DaliControlDevice.ControlDeviceSimulator device in controlDeviceContainer)
+            {
+                answer = Merge(answer, device.TreeByteCommand(highByte, lowByte, thirdByte));
             }
             if (answer == null)
-                answer = new SimulatorAnswer(Common.TypeReply.Invalid);
+                answer = new SimulatorAnswer(Common.TypeReply.Timeout);
 
             return answer;
+        }
+
+        /// <summary>
+        /// One reply passes through. Several equal values overlap on the bus into one valid frame
+        /// (as YES answers do); different ones collide and read as Invalid.
+        /// </summary>
+        static SimulatorAnswer Merge(SimulatorAnswer answer, SimulatorAnswer newAnswer)
+        {
+            if (answer == null)
+                return newAnswer;
+            if (newAnswer == null)
+                return answer;
+            if (answer.type == Common.TypeReply.Value && newAnswer.type == Common.TypeReply.Value && answer.value == newAnswer.value)
+                return answer;
+            return new SimulatorAnswer(Common.TypeReply.Invalid);
+        }
+
+        /// <summary>
+        /// Simulated control gear on the given short address, or null.
+        /// </summary>
+        public DeviceTitelSymulator GetBallast(byte shortAddress)
+        {
+            if (ballastContainer == null)
+                return null;
+            foreach (DeviceTitelSymulator device in ballastContainer)
+            {
+                if (device.Address == shortAddress)
+                    return device;
+            }
+            return null;
         }
     }
 }

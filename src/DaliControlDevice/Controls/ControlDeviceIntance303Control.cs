@@ -185,12 +185,28 @@ namespace DaliControlDevice.Controls
 
         private void btn_SetHoldTimer_Click(object sender, EventArgs e)
         {
-
+            SendSetTimer(byteControl_HoldTimer.Wert, ControlInstance303.CmdSetHoldTimer);
         }
 
         private void btn_SetReportTimer_Click(object sender, EventArgs e)
         {
+            SendSetTimer(byteControl_ReportTimer.Wert, ControlInstance303.CmdSetReportTimer);
+        }
 
+        /// <summary>
+        /// Same frames as the dead time: the value into DTR0, then the set command twice.
+        /// </summary>
+        private void SendSetTimer(byte value, byte opcode)
+        {
+            ControlInstance hControlInstance = GetControlInstance();
+            if (hControlInstance != null && hControlInstance.controlDevice != null)
+            {
+                DaliSequence hDaliSequence = new DaliSequence(TypePriority.Priority4, true);
+                hDaliSequence.AddThreeByteCommand(0xC1, 0x30, value, null);
+                hDaliSequence.AddThreeByteCommand(hControlInstance.controlDevice.HighByteEins, hControlInstance.channel.Wert, opcode);
+                hDaliSequence.AddThreeByteCommand(hControlInstance.controlDevice.HighByteEins, hControlInstance.channel.Wert, opcode);
+                hControlInstance.controlDevice.SendSequence(hDaliSequence);
+            }
         }
 
         /// <summary>

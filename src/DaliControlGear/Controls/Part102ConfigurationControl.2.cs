@@ -1,5 +1,6 @@
 namespace DaliControlGear.Controls {
 	using Common;
+	using LogbookTypes = Common.Interfaces.LogbookTypes;
 	using Common.Controls;
 	using Common.Forms;
 	using DaliCommunication;
@@ -13,6 +14,16 @@ namespace DaliControlGear.Controls {
 	public partial class Part102ConfigurationControl : UserControl {
 		//-------------------------------------------------
 		#region Events
+
+		/// <summary>
+		/// Shared by the single query buttons: the button's Tag names the item to read.
+		/// </summary>
+		private void btn_Query_Click(object sender, EventArgs e) {
+			string lItemName = ((Control)sender).Tag as string;
+			if(selectionHelper != null && !string.IsNullOrEmpty(lItemName)) {
+				selectionHelper.ScanProperty(lItemName);
+			}
+		}
 
 		private void btn_QueryAll_Click(object sender, EventArgs e) {
 			// Without a selection nothing is queued and nothing is logged.
@@ -720,5 +731,89 @@ namespace DaliControlGear.Controls {
 			base.Dispose(disposing);
 		}
 		#endregion
-	}
+	
+		#region Selection
+
+		/// <summary>
+		/// Follows the element the selection helper has selected now and shows its values.
+		/// </summary>
+		public void UpdateSelection() {
+			if(selectionHelper != null && selectionHelper.SelectElement != null) {
+				if(messageListenerHelper == null) {
+					messageListenerHelper = new MessageListenerHelper(this, new ChangeMessageEventHandler(DlgChangeMessage), "Part102ConfigurationControl");
+				}
+				messageListenerHelper.SingleConnect(selectionHelper.SelectElement);
+			} else if(messageListenerHelper != null) {
+				messageListenerHelper.Disconnect();
+			}
+			UpdateElement(null);
+		}
+
+		/// <summary>
+		/// Shows the value range of the named item over the selection (null: all items).
+		/// </summary>
+		public void UpdateElement(string name) {
+			if(name == null) {
+				foreach(string lName in new string[] { "fadeTime", "fadeRate", "extendedFadeTime", "levelMin", "levelMax", "levelPowerOn", "levelSysFailure", "groups" }) {
+					UpdateElement(lName);
+				}
+				for(int i = 0; i < 16; i++) {
+					UpdateElement("scene_" + i.ToString());
+				}
+				return;
+			}
+			ValueRange lValueRange = new ValueRange();
+			if(selectionHelper != null && selectionHelper.SelectElement != null && name != "groups") {
+				selectionHelper.SelectElement.CaptureValueRange(name, ref lValueRange);
+			}
+			switch(name) {
+				case "fadeTime":
+					comboBoxByteDictionaryControl_FadeTime.SetValueRange(lValueRange);
+					break;
+				case "fadeRate":
+					comboBoxByteDictionaryControl_FadeRate.SetValueRange(lValueRange);
+					break;
+				case "extendedFadeTime":
+					comboBoxByteDictionaryControl_ExtendedFadeTime.SetValueRange(lValueRange);
+					break;
+				case "levelMin":
+					byteControl_LevelMin.SetValueRange(lValueRange);
+					break;
+				case "levelMax":
+					byteControl_LevelMax.SetValueRange(lValueRange);
+					break;
+				case "levelPowerOn":
+					levelDT8Control_PowerOn.SetLevelValueRange(lValueRange);
+					break;
+				case "levelSysFailure":
+					levelDT8Control_SysFailure.SetLevelValueRange(lValueRange);
+					break;
+				case "groups":
+				case "group0_7":
+				case "group8_15":
+					for(byte i = 0; i < 16; i++) {
+						ValueRange lGroupRange = new ValueRange();
+						if(selectionHelper != null && selectionHelper.SelectElement != null) {
+							selectionHelper.SelectElement.CaptureValueRange("group_" + i.ToString(), ref lGroupRange);
+						}
+						gridControl.ChangeColor(i, lGroupRange, controlStyle);
+					}
+					break;
+				default:
+					if(name.StartsWith("scene_")) {
+						int lScene;
+						if(int.TryParse(name.Substring(6), out lScene) && lScene >= 0 && lScene < 16) {
+							Control[] lFound = Controls.Find("levelDT8Control_Scene" + lScene.ToString(), true);
+							LevelDT8Control lControl = lFound.Length > 0 ? lFound[0] as LevelDT8Control : null;
+							if(lControl != null) {
+								lControl.SetLevelValueRange(lValueRange);
+							}
+						}
+					}
+					break;
+			}
+		}
+
+		#endregion
+}
 }

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.Globalization;
 
 using Common;
-using Common.ColorUtil;
+using static Common.ColorUtil;
 using Common.Controls;
 
 namespace DaliControlGear.Controls

@@ -3,7 +3,7 @@ using System;
 namespace DaliControlGear.Controls
 {
     using Common;
-    using Common.LogbookTypes;
+    using Common.Interfaces.LogbookTypes;
 
 	public partial class Part202ConfigurationControl : System.Windows.Forms.UserControl
     {

@@ -4,9 +4,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Threading;
 using Common;
-using Common.LogbookTypes;
+using Common.Interfaces.LogbookTypes;
 using Common.Controls;
-using Common.Controls.Led;
+using static Common.Controls.Led;
 
 namespace DaliControlGear.Controls {
   public class Part202StatusControl : UserControl {

@@ -1,7 +1,8 @@
 using System;
 using System.Windows.Forms;
 
-using DaliControlGear.Common;
+using Common;
+using LogbookTypes = Common.Interfaces.LogbookTypes;
 
 namespace DaliControlGear.Controls
 {

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Common;
 using Common.Controls;
-using Common.LogbookTypes;
+using Common.Interfaces.LogbookTypes;
 
 namespace DaliControlGear.Controls
 {

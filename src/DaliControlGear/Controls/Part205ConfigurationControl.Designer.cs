@@ -368,9 +368,9 @@ namespace DaliControlGear.Controls
         System.Windows.Forms.Button btn_Send_p205_DimmingCurve;
         System.Windows.Forms.Button btn_Query_p205_DimmingCurve;
         ByteControl byteControl_p205_DimmingCurve;
-        RadioButton radioButton_DimmingCurve2;
-        RadioButton radioButton_DimmingCurve1;
-        RadioButton radioButton_DimmingCurve0;
+        System.Windows.Forms.RadioButton radioButton_DimmingCurve2;
+        System.Windows.Forms.RadioButton radioButton_DimmingCurve1;
+        System.Windows.Forms.RadioButton radioButton_DimmingCurve0;
         private ControlGearSelectionHelper selectionHelper;
     }
 }

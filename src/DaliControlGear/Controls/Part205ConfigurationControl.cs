@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Common;
+using LogbookTypes = Common.Interfaces.LogbookTypes;
 using Common.Controls;
 
 namespace DaliControlGear.Controls
@@ -366,7 +367,7 @@ namespace DaliControlGear.Controls
             StoreDimmingCurveSelection(radioButton_DimmingCurve1, 1, sender);
         }
 
-        private void StoreDimmingCurveSelection(RadioButton radioButton, int value, object sender)
+        private void StoreDimmingCurveSelection(System.Windows.Forms.RadioButton radioButton, int value, object sender)
         {
             try
             {

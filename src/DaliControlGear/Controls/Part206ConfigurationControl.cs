@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 using Common;
 using Common.Controls;
-using Common.Widgets;
+using LogbookTypes = Common.Interfaces.LogbookTypes;
 
 namespace DaliControlGear.Controls
 {

@@ -6,10 +6,9 @@ using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
 
-using MessageSystemNamespace;
 
 using Common;
-using Common.Logbook;
+using LogbookTypes = Common.Interfaces.LogbookTypes;
 using Common.Controls;
 
 #endregion

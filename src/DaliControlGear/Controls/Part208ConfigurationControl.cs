@@ -8,6 +8,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using Common;
+using LogbookTypes = Common.Interfaces.LogbookTypes;
 using System.Drawing.Drawing2D;
 using Common.Controls;
 

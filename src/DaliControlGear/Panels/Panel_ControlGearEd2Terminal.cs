@@ -6,10 +6,6 @@ using WeifenLuo.WinFormsUI.Docking;
 using Common;
 using DaliControlGear.Controls;
 using DaliCommunication;
-using DaliCommunication.DT8_XX;
-using DaliCommunication.DT8_XX.Elements;
-using DaliCommunication.DT8_XX.Drivers;
-using DaliCommunication.DT8_XX.Dialogs;
 
 
 namespace DaliControlGear.Panels

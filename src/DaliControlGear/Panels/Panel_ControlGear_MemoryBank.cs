@@ -554,7 +554,7 @@ namespace DaliControlGear.Panels
         public bool DlgPropertyFilterElement(Element parActualElement, Element parElement)
         {
 
-            if (parElement is Memory)
+            if (parElement is MemoryBank)
             {
                 return true;
             }

@@ -6,7 +6,7 @@ namespace DaliUnit.Magic
   /// <summary>
   /// Summary description for DaliUnit_MagicLight.
   /// </summary>
-  public class DaliUnit_MagicLight : DaliUnit_Base
+  public class DaliUnit_MagicLight : DaliUnit_BaseExtended
   {
     protected static DataItemDiscriptorList dataItemList = null;
 

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using Common;
 using Common.Controls;
-using Common.Controls.Led;
+using static Common.Controls.Led;
 
 namespace DaliWizard.Controls
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Common;
 using Common.Controls;
-using Common.Controls.Led;
+using static Common.Controls.Led;
 using DaliCommunication;
 using DaliControlGear;
 using DaliD4I;

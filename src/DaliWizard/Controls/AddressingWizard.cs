@@ -9,6 +9,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
+using LogbookTypes = Common.Interfaces.LogbookTypes;
 
 namespace DaliWizard.Controls
 {

@@ -11,7 +11,7 @@ using System.Data;
 using Common;
 using DaliCommunication;
 using DaliControlGear;
-using Common.Controls.Led;
+using static Common.Controls.Led;
 #endregion
 
 

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
-using DaliWizard.Properties;
+using DaliWizard.DaliWizard_Properties;
 using DaliWizard;
 namespace DaliWizard.Controls
 {

@@ -86,7 +86,7 @@ namespace DaliWizard.Controls
 
             // The helper is given the callback that relabels the scene buttons.
             optionHelper = new Common.OptionControlHelper( this, OptionStartsWithOneChanged );
-            optionHelper.SetOptionData( DaliWizard.Common.Options.PropOptionData );
+            optionHelper.SetOptionData( Common.Options.PropOptionData );
 
             // Stays null until DaliTransfer supplies a unit. Clicks before that still raise
             // OnValueChanged, but building the log text throws and the empty catch drops the log
@@ -170,7 +170,7 @@ namespace DaliWizard.Controls
                     unitDescription = daliUnit2.Name + " " + daliUnit2.DaliUnitSerialNumber.Text + " " + daliUnit2.titel.Text + ": ";
                     // The designer Tag, e.g. "Off", is the first format argument and an empty
                     // string the second.
-                    Common.ProtocolCenter.Add( Common.LogbookTypes.RaiseCategory.INFO, Common.LogbookTypes.Logging.FILE, string.Format( unitDescription + Common.Resource.GetString( "IDS_ButtonPressSucceeded" ), ( sender as Button ).Tag, string.Empty ) );
+                    Common.ProtocolCenter.Add( Common.Interfaces.LogbookTypes.RaiseCategory.INFO, Common.Interfaces.LogbookTypes.Logging.FILE, string.Format( unitDescription + Common.Resource.GetString( "IDS_ButtonPressSucceeded" ), ( sender as Button ).Tag, string.Empty ) );
                 }
             }
             catch
@@ -187,7 +187,7 @@ namespace DaliWizard.Controls
                     OnValueChanged( CommandClicked.DownBut );
 
                     unitDescription = daliUnit2.Name + " " + daliUnit2.DaliUnitSerialNumber.Text + " " + daliUnit2.titel.Text + ": ";
-                    Common.ProtocolCenter.Add( Common.LogbookTypes.RaiseCategory.INFO, Common.LogbookTypes.Logging.FILE, string.Format( unitDescription + Common.Resource.GetString( "IDS_ButtonPressSucceeded" ), ( sender as Button ).Tag, string.Empty ) );
+                    Common.ProtocolCenter.Add( Common.Interfaces.LogbookTypes.RaiseCategory.INFO, Common.Interfaces.LogbookTypes.Logging.FILE, string.Format( unitDescription + Common.Resource.GetString( "IDS_ButtonPressSucceeded" ), ( sender as Button ).Tag, string.Empty ) );
                 }
             }
             catch
@@ -204,7 +204,7 @@ namespace DaliWizard.Controls
                     OnValueChanged( CommandClicked.UpBut );
 
                     unitDescription = daliUnit2.Name + " " + daliUnit2.DaliUnitSerialNumber.Text + " " + daliUnit2.titel.Text + ": ";
-                    Common.ProtocolCenter.Add( Common.LogbookTypes.RaiseCategory.INFO, Common.LogbookTypes.Logging.FILE, string.Format( unitDescription + Common.Resource.GetString( "IDS_ButtonPressSucceeded" ), ( sender as Button ).Tag, string.Empty ) );
+                    Common.ProtocolCenter.Add( Common.Interfaces.LogbookTypes.RaiseCategory.INFO, Common.Interfaces.LogbookTypes.Logging.FILE, string.Format( unitDescription + Common.Resource.GetString( "IDS_ButtonPressSucceeded" ), ( sender as Button ).Tag, string.Empty ) );
                 }
             }
             catch
@@ -221,7 +221,7 @@ namespace DaliWizard.Controls
                     OnValueChanged( CommandClicked.SUpBut );
 
                     unitDescription = daliUnit2.Name + " " + daliUnit2.DaliUnitSerialNumber.Text + " " + daliUnit2.titel.Text + ": ";
-                    Common.ProtocolCenter.Add( Common.LogbookTypes.RaiseCategory.INFO, Common.LogbookTypes.Logging.FILE, string.Format( unitDescription + Common.Resource.GetString( "IDS_ButtonPressSucceeded" ), ( sender as Button ).Tag, string.Empty ) );
+                    Common.ProtocolCenter.Add( Common.Interfaces.LogbookTypes.RaiseCategory.INFO, Common.Interfaces.LogbookTypes.Logging.FILE, string.Format( unitDescription + Common.Resource.GetString( "IDS_ButtonPressSucceeded" ), ( sender as Button ).Tag, string.Empty ) );
                 }
             }
             catch
@@ -238,7 +238,7 @@ namespace DaliWizard.Controls
                     OnValueChanged( CommandClicked.SDownBut );
 
                     unitDescription = daliUnit2.Name + " " + daliUnit2.DaliUnitSerialNumber.Text + " " + daliUnit2.titel.Text + ": ";
-                    Common.ProtocolCenter.Add( Common.LogbookTypes.RaiseCategory.INFO, Common.LogbookTypes.Logging.FILE, string.Format( unitDescription + Common.Resource.GetString( "IDS_ButtonPressSucceeded" ), ( sender as Button ).Tag, string.Empty ) );
+                    Common.ProtocolCenter.Add( Common.Interfaces.LogbookTypes.RaiseCategory.INFO, Common.Interfaces.LogbookTypes.Logging.FILE, string.Format( unitDescription + Common.Resource.GetString( "IDS_ButtonPressSucceeded" ), ( sender as Button ).Tag, string.Empty ) );
                 }
             }
             catch
@@ -255,7 +255,7 @@ namespace DaliWizard.Controls
                     OnValueChanged( CommandClicked.OnSUpBut );
 
                     unitDescription = daliUnit2.Name + " " + daliUnit2.DaliUnitSerialNumber.Text + " " + daliUnit2.titel.Text + ": ";
-                    Common.ProtocolCenter.Add( Common.LogbookTypes.RaiseCategory.INFO, Common.LogbookTypes.Logging.FILE, string.Format( unitDescription + Common.Resource.GetString( "IDS_ButtonPressSucceeded" ), ( sender as Button ).Tag, string.Empty ) );
+                    Common.ProtocolCenter.Add( Common.Interfaces.LogbookTypes.RaiseCategory.INFO, Common.Interfaces.LogbookTypes.Logging.FILE, string.Format( unitDescription + Common.Resource.GetString( "IDS_ButtonPressSucceeded" ), ( sender as Button ).Tag, string.Empty ) );
                 }
             }
             catch
@@ -272,7 +272,7 @@ namespace DaliWizard.Controls
                     OnValueChanged( CommandClicked.SDnOffBut );
 
                     unitDescription = daliUnit2.Name + " " + daliUnit2.DaliUnitSerialNumber.Text + " " + daliUnit2.titel.Text + ": ";
-                    Common.ProtocolCenter.Add( Common.LogbookTypes.RaiseCategory.INFO, Common.LogbookTypes.Logging.FILE, string.Format( unitDescription + Common.Resource.GetString( "IDS_ButtonPressSucceeded" ), ( sender as Button ).Tag, string.Empty ) );
+                    Common.ProtocolCenter.Add( Common.Interfaces.LogbookTypes.RaiseCategory.INFO, Common.Interfaces.LogbookTypes.Logging.FILE, string.Format( unitDescription + Common.Resource.GetString( "IDS_ButtonPressSucceeded" ), ( sender as Button ).Tag, string.Empty ) );
                 }
             }
             catch
@@ -289,7 +289,7 @@ namespace DaliWizard.Controls
                     OnValueChanged( CommandClicked.RecMaxBut );
 
                     unitDescription = daliUnit2.Name + " " + daliUnit2.DaliUnitSerialNumber.Text + " " + daliUnit2.titel.Text + ": ";
-                    Common.ProtocolCenter.Add( Common.LogbookTypes.RaiseCategory.INFO, Common.LogbookTypes.Logging.FILE, string.Format( unitDescription + Common.Resource.GetString( "IDS_ButtonPressSucceeded" ), ( sender as Button ).Tag, string.Empty ) );
+                    Common.ProtocolCenter.Add( Common.Interfaces.LogbookTypes.RaiseCategory.INFO, Common.Interfaces.LogbookTypes.Logging.FILE, string.Format( unitDescription + Common.Resource.GetString( "IDS_ButtonPressSucceeded" ), ( sender as Button ).Tag, string.Empty ) );
                 }
             }
             catch
@@ -306,7 +306,7 @@ namespace DaliWizard.Controls
                     OnValueChanged( CommandClicked.RecMinBut );
 
                     unitDescription = daliUnit2.Name + " " + daliUnit2.DaliUnitSerialNumber.Text + " " + daliUnit2.titel.Text + ": ";
-                    Common.ProtocolCenter.Add( Common.LogbookTypes.RaiseCategory.INFO, Common.LogbookTypes.Logging.FILE, string.Format( unitDescription + Common.Resource.GetString( "IDS_ButtonPressSucceeded" ), ( sender as Button ).Tag, string.Empty ) );
+                    Common.ProtocolCenter.Add( Common.Interfaces.LogbookTypes.RaiseCategory.INFO, Common.Interfaces.LogbookTypes.Logging.FILE, string.Format( unitDescription + Common.Resource.GetString( "IDS_ButtonPressSucceeded" ), ( sender as Button ).Tag, string.Empty ) );
                 }
             }
             catch
@@ -324,7 +324,7 @@ namespace DaliWizard.Controls
 
                     unitDescription = daliUnit2.Name + " " + daliUnit2.DaliUnitSerialNumber.Text + " " + daliUnit2.titel.Text + ": ";
                     // This press is logged with the button Name instead of its Tag.
-                    Common.ProtocolCenter.Add( Common.LogbookTypes.RaiseCategory.INFO, Common.LogbookTypes.Logging.FILE, string.Format( unitDescription + Common.Resource.GetString( "IDS_ButtonPressSucceeded" ), ( sender as Button ).Name, string.Empty ) );
+                    Common.ProtocolCenter.Add( Common.Interfaces.LogbookTypes.RaiseCategory.INFO, Common.Interfaces.LogbookTypes.Logging.FILE, string.Format( unitDescription + Common.Resource.GetString( "IDS_ButtonPressSucceeded" ), ( sender as Button ).Name, string.Empty ) );
                 }
             }
             catch
@@ -341,7 +341,7 @@ namespace DaliWizard.Controls
                     OnValueChanged( CommandClicked.StopFade );
 
                     unitDescription = daliUnit2.Name + " " + daliUnit2.DaliUnitSerialNumber.Text + " " + daliUnit2.titel.Text + ": ";
-                    Common.ProtocolCenter.Add( Common.LogbookTypes.RaiseCategory.INFO, Common.LogbookTypes.Logging.FILE, string.Format( unitDescription + Common.Resource.GetString( "IDS_ButtonPressSucceeded" ), ( sender as Button ).Tag, string.Empty ) );
+                    Common.ProtocolCenter.Add( Common.Interfaces.LogbookTypes.RaiseCategory.INFO, Common.Interfaces.LogbookTypes.Logging.FILE, string.Format( unitDescription + Common.Resource.GetString( "IDS_ButtonPressSucceeded" ), ( sender as Button ).Tag, string.Empty ) );
                 }
             }
             catch
@@ -369,7 +369,7 @@ namespace DaliWizard.Controls
 
                     unitDescription = daliUnit2.Name + " " + daliUnit2.DaliUnitSerialNumber.Text + " " + daliUnit2.titel.Text + ": ";
                     // Logged with the button Name, e.g. "activateScene3".
-                    Common.ProtocolCenter.Add(Common.LogbookTypes.RaiseCategory.INFO, Common.LogbookTypes.Logging.FILE, string.Format(unitDescription + Common.Resource.GetString("IDS_ButtonPressSucceeded"), (sender as Button).Name, string.Empty));
+                    Common.ProtocolCenter.Add(Common.Interfaces.LogbookTypes.RaiseCategory.INFO, Common.Interfaces.LogbookTypes.Logging.FILE, string.Format(unitDescription + Common.Resource.GetString("IDS_ButtonPressSucceeded"), (sender as Button).Name, string.Empty));
                 }
             }
             catch

@@ -10,6 +10,7 @@ namespace DaliWizard.Controls
     using System.Threading;
     using System.Timers;
     using System.Windows.Forms;
+    using LogbookTypes = Common.Interfaces.LogbookTypes;
 
     /// <summary>
     /// Panel that sends levels and commands for the selected gear and shows levels reported back

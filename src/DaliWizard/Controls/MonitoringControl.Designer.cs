@@ -227,7 +227,7 @@ namespace DaliWizard.Controls
       // 
       // buttonWriteBurnInTime
       // 
-      this.buttonWriteBurnInTime.Image = global::DaliWizard.Properties.Resources.Button_SendIcon;
+      this.buttonWriteBurnInTime.Image = global::DaliWizard.DaliWizard_Properties.Resources.Button_SendIcon;
       this.buttonWriteBurnInTime.Location = new System.Drawing.Point(440, 55);
       this.buttonWriteBurnInTime.Name = "buttonWriteBurnInTime";
       this.buttonWriteBurnInTime.Size = new System.Drawing.Size(20, 20);
@@ -468,7 +468,7 @@ namespace DaliWizard.Controls
       // 
       // buttonForceNewLI
       // 
-      this.buttonForceNewLI.Image = global::DaliWizard.Properties.Resources.Button_SendIcon;
+      this.buttonForceNewLI.Image = global::DaliWizard.DaliWizard_Properties.Resources.Button_SendIcon;
       this.buttonForceNewLI.Location = new System.Drawing.Point(440, 3);
       this.buttonForceNewLI.Name = "buttonForceNewLI";
       this.buttonForceNewLI.Size = new System.Drawing.Size(20, 20);
@@ -528,7 +528,7 @@ namespace DaliWizard.Controls
       // 
       // buttonLockLampIdentification
       // 
-      this.buttonLockLampIdentification.Image = global::DaliWizard.Properties.Resources.Button_SendIcon;
+      this.buttonLockLampIdentification.Image = global::DaliWizard.DaliWizard_Properties.Resources.Button_SendIcon;
       this.buttonLockLampIdentification.Location = new System.Drawing.Point(440, 29);
       this.buttonLockLampIdentification.Name = "buttonLockLampIdentification";
       this.buttonLockLampIdentification.Size = new System.Drawing.Size(20, 20);

@@ -1143,9 +1143,7 @@ namespace DaliWizard.Controls
       this.TouchDimControlDockPanel.Dock = System.Windows.Forms.DockStyle.Fill;
       this.TouchDimControlDockPanel.DockBackColor = System.Drawing.SystemColors.Control;
       this.TouchDimControlDockPanel.Location = new System.Drawing.Point(0, 0);
-      this.TouchDimControlDockPanel.MinimumFloatWindowSize = new System.Drawing.Size(100, 100);
       this.TouchDimControlDockPanel.Name = "TouchDimControlDockPanel";
-      this.TouchDimControlDockPanel.RestoreLayout = false;
       this.TouchDimControlDockPanel.Size = new System.Drawing.Size(439, 265);
       dockPanelGradient1.EndColor = System.Drawing.SystemColors.ControlLight;
       dockPanelGradient1.StartColor = System.Drawing.SystemColors.ControlLight;
@@ -1162,7 +1160,6 @@ namespace DaliWizard.Controls
       tabGradient3.EndColor = System.Drawing.SystemColors.ControlLightLight;
       tabGradient3.StartColor = System.Drawing.SystemColors.ControlLightLight;
       tabGradient3.TextColor = System.Drawing.SystemColors.ControlText;
-      dockPaneStripGradient1.ActiveTabInactiveCaptionGradient = tabGradient3;
       dockPanelGradient2.EndColor = System.Drawing.SystemColors.Control;
       dockPanelGradient2.StartColor = System.Drawing.SystemColors.Control;
       dockPaneStripGradient1.DockStripGradient = dockPanelGradient2;
@@ -1183,7 +1180,6 @@ namespace DaliWizard.Controls
       tabGradient7.EndColor = System.Drawing.SystemColors.Control;
       tabGradient7.StartColor = System.Drawing.SystemColors.Control;
       tabGradient7.TextColor = System.Drawing.SystemColors.ControlText;
-      dockPaneStripToolWindowGradient1.ActiveTabInactiveCaptionGradient = tabGradient7;
       dockPanelGradient3.EndColor = System.Drawing.SystemColors.ControlLight;
       dockPanelGradient3.StartColor = System.Drawing.SystemColors.ControlLight;
       dockPaneStripToolWindowGradient1.DockStripGradient = dockPanelGradient3;
@@ -1198,7 +1194,7 @@ namespace DaliWizard.Controls
       dockPaneStripToolWindowGradient1.InactiveTabGradient = tabGradient9;
       dockPaneStripSkin1.ToolWindowGradient = dockPaneStripToolWindowGradient1;
       dockPanelSkin1.DockPaneStripSkin = dockPaneStripSkin1;
-      this.TouchDimControlDockPanel.Skin = dockPanelSkin1;
+      this.TouchDimControlDockPanel.Theme = new WeifenLuo.WinFormsUI.Docking.DockTheme();
       this.TouchDimControlDockPanel.TabIndex = 0;
       // 
       // TableLayoutComplete

@@ -38,7 +38,7 @@ namespace DaliWizard.Controls
         resultItem = new ListViewItem(gear.ToString());
         // IndexOfKey returns -1 when no image has this key, so the item is then shown without an
         // icon.
-        resultItem.ImageIndex = imageListTransferForm.Images.IndexOfKey(ControlGearUtil.getPictureName(gear));
+        resultItem.ImageIndex = imageListTransferForm.Images.IndexOfKey(ControlGearUtil.GetPictureName(gear, gear.deviceType));
         resultItem.Group = listGroupGearType;
         listViewTransfer.Items.Add(resultItem);
       }
@@ -46,7 +46,7 @@ namespace DaliWizard.Controls
       foreach (ControlGear gear in randomAddress)
       {
         resultItem = new ListViewItem(gear.ToString());
-        resultItem.ImageIndex = imageListTransferForm.Images.IndexOfKey(ControlGearUtil.getPictureName(gear));
+        resultItem.ImageIndex = imageListTransferForm.Images.IndexOfKey(ControlGearUtil.GetPictureName(gear, gear.deviceType));
         resultItem.Group = listGroupRandomAddress;
         listViewTransfer.Items.Add(resultItem);
       }
@@ -54,7 +54,7 @@ namespace DaliWizard.Controls
       foreach (ControlGear gear in notSameGear)
       {
         resultItem = new ListViewItem(gear.ToString());
-        resultItem.ImageIndex = imageListTransferForm.Images.IndexOfKey(ControlGearUtil.getPictureName(gear));
+        resultItem.ImageIndex = imageListTransferForm.Images.IndexOfKey(ControlGearUtil.GetPictureName(gear, gear.deviceType));
         resultItem.Group = listGroupSame;
         listViewTransfer.Items.Add(resultItem);
       }

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Common;
 using DaliCommunication;
 using DaliControlGear;
+using LogbookTypes = Common.Interfaces.LogbookTypes;
 
 namespace DaliWizard.Controls
 {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Common;
 using Common.Controls;
 using DaliCommunication;
+using LogbookTypes = Common.Interfaces.LogbookTypes;
 
 namespace DaliWizard.Forms
 {

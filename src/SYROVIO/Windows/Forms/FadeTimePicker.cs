@@ -247,23 +247,23 @@ namespace SYROVIO.Windows.Forms
 			// The parameters hide the minValue and maxValue fields. A Range whose ends are equal
 			// is shown as a single Value, and a Value whose ends differ is shown as a Range.
 			string result = string.Empty;
-			if (vState == SYROVIO.Windows.Forms.Common.Controls.ComboBoxByteDictionaryControl.TypeState.Range)
+			if (vState == Common.Controls.ComboBoxByteDictionaryControl.TypeState.Range)
 			{
 				if (minValue == maxValue)
 				{
-					vState = SYROVIO.Windows.Forms.Common.Controls.ComboBoxByteDictionaryControl.TypeState.Value;
+					vState = Common.Controls.ComboBoxByteDictionaryControl.TypeState.Value;
 				}
 			}
-			else if (vState == SYROVIO.Windows.Forms.Common.Controls.ComboBoxByteDictionaryControl.TypeState.Value)
+			else if (vState == Common.Controls.ComboBoxByteDictionaryControl.TypeState.Value)
 			{
 				if (minValue != maxValue)
 				{
-					vState = SYROVIO.Windows.Forms.Common.Controls.ComboBoxByteDictionaryControl.TypeState.Range;
+					vState = Common.Controls.ComboBoxByteDictionaryControl.TypeState.Range;
 				}
 			}
 			switch (vState)
 			{
-				case SYROVIO.Windows.Forms.Common.Controls.ComboBoxByteDictionaryControl.TypeState.Clear:
+				case Common.Controls.ComboBoxByteDictionaryControl.TypeState.Clear:
 					SETBackColor(clearTextBackColor, valueBox);
 					SETBackColor(clearTextBackColor, numericUpDown1);
 
@@ -279,7 +279,7 @@ namespace SYROVIO.Windows.Forms
 					valueBox.Enabled = false;
 					result = string.Empty;
 					break;
-				case SYROVIO.Windows.Forms.Common.Controls.ComboBoxByteDictionaryControl.TypeState.Value:
+				case Common.Controls.ComboBoxByteDictionaryControl.TypeState.Value:
 
 					SETBackColor(textBackColor, valueBox);
 					SETBackColor(textBackColor, numericUpDown1);
@@ -298,7 +298,7 @@ namespace SYROVIO.Windows.Forms
 					// Sets the spin box to the clamped fade value, not to maxValue.
 					SETValue((uint)fadeValue, numericUpDown1);
 					break;
-				case SYROVIO.Windows.Forms.Common.Controls.ComboBoxByteDictionaryControl.TypeState.Range:
+				case Common.Controls.ComboBoxByteDictionaryControl.TypeState.Range:
 					SETBackColor(textBackColor, valueBox);
 					SETBackColor(textBackColor, numericUpDown1);
 

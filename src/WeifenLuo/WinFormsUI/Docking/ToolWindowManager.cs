@@ -37,6 +37,7 @@ namespace WeifenLuo.WinFormsUI.Docking
             new List<ToolWindowManagerEntry> ();
         private RightManagementBase accessRight = new RightManagementBase ();
         private StringBuilder defaultConfig = new StringBuilder ();
+        private bool restoreLayout;
         /// <summary>
         /// The delegate maps persisted layout strings back to registered windows when the stored
         /// default layout is reloaded.
@@ -505,7 +506,9 @@ namespace WeifenLuo.WinFormsUI.Docking
                 if (dockPanel != null)
                 {
                     defaultConfig.Length = 0;
-                    dockPanel.SaveAsXml (defaultConfig);
+                    System.IO.MemoryStream layout = new System.IO.MemoryStream ();
+                    dockPanel.SaveAsXml (layout, Encoding.UTF8);
+                    defaultConfig.Append (Encoding.UTF8.GetString (layout.ToArray ()));
                 }
             }
             catch
@@ -527,14 +530,14 @@ namespace WeifenLuo.WinFormsUI.Docking
                     defaultConfig != null &&
                     defaultConfig.Length != 0)
                 {
-                    dockPanel.Contents.Clear ();
-                    dockPanel.FloatWindows.Clear ();
-                    dockPanel.LoadFromXml (defaultConfig, m_deserializeDockContent);
+                    foreach (IDockContent content in new List<IDockContent> (dockPanel.Contents))
+                        content.DockHandler.DockPanel = null;
+                    dockPanel.LoadFromXml (new System.IO.MemoryStream (Encoding.UTF8.GetBytes (defaultConfig.ToString ())), m_deserializeDockContent);
                     ShowPanels ();
 
                     foreach (ToolWindowManagerEntry item in wndLst)
                     {
-                        dockPanel.Contents.Add (item.tw);
+                        item.tw.DockPanel = dockPanel;
                     }
                 }
             }
@@ -545,7 +548,8 @@ namespace WeifenLuo.WinFormsUI.Docking
         }
 
         /// <summary>
-        /// Reads false and ignores writes while no dock panel is set.
+        /// Reads false and ignores writes while no dock panel is set. True means the layout is not
+        /// saved on close, so the next start shows the default layout.
         /// </summary>
         public bool RestoreDefaultLayout
         {
@@ -554,14 +558,14 @@ namespace WeifenLuo.WinFormsUI.Docking
                 bool ret = false;
                 if (dockPanel != null)
                 {
-                    ret = dockPanel.RestoreLayout;
+                    ret = restoreLayout;
                 }
                 return ret;
             }
             set
             {
                 if (dockPanel != null)
-                    dockPanel.RestoreLayout = value;
+                    restoreLayout = value;
             }
         }
 

@@ -1,0 +1,17 @@
+namespace Common
+{
+	/// <summary>
+	/// How OptionControlHelper locks a registered control while its commands are not allowed.
+	/// </summary>
+	public enum OptionControlBehaviour
+	{
+		/// <summary>
+		/// The control is disabled.
+		/// </summary>
+		Enabled,
+		/// <summary>
+		/// The ByteControl stays enabled, so its value can be read, and becomes read-only.
+		/// </summary>
+		ByteControlReadOnly
+	}
+}

@@ -1,0 +1,24 @@
+using Common;
+
+namespace DaliCommunication
+{
+	/// <summary>
+	/// The units DaliUnitCenter found; ConnectForm lists them.
+	/// </summary>
+	public class DaliUnitContainer : Element
+	{
+		public DaliUnitContainer()
+		{
+			xmlName = "DaliUnitContainer";
+			name = "DaliUnits";
+		}
+
+		/// <summary>
+		/// A unit reported its feature word; listeners of the container hear it as "feature".
+		/// </summary>
+		public void UpdateFeature(DaliUnit_Base daliUnit, ulong feature)
+		{
+			SendChangeMessage("feature");
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace DaliControlGear
+{
+	/// <summary>
+	/// Holds the one blink sequence of the program, shared by all screens.
+	/// </summary>
+	public static class ControlGearBlinkCenter
+	{
+		public static readonly ControlGearBlinker controlGearBlink = new ControlGearBlinker();
+	}
+}

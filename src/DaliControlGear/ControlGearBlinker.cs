@@ -1,0 +1,235 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using Common;
+using DaliCommunication;
+using DaliControlGear.ControlGearBlink;
+
+namespace DaliControlGear
+{
+	/// <summary>
+	/// Identify by blinking: the target (a gear, a group, or all gear of a container or unit) is
+	/// switched between the max and the min blink level with DIRECT ARC POWER every interval;
+	/// "active" tells the screens whether it runs. Stopping leaves the target at the max level.
+	/// </summary>
+	public class ControlGearBlinker : Element
+	{
+		private class Target
+		{
+			public DaliPort daliPort;
+			public byte addressByte;
+
+			public Target(DaliPort daliPort, byte addressByte)
+			{
+				this.daliPort = daliPort;
+				this.addressByte = addressByte;
+			}
+		}
+
+		public ValidBool active;
+		public Element blinkElement;
+
+		private List<Target> targets = new List<Target>();
+		private Timer timer;
+		private bool stateOn;
+		private int intervalMs = 1000;
+		private byte levelMax = 254;
+		private byte levelMin = 0;
+		private byte levelBackground = 0;
+		private readonly object locker = new object();
+
+		public ControlGearBlinker()
+			: base()
+		{
+			xmlName = "ControlGearBlink";
+			name = "ControlGearBlink";
+			active = new ValidBool(new DataItemDiscriptor("active", true), this);
+			active.ValidWert = false;
+		}
+
+		public int IntervalMs
+		{
+			get { return intervalMs; }
+		}
+
+		/// <summary>
+		/// The address bytes (direct arc power) and ports that reach the element.
+		/// </summary>
+		private static List<Target> GetTargets(Element element)
+		{
+			List<Target> result = new List<Target>();
+			ControlGear gear = element as ControlGear;
+			if (gear != null)
+			{
+				if (gear.DaliPort != null)
+					result.Add(new Target(gear.DaliPort, gear.shortAddress.Wert >= 64 ? (byte)0xFE : gear.HighByte));
+				return result;
+			}
+			ControlGearGroup group = element as ControlGearGroup;
+			if (group != null)
+			{
+				if (group.DaliPort != null)
+					result.Add(new Target(group.DaliPort, group.HighByte));
+				return result;
+			}
+			DaliPortContainer ports = null;
+			if (element is DaliUnit_BaseExtended)
+				ports = ((DaliUnit_BaseExtended)element).daliPortContainer;
+			else if (element is ControlGearContainer)
+				ports = ((ControlGearContainer)element).daliPortContainer;
+			else if (element is ControlGearGroupContainer)
+				ports = ((ControlGearGroupContainer)element).daliPortContainer;
+			if (ports != null)
+			{
+				for (int i = 0; i < ports.Count; i++)
+				{
+					DaliPort daliPort = ports.GetElement(i) as DaliPort;
+					if (daliPort != null)
+						result.Add(new Target(daliPort, 0xFE));
+				}
+			}
+			return result;
+		}
+
+		private static void SendLevel(List<Target> list, byte level)
+		{
+			foreach (Target t in list)
+			{
+				DaliSequence sequence = new DaliSequence(TypePriority.PROGRAM, true);
+				sequence.AddTwoByteCommand(t.addressByte, level);
+				t.daliPort.SendSequence(sequence);
+			}
+		}
+
+		/// <summary>
+		/// Starts blinking the element; a running blink of another element ends first.
+		/// </summary>
+		public void BlinkStart(Element element)
+		{
+			List<Target> list = GetTargets(element);
+			if (list.Count == 0)
+				return;
+			lock (locker)
+			{
+				if (timer != null)
+					BlinkStop();
+				blinkElement = element;
+				targets = list;
+				stateOn = false;
+				timer = new Timer(OnTimer, null, 0, intervalMs);
+			}
+			active.ValidWert = true;
+		}
+
+		/// <summary>
+		/// Lets another element blink when one blinks now; flagRestore sets the old one to its max
+		/// blink level first.
+		/// </summary>
+		public void BlinkChange(Element element, bool flagRestore)
+		{
+			if (!active.Wert)
+				return;
+			List<Target> old;
+			lock (locker)
+			{
+				old = targets;
+			}
+			if (flagRestore)
+				SendLevel(old, levelMax);
+			BlinkStart(element);
+		}
+
+		public void BlinkChange(Element element)
+		{
+			BlinkChange(element, true);
+		}
+
+		public void BlinkStop()
+		{
+			List<Target> old;
+			lock (locker)
+			{
+				if (timer != null)
+				{
+					timer.Dispose();
+					timer = null;
+				}
+				old = targets;
+				targets = new List<Target>();
+				blinkElement = null;
+			}
+			SendLevel(old, levelMax);
+			active.ValidWert = false;
+			ControlGearContainer.RaiseBlinkLedChange(Blinkstate.off);
+		}
+
+		/// <summary>
+		/// A setting of the blink control: time (seconds per half period), max and min level,
+		/// background level; sendMinMax applies the new levels at once.
+		/// </summary>
+		public void BlinkParamChange(Blinkstate state, decimal value)
+		{
+			switch (state)
+			{
+				case Blinkstate.timeChanged:
+					intervalMs = Math.Max(100, (int)(value * 1000));
+					lock (locker)
+					{
+						if (timer != null)
+							timer.Change(intervalMs, intervalMs);
+					}
+					break;
+				case Blinkstate.maxChanged:
+					levelMax = (byte)Math.Max(0, Math.Min(254, value));
+					break;
+				case Blinkstate.minChanged:
+					levelMin = (byte)Math.Max(0, Math.Min(254, value));
+					break;
+				case Blinkstate.backChanged:
+					levelBackground = (byte)Math.Max(0, Math.Min(254, value));
+					break;
+				case Blinkstate.backSet:
+					levelBackground = (byte)Math.Max(0, Math.Min(254, value));
+					if (blinkElement != null)
+					{
+						DaliUnit_BaseExtended unit = DaliUnit_BaseExtended.SearchDaliUnit(blinkElement) ?? FindUnit(blinkElement);
+						if (unit != null)
+							SendLevel(GetTargets(unit), levelBackground);
+					}
+					break;
+				case Blinkstate.sendMinMax:
+					lock (locker)
+					{
+						SendLevel(targets, stateOn ? levelMax : levelMin);
+					}
+					break;
+			}
+		}
+
+		private static DaliUnit_BaseExtended FindUnit(Element element)
+		{
+			for (Element e = element; e != null; e = e.UserGetElement(0))
+			{
+				if (e is DaliUnit_BaseExtended)
+					return (DaliUnit_BaseExtended)e;
+			}
+			return null;
+		}
+
+		private void OnTimer(object state)
+		{
+			List<Target> list;
+			bool on;
+			lock (locker)
+			{
+				if (timer == null)
+					return;
+				stateOn = !stateOn;
+				on = stateOn;
+				list = targets;
+			}
+			SendLevel(list, on ? levelMax : levelMin);
+			ControlGearContainer.RaiseBlinkLedChange(on ? Blinkstate.on : Blinkstate.off);
+		}
+	}
+}

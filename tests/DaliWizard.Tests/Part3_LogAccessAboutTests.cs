@@ -1,0 +1,129 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Common;
+using Common.Controls;
+using Common.Forms;
+using Common.Interfaces.LogbookTypes;
+using Xunit;
+
+namespace DaliWizard.Tests
+{
+	[Collection("Part3")]
+	public class Part3_LogAccessAboutTests
+	{
+		[Fact]
+		public void ProtocolCenterWritesTheLogFileAndFillsTheProtocol()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "part3log" + Guid.NewGuid().ToString("N"));
+			string file = Path.Combine(folder, "Log.csv");
+			string raisedDisplay = null;
+			Common.Interfaces.Raised listener = delegate(DateTime t, RaiseCategory c, Logging l, string m, string d) { if (m == "port; \"A\"") raisedDisplay = d; };
+			ProtocolCenter.OnRaised += listener;
+			try
+			{
+				ProtocolCenter.Init(file);
+				ProtocolCenter.Add(RaiseCategory.WARNING, Logging.DISPLAY, "port; \"A\"", "not executed");
+				ProtocolCenter.Terminate();
+				ProtocolCenter.Add(RaiseCategory.INFO, Logging.FILE, "after terminate");
+
+				string[] lines = File.ReadAllLines(file);
+				Assert.Equal("Time;Category;Logging;Message;Display", lines[0]);
+				Assert.Contains(lines, l => l.EndsWith(";WARNING;DISPLAY;\"port; \"\"A\"\"\";not executed"));
+				Assert.DoesNotContain(lines, l => l.Contains("after terminate"));
+				Assert.Equal("not executed", raisedDisplay);
+				ProtocolItem last = null;
+				for (int i = 0; i < ProtocolCenter.protocolContainer.Count; i++)
+				{
+					ProtocolItem item = (ProtocolItem)ProtocolCenter.protocolContainer.GetElement(i);
+					if (item.message == "port; \"A\"") last = item;
+				}
+				Assert.NotNull(last);
+				Assert.Equal(RaiseCategory.WARNING, last.category);
+			}
+			finally
+			{
+				ProtocolCenter.OnRaised -= listener;
+				ProtocolCenter.Terminate();
+				Directory.Delete(folder, true);
+			}
+		}
+
+		[Fact]
+		public void HigherExpertLevelsHoldTheLowerOnes()
+		{
+			RightManagementBase rm = new RightManagementBase();
+			rm.Val = AccessRight.ExpertII;
+			Assert.True(rm.Check(AccessRight.ExpertI));
+			Assert.True(rm.Check(AccessRight.Expert));
+			Assert.False(rm.Check(AccessRight.ExpertIII));
+			Assert.False(rm.Check(AccessRight.Developer));
+			rm.Val = AccessRight.Developer;
+			Assert.True(rm.Check(AccessRight.ExpertIII));
+			rm.Val = AccessRight.None;
+			Assert.False(rm.Check(AccessRight.Expert));
+			Assert.True(rm.Check(AccessRight.None));
+			rm.Val = AccessRight.DaliBasic | AccessRight.Service;
+			Assert.False(rm.Check(AccessRight.ExpertI));
+
+			RightManagementChecker checker = new RightManagementChecker();
+			checker.RequiredAccessLevel = AccessRight.ExpertIII;
+			checker.CurrentAccessLevel = AccessRight.ExpertI;
+			Assert.False(checker.isValid());
+			checker.CurrentAccessLevel = AccessRight.ExpertIII;
+			Assert.True(checker.isValid());
+		}
+
+		[Fact]
+		public void AboutFormHoldsItsPagesAndTheServicePageOnlyShowsTheLevel()
+		{
+			AccessRight before = GlobalAccessValue.Access;
+			using (AboutForm about = new AboutForm())
+			{
+				AboutPage_ServiceMode service = new AboutPage_ServiceMode();
+				about.AddPage(new AboutPage_Document_rtf("Impressum.rtf", "Impressum"));
+				about.AddPage(service);
+
+				Assert.Equal(2, about.Pages.Count);
+				Assert.Equal(2, about.TabControl.TabPages.Count);
+				Assert.Equal("Impressum", about.TabControl.TabPages[0].Text);
+				Assert.Same(service, about.TabControl.TabPages[1].Controls[0]);
+				Assert.Equal(GlobalAccessValue.Access.ToString(), service.AccessLevelText);
+			}
+			Assert.Equal(before, GlobalAccessValue.Access);
+		}
+
+		[Fact]
+		public void AnExpiredTestVersionCannotBeConfirmed()
+		{
+			using (frmVersionBeta running = new frmVersionBeta())
+			using (frmVersionBeta expired = new frmVersionBeta())
+			{
+				running.ExpireDate = DateTime.Now.Date.AddDays(3);
+				expired.ExpireDate = DateTime.Now.Date;
+				Assert.False(running.IsExpired);
+				Assert.True(expired.IsExpired);
+				Assert.Null(expired.AcceptButton);
+			}
+		}
+
+		[Fact]
+		public void ASplashClosedBeforeItShowsEndsItsMessageLoop()
+		{
+			bool ended = false;
+			Thread ui = new Thread(delegate()
+			{
+				frmSplash splash = new frmSplash();
+				splash.SetLabel(SplashScreen.T_Initializing);
+				splash.CloseForm();
+				Application.Run(splash);
+				ended = true;
+			});
+			ui.SetApartmentState(ApartmentState.STA);
+			ui.Start();
+			Assert.True(ui.Join(20000));
+			Assert.True(ended);
+		}
+	}
+}

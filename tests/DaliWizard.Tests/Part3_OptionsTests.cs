@@ -1,0 +1,146 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Common;
+using Common.Controls;
+using Xunit;
+
+namespace DaliWizard.Tests
+{
+	[Collection("Part3")]
+	public class Part3_OptionsTests
+	{
+		[Fact]
+		public void OptionChangesEnableAndDisableTheRegisteredCommandControls()
+		{
+			using (UserControl screen = new UserControl())
+			{
+				Button query = new Button();
+				Button configure = new Button();
+				OptionControlHelper helper = new OptionControlHelper(screen);
+				helper.AddCommandControl(query, OptionControlBehaviour.Enabled);
+				helper.AddConfigurationCommandControl(configure, OptionControlBehaviour.Enabled);
+				OptionData options = new OptionData();
+				bool? configurationAllowed = null;
+				helper.ChangeControlsEnabled += delegate(bool enabled) { configurationAllowed = enabled; };
+
+				helper.SetOptionData(options);
+				Assert.True(query.Enabled);
+				Assert.True(configure.Enabled);
+
+				// "queries only"
+				options.sendConfigurationCommandsAllowed.ValidWert = false;
+				Assert.True(query.Enabled);
+				Assert.False(configure.Enabled);
+				Assert.False(configurationAllowed);
+
+				// "none": configuration needs commands too
+				options.sendConfigurationCommandsAllowed.ValidWert = true;
+				options.sendCommandsAllowed.ValidWert = false;
+				Assert.False(query.Enabled);
+				Assert.False(configure.Enabled);
+
+				options.sendCommandsAllowed.ValidWert = true;
+				Assert.True(configure.Enabled);
+
+				// no option data: nothing can be sent
+				helper.SetOptionData(null);
+				Assert.False(query.Enabled);
+				Assert.False(configure.Enabled);
+				// changes of the options left no longer reach the controls
+				options.sendCommandsAllowed.ValidWert = false;
+				options.sendCommandsAllowed.ValidWert = true;
+				Assert.False(query.Enabled);
+			}
+		}
+
+		[Fact]
+		public void AScreenVetoAndTheByteControlModeAreRespected()
+		{
+			using (UserControl screen = new UserControl())
+			{
+				Button vetoed = new Button();
+				ByteControl value = new ByteControl();
+				OptionControlHelper helper = new OptionControlHelper(screen);
+				helper.AddCommandControl(vetoed, OptionControlBehaviour.Enabled, delegate(Control c) { return false; });
+				helper.AddConfigurationCommandControl(value, OptionControlBehaviour.ByteControlReadOnly);
+				OptionData options = new OptionData();
+				helper.SetOptionData(options);
+
+				Assert.False(vetoed.Enabled);
+				Assert.False(value.ReadOnly);
+				options.sendConfigurationCommandsAllowed.ValidWert = false;
+				Assert.True(value.ReadOnly);
+				Assert.True(value.Enabled);
+			}
+		}
+
+		[Fact]
+		public void OptionEventsReportStartWithOneAndTheMemoryBankOption()
+		{
+			using (UserControl screen = new UserControl())
+			{
+				bool? startWithOne = null;
+				bool? clone = null;
+				OptionControlHelper helper = new OptionControlHelper(screen, delegate(bool one) { startWithOne = one; });
+				helper.ChangeMemoryBankConfigData += delegate(bool enabled) { clone = enabled; };
+				OptionData options = new OptionData();
+
+				helper.SetOptionData(options);
+				Assert.False(startWithOne);
+				Assert.False(clone);
+
+				options.startWithOne.ValidWert = true;
+				options.memoryBankConfigClone.ValidWert = true;
+				Assert.True(startWithOne);
+				Assert.True(clone);
+				Assert.True(helper.GetOptionBool("startWithOne"));
+			}
+		}
+
+		[Fact]
+		public void GetOptionKnowsOnlyTheOptionsOfItsKind()
+		{
+			OptionData options = new OptionData();
+			options.backgroundLight.ValidWert = 2;
+			Assert.Equal(2, options.GetOptionByte("backgroundLight"));
+			Assert.Equal(0, options.GetOptionByte("startWithOne"));
+			Assert.False(options.GetOptionBool("backgroundLight"));
+			Assert.False(options.GetOptionBool("noSuchOption"));
+		}
+		[Fact]
+		public void TheListedOptionsAreStoredInTheSettingsFileAndReadBack()
+		{
+			string file = Path.Combine(Path.GetTempPath(), "part3options" + Guid.NewGuid().ToString("N") + ".osrxml");
+			try
+			{
+				OptionData saved = new OptionData();
+				saved.startWithOne.ValidWert = true;
+				saved.backgroundLight.ValidWert = 2;
+				saved.sendCommandsAllowed.ValidWert = false;
+				StringContainer itemList = new StringContainer();
+				itemList.Add("startWithOne");
+				itemList.Add("backgroundLight");
+				saved.SetXmlItemList(itemList);
+				XmlFileSyrovioWrite writer = new XmlFileSyrovioWrite(file, XmlMode.Backup, "SETTINGS_FILE_KEY_PLACEHOLDER");
+				writer.AddItem(new XmlFileItemWrite(delegate(XmlWriter w, XmlFileItemWrite i) { saved.WriteXml(w); }, null, "Options", 1));
+				Assert.True(writer.Write());
+
+				OptionData loaded = new OptionData();
+				XmlFileSyrovioRead reader = new XmlFileSyrovioRead(file, XmlMode.Backup, "SETTINGS_FILE_KEY_PLACEHOLDER");
+				reader.AddItem(new XmlFileItemRead(delegate(XmlReader r, XmlFileItemRead i) { loaded.ReadXml(r, i); }, null, "Options", 1));
+				Assert.True(reader.Read());
+
+				Assert.True(loaded.startWithOne.Wert);
+				Assert.Equal(2, loaded.backgroundLight.Wert);
+				// not in the list: stays at its default
+				Assert.True(loaded.sendCommandsAllowed.Wert);
+			}
+			finally
+			{
+				File.Delete(file);
+				File.Delete(file + ".bak");
+			}
+		}
+	}
+}

@@ -1,0 +1,152 @@
+using System;
+using System.Threading;
+using Common;
+using DaliCommunication;
+using DaliCommunication.Adapter;
+using DaliControlDevice;
+using Xunit;
+
+namespace DaliWizard.Tests
+{
+	/// <summary>
+	/// Part 7 (control devices) on the bus stand-in: DaliUnitCenter's unit with Adapter_Test and
+	/// its simulated 103 devices (a push-button coupler, a sensor with occupancy and light).
+	/// </summary>
+	[Collection("Bus stand-in")]
+	public class Part7_ControlDeviceBusTests
+	{
+		private const int Wait = 60000;
+
+		private static DaliUnit_BaseExtended Connect()
+		{
+			DaliUnitCenter.ReadDevices(AdapterDevice.Magic);
+			DaliUnit_BaseExtended unit = null;
+			for (int i = 0; i < DaliUnitCenter.daliUnitContainer.Count && unit == null; i++)
+			{
+				DaliUnit_BaseExtended u = DaliUnitCenter.daliUnitContainer.GetElement(i) as DaliUnit_BaseExtended;
+				if (u != null && u.adapter is Adapter_Test)
+					unit = u;
+			}
+			Assert.NotNull(unit);
+			if (!unit.IsOnline())
+				unit.adapter.Open();
+			for (int i = 0; i < 100 && !unit.IsOnline(); i++)
+				Thread.Sleep(50);
+			Assert.True(unit.IsOnline());
+			return unit;
+		}
+
+		/// <summary>
+		/// Addresses the couplers and reads their instances, as the device search does.
+		/// </summary>
+		private static DaliUnit_BaseExtended Prepare()
+		{
+			DaliUnit_BaseExtended unit = Connect();
+			ManualResetEvent done = new ManualResetEvent(false);
+			bool result = false;
+			WaitFree(unit.controlDeviceContainer.Progress);
+			Assert.True(unit.controlDeviceContainer.AddressingStart(1, true, delegate(bool ok, object tag, ErrorContainer errors) { result = ok; done.Set(); }));
+			Assert.True(done.WaitOne(Wait));
+			Assert.True(result);
+
+			DataItemDiscriptorList list = new DataItemDiscriptorList();
+			list.AddItem("instanceSize");
+			list.AddItem("deviceType");
+			list.AddItem("resolution");
+			Scan(unit.controlDeviceContainer, list);
+			return unit;
+		}
+
+		private static void WaitFree(Progress progress)
+		{
+			for (int i = 0; i < 600 && !progress.IsFree(); i++)
+				Thread.Sleep(50);
+		}
+
+		private static void Scan(ControlDeviceContainer container, DataItemDiscriptorList list)
+		{
+			ManualResetEvent done = new ManualResetEvent(false);
+			bool result = false;
+			WaitFree(container.Progress);
+			Assert.True(container.Scan(1, list, new ErrorContainer(), delegate(bool ok, object tag) { result = ok; done.Set(); }));
+			Assert.True(done.WaitOne(Wait));
+			Assert.True(result);
+		}
+
+		private static void ScanItem(Element element, DaliPort port, string item)
+		{
+			ManualResetEvent done = new ManualResetEvent(false);
+			new ScanManager_Base(element, port, item, delegate(bool ok, object tag) { done.Set(); }).Start();
+			Assert.True(done.WaitOne(Wait));
+		}
+
+		private static ControlInstance FindInstance(DaliUnit_BaseExtended unit, byte type)
+		{
+			for (int i = 0; i < unit.controlInstanceContainer.Count; i++)
+			{
+				ControlInstance instance = unit.controlInstanceContainer.GetElement(i) as ControlInstance;
+				if (instance != null && instance.deviceType.Valid && instance.deviceType.Wert == type)
+					return instance;
+			}
+			return null;
+		}
+
+		[Fact]
+		public void AddressingFindsTheCouplersAndScanListsTheirInstances()
+		{
+			DaliUnit_BaseExtended unit = Prepare();
+
+			Assert.Equal(2, unit.controlDeviceContainer.Count);
+			ControlDevice first = (ControlDevice)unit.controlDeviceContainer.GetElement(0);
+			ControlDevice second = (ControlDevice)unit.controlDeviceContainer.GetElement(1);
+			Assert.NotEqual(first.shortAddress.Wert, second.shortAddress.Wert);
+			Assert.True(first.randomHigh.Valid && second.randomLow.Valid);
+
+			// four push buttons, one occupancy and one light instance
+			Assert.Equal(6, unit.controlInstanceContainer.Count);
+			Assert.IsType<ControlInstance301>(FindInstance(unit, ControlInstance.InstanceTypePushButton).deviceTypeInstance);
+			Assert.IsType<ControlInstance303>(FindInstance(unit, ControlInstance.InstanceTypeOccupancy).deviceTypeInstance);
+			Assert.NotNull(FindInstance(unit, ControlInstance.InstanceTypeLight));
+		}
+
+		[Fact]
+		public void A301ShortTimerWrittenReadsBack()
+		{
+			DaliUnit_BaseExtended unit = Prepare();
+			ControlInstance instance = FindInstance(unit, ControlInstance.InstanceTypePushButton);
+			ControlInstance301 timers = (ControlInstance301)instance.deviceTypeInstance;
+			ControlDevice device = instance.controlDevice;
+
+			// the frames of the 301 panel's "set short timer": DTR0, then the set command twice
+			DaliSequence sequence = new DaliSequence(TypePriority.priority4, true);
+			sequence.AddThreeByteCommand(193, 48, 40, null);
+			sequence.AddThreeByteCommand(device.HighByteEins, instance.channel.Wert, ControlInstance301.CmdSetShortTimer);
+			sequence.AddThreeByteCommand(device.HighByteEins, instance.channel.Wert, ControlInstance301.CmdSetShortTimer);
+			Assert.Equal(TypeSequenceResult.Ok, device.DaliPort.SendSequenceSync(sequence));
+
+			ScanItem(timers, device.DaliPort, "p301_tShort");
+			Assert.True(timers.p301_tShort.Valid);
+			Assert.Equal(40, timers.p301_tShort.Wert);
+		}
+
+		[Fact]
+		public void PollingAnInstanceReturnsTheSimulatedInputValue()
+		{
+			DaliUnit_BaseExtended unit = Prepare();
+			ControlInstance instance = FindInstance(unit, ControlInstance.InstanceTypeLight);
+			Adapter_Test adapter = (Adapter_Test)unit.adapter;
+			foreach (ControlDeviceSimulator simulated in adapter.simulator.controlDeviceContainer)
+			{
+				foreach (ControlDeviceSimulator.Instance i in simulated.instances)
+				{
+					if (i.type == ControlInstance.InstanceTypeLight)
+						i.inputValue = 0x5A40;
+				}
+			}
+
+			ScanItem(instance, instance.controlDevice.DaliPort, "inputValue");
+			Assert.True(instance.inputValue.Valid);
+			Assert.Equal(0x5A40, instance.inputValue.Wert);
+		}
+	}
+}

@@ -1,0 +1,135 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Common;
+using DaliWizard;
+using Xunit;
+
+namespace DaliWizard.Tests
+{
+	/// <summary>
+	/// Part 8: the main window as the program starts it: the panels AddPanels registers, the
+	/// settings and dock layout kept across a restart, and reset layout.
+	/// </summary>
+	[Collection("Bus stand-in")]
+	public class Part8_MainWindowTests
+	{
+		internal static void Start()
+		{
+			Assembly program = typeof(MainForm).Assembly;
+			program.GetType("DaliWizard.Program").GetMethod("RunInitOnLoad", BindingFlags.Public | BindingFlags.Static).Invoke(null, new object[] { program });
+		}
+
+		/// <summary>
+		/// Pumps the UI messages until the condition holds or the time is up.
+		/// </summary>
+		internal static bool WaitFor(Func<bool> condition, int milliseconds)
+		{
+			DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+			while (!condition() && DateTime.Now < end)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(10);
+			}
+			return condition();
+		}
+
+		private static MainForm Open()
+		{
+			Start();
+			MainForm form = new MainForm();
+			form.Show();
+			Application.DoEvents();
+			return form;
+		}
+
+		private static string SettingsFile
+		{
+			get
+			{
+				return Path.Combine(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "CALVARIX"), Application.ProductName), "settings.osrxml");
+			}
+		}
+
+		[Fact]
+		public void AddPanelsRegistersThePanelsTheMainAndExpertMenusToggle()
+		{
+			MainForm form = Open();
+			try
+			{
+				Assert.IsType<Panel_DaliUnitTree>(form.twManager.GetPanelById("IDS_DALI_Tree"));
+				Assert.IsType<DaliWizard.Panels.Panel_Wizard>(form.twManager.GetPanelById("IDS_Panel_Wizard"));
+				Assert.IsType<Panel_LightLevelControl>(form.twManager.GetPanelById("IDS_Panel_LightLevelSimpleControl"));
+				Assert.IsType<Panel_ControlGear_Configuration>(form.twManager.GetPanelById("IDS_Panel_ControlGear_Configuration"));
+				Assert.IsType<DaliWizard.Panels.Panel_ControlGear_State>(form.twManager.GetPanelById("IDS_Panel_ControlGear_State"));
+				Assert.IsType<Panel_Addressing>(form.twManager.GetPanelById("IDS_Panel_Addressing"));
+				// the ids the expert menu toggles
+				Assert.IsType<DaliControlGear.Panels.Panel_ControlGear>(form.twManager.GetPanelById("Control_Gears"));
+				Assert.IsType<DaliControlGear.Panels.Panel_ControlGearTerminal>(form.twManager.GetPanelById("Control_Gear_Terminal"));
+				Assert.IsType<DaliControlGear.Panels.Panel_ControlGearEd2Terminal>(form.twManager.GetPanelById("Control_Gear_Terminal_Ed2"));
+				Assert.IsType<DaliControlDevice.Panels.Panel_ControlDevice>(form.twManager.GetPanelById("Control_Device"));
+				Assert.IsType<DaliControlDevice.Panels.Panel_ControlDeviceInstances>(form.twManager.GetPanelById("Control_Device_Instances"));
+				Assert.IsType<DaliControlDevice.Panels.Panel_ControlDeviceTerminal>(form.twManager.GetPanelById("Control_Device_Terminal"));
+				Assert.IsType<Spy.Panels.Panel_Spy>(form.twManager.GetPanelById("Spy"));
+
+				// the main panels are docked and shown at the start; the expert panels wait
+				// behind the ExpertIII check
+				Assert.False(form.twManager.GetPanelById("IDS_Panel_Wizard").IsHidden);
+				Assert.Same(form.twManager.GetPanelById("IDS_DALI_Tree").DockPanel, form.twManager.GetPanelById("IDS_Panel_Wizard").DockPanel);
+				if (!GlobalAccessValue.CheckAccess(AccessRight.ExpertIII))
+				{
+					Assert.True(form.twManager.GetPanelById("Control_Gears").IsHidden);
+				}
+			}
+			finally
+			{
+				form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void TheDockLayoutSavedOnCloseComesBackOnTheNextStart()
+		{
+			bool existed = File.Exists(SettingsFile);
+			string backup = existed ? File.ReadAllText(SettingsFile) : null;
+			try
+			{
+				MainForm first = Open();
+				first.twManager.Hide("IDS_Panel_Addressing");
+				first.Close();
+				first.Dispose();
+
+				MainForm second = Open();
+				try
+				{
+					Assert.True(second.twManager.GetPanelById("IDS_Panel_Addressing").IsHidden);
+					Assert.False(second.twManager.GetPanelById("IDS_Panel_Wizard").IsHidden);
+
+					// reset layout: nothing of this layout is kept, the next start shows the default
+					typeof(MainForm).GetMethod("toolStripButton_ResetLayout_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(second, new object[] { null, EventArgs.Empty });
+					second.Close();
+				}
+				finally
+				{
+					second.Dispose();
+				}
+
+				MainForm third = Open();
+				try
+				{
+					Assert.False(third.twManager.GetPanelById("IDS_Panel_Addressing").IsHidden);
+				}
+				finally
+				{
+					third.Dispose();
+				}
+			}
+			finally
+			{
+				if (existed) File.WriteAllText(SettingsFile, backup);
+				else if (File.Exists(SettingsFile)) File.Delete(SettingsFile);
+			}
+		}
+	}
+}
