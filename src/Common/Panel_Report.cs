@@ -9,7 +9,7 @@ using WeifenLuo.WinFormsUI.Docking;
 
 using Common;
 using Common.Forms;
-using Common.Interfaces;
+using LogbookTypes = Common.Interfaces.LogbookTypes;
 
 using DaliCommunication;
 using DaliControlGear;

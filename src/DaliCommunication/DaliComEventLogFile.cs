@@ -199,14 +199,31 @@ namespace DaliCommunication
 			return fileNameBasis + lowestFreeNumber.ToString() + "." + ConstEx.T_Ext_Spy;
 		}
 
+		private DaliEventLogFileReader reader;
+
+		/// <summary>
+		/// Reads the file written last from its beginning (replay); returns the estimated number
+		/// of events, 0 when there is no file.
+		/// </summary>
 		public int StartRead()
 		{
-			return 0;
+			Flush();
+			reader = new DaliEventLogFileReader();
+			reader.FileNamePath = path + System.IO.Path.DirectorySeparatorChar + fileName;
+			return (int)reader.StartRead();
 		}
 
+		/// <summary>
+		/// The next event of the replay started by StartRead, null at the end.
+		/// </summary>
 		public DaliEvent GetNextDaliEvent()
 		{
-			return null;
+			if (reader == null)
+				return null;
+			DaliEvent daliEvent = reader.GetNextDaliEvent();
+			if (daliEvent == null)
+				reader = null;
+			return daliEvent;
 		}
 
 		public bool OpenPathDialog()
@@ -280,7 +297,8 @@ namespace DaliCommunication
 		{
 			try
 			{
-				logFile = new StreamReader(fileNamePath, new ASCIIEncoding());
+				// Shared reading, so a file the writer still holds open can be replayed.
+				logFile = new StreamReader(new FileStream(fileNamePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite), new ASCIIEncoding());
 				System.IO.FileInfo fi = new FileInfo(fileNamePath);
 				// Assumes about 25 bytes per event, so a 2500-byte file gives 100.
 				return fi.Length / 25;

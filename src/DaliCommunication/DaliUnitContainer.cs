@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Common;
 
 namespace DaliCommunication
@@ -11,6 +12,15 @@ namespace DaliCommunication
 		{
 			xmlName = "DaliUnitContainer";
 			name = "DaliUnits";
+		}
+
+		/// <summary>
+		/// The units in their order (foreach over the container).
+		/// </summary>
+		public IEnumerator<Element> GetEnumerator()
+		{
+			for (int i = 0; i < Count; i++)
+				yield return GetElement(i);
 		}
 
 		/// <summary>

@@ -1161,8 +1161,30 @@ namespace DaliCommunication
 
     }
     
+    /// <summary>
+    /// Ends a successful search: the result file is kept in the scan result folder when one is
+    /// set, and the caller learns whether it carries search messages (a DeviceErrorContainer).
+    /// </summary>
     private void AnalyseScanResult(FileTransfer.FileTransferReadItem parFileTransferReadItem, bool parFlagActualDeviceData)
     {
+      string lText = (parFileTransferReadItem.data != null) ? System.Text.Encoding.UTF8.GetString(parFileTransferReadItem.data) : string.Empty;
+      if (!string.IsNullOrEmpty(scanResultFileFolder))
+      {
+        try
+        {
+          System.IO.File.WriteAllText(System.IO.Path.Combine(scanResultFileFolder, parFlagActualDeviceData ? conActualDeiveFileName : conScanResultFileName), lText);
+        }
+        catch
+        {
+        }
+      }
+      bool lFlagExistErrorData = lText.Contains("<DeviceErrorContainer");
+      if (null != this.dlgDeviceSearchResult)
+      {
+        this.dlgDeviceSearchResult(true, lFlagExistErrorData, 0);
+        this.dlgDeviceSearchResult = null;
+      }
+      this.searchProgress = null;
     }
     
     private void DlgUploadErrorFileTransferRead(bool parOk, FileTransfer.FileTransferReadItem parFileTransferReadItem, byte parErrorId)

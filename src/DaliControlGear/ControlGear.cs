@@ -617,6 +617,16 @@ namespace DaliControlGear
 					sequence.AddTwoByteCommand(hb, 0xC0, null, parName);
 					sequence.AddTwoByteCommand(hb, 0xC1, null, parName);
 					return true;
+				case "writeChangeData":
+				case "writeChangeDataMulti":
+					bool any = false;
+					for (int i = 0; i < Count; i++)
+					{
+						MemoryBank_ControlGear writeBank = GetElement(i) as MemoryBank_ControlGear;
+						if (writeBank != null && writeBank.AddWriteCommands(sequence))
+							any = true;
+					}
+					return any;
 			}
 			if (parName.StartsWith("group_"))
 				return AddScanCommands("groups", sequence);
@@ -675,6 +685,16 @@ namespace DaliControlGear
 					randomLow.ClearSetReplay(sequence.GetReplyType(index + 2), sequence.GetReplyValue(index + 2), errorContainer);
 					index += 3;
 					SendChangeMessage("randomAddress");
+					return;
+				case "writeChangeData":
+				case "writeChangeDataMulti":
+					while (index < sequence.Count)
+					{
+						MemoryBank_ControlGear writeBank = sequence[index].tag as MemoryBank_ControlGear;
+						if (writeBank == null)
+							break;
+						writeBank.SetWriteResult(sequence, ref index, errorContainer);
+					}
 					return;
 				case "groups":
 					group0_7.ClearSetReplay(sequence.GetReplyType(index), sequence.GetReplyValue(index), errorContainer);

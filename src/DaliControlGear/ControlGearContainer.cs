@@ -73,6 +73,19 @@ namespace DaliControlGear
 
 		#region gear
 
+		/// <summary>
+		/// The gear in container order (foreach over the container).
+		/// </summary>
+		public IEnumerator<ControlGear> GetEnumerator()
+		{
+			foreach (Element element in GetChildren())
+			{
+				ControlGear gear = element as ControlGear;
+				if (gear != null)
+					yield return gear;
+			}
+		}
+
 		public ControlGear GetDevice(int port, int shortAddress)
 		{
 			for (int i = 0; i < Count; i++)

@@ -94,5 +94,48 @@ namespace DaliControlGear
 			if ((itemName == "gtin" || itemName == "serialNumber") && controlGear.controlGearContainer != null && controlGear.controlGearContainer.deviceTitelContainer != null)
 				controlGear.controlGearContainer.deviceTitelContainer.UpdateControlGear(controlGear);
 		}
-	}
+	
+		/// <summary>
+		/// Adds the writes of the bytes changed by the user: DTR1 = bank, ENABLE WRITE MEMORY
+		/// (twice), then per byte DTR0 = location and WRITE MEMORY LOCATION, which answers with
+		/// the byte stored. False when nothing changed.
+		/// </summary>
+		public bool AddWriteCommands(DaliSequence daliSequence)
+		{
+			ControlGear controlGear = device as ControlGear;
+			if (controlGear == null || !CheckIfChanged())
+				return false;
+			daliSequence.AddTwoByteCommand(0xC3, bankNumber, null, this);
+			daliSequence.AddTwoByteCommand(controlGear.HighByteEins, ControlGear.CmdEnableWriteMemory, null, this);
+			daliSequence.AddTwoByteCommand(controlGear.HighByteEins, ControlGear.CmdEnableWriteMemory, null, this);
+			for (int address = 0; address < dataArray.Count; address++)
+			{
+				if (CheckDataByteChanged(address))
+				{
+					daliSequence.AddTwoByteCommand(0xA3, (byte)address, null, this);
+					daliSequence.AddTwoByteCommand(0xC7, dataArray[address].Wert, null, address);
+				}
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Takes the answers of the writes AddWriteCommands added (from step index on): a byte
+		/// the gear gave back as written is no longer marked changed.
+		/// </summary>
+		public void SetWriteResult(DaliSequence daliSequence, ref int index, ErrorContainer errorContainer)
+		{
+			index += 3;
+			while (index + 1 < daliSequence.Count && daliSequence[index + 1].tag is int)
+			{
+				int address = (int)daliSequence[index + 1].tag;
+				TypeReply replyType = daliSequence.GetReplyType(index + 1);
+				if (replyType == TypeReply.Value && daliSequence.GetReplyValue(index + 1) == dataArray[address].Wert)
+					SetMemoryValue(address, dataArray[address].Wert, false);
+				else if (errorContainer != null)
+					errorContainer.AddError("Memory bank " + bankNumber.ToString() + ", location " + address.ToString() + " not written", device);
+				index += 2;
+			}
+		}
+}
 }

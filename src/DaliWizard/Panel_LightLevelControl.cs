@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Common;
 
 using DaliCommunication;
-using DaliControlGear.Types;
 
 
 namespace DaliWizard

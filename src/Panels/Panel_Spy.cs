@@ -35,7 +35,6 @@ namespace Spy.Panels
 		private SpyFileManager spyFileManager = new SpyFileManager();
 		private List<DaliPort> connectedPorts = new List<DaliPort>();
 		private DaliUnit_Base daliUnit;
-		private bool startCounting = false;
 
 		public Panel_Spy()
 		{
@@ -276,7 +275,8 @@ namespace Spy.Panels
 			FilterPropertiesForm form = new FilterPropertiesForm();
 			DataItemDiscriptorList columns = new DataItemDiscriptorList();
 			form.SetColumnLists(columns, columns);
-			form.StartCounting = this.startCounting;
+			// Addresses and groups are numbered from 1 when the wizard option says so.
+			form.StartCounting = Options.PropOptionData != null && Options.PropOptionData.GetOptionBool("startWithOne");
 			form.SpyFilter = this.filter;
 			form.ShowDialog(this);
 			if (form.DialogResult == DialogResult.OK)

@@ -17,7 +17,7 @@ namespace DaliWizard.Tests
 	{
 		private const int Wait = 60000;
 
-		private static DaliUnit_BaseExtended Connect()
+		internal static DaliUnit_BaseExtended Connect()
 		{
 			DaliUnitCenter.ReadDevices(AdapterDevice.Magic);
 			DaliUnit_BaseExtended unit = null;

@@ -66,7 +66,6 @@ namespace Common.Controls
 		private TypeByteState state = TypeByteState.Clear;
 		private TypeChangeByOption changeByOption = TypeChangeByOption.nothing;
 		private OptionControlHelper optionControlHelper;
-		private ValueRange valueRange;
 
 		private Color textBackColor = Color.White;
 		private Color clearTextBackColor = Color.DarkGray;
@@ -438,7 +437,6 @@ namespace Common.Controls
 		/// </summary>
 		public string SetValueRange(ValueRange setValueRange)
 		{
-			valueRange = setValueRange;
 			if (setValueRange == null)
 			{
 				Clear();

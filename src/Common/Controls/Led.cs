@@ -251,12 +251,12 @@ namespace Common.Controls
 		}
 
 		/// <summary>
-		/// True when the point (in the coordinates of the parent) lies on the lamp.
+		/// True when the point (in screen coordinates, as drag and drop reports it) lies on the
+		/// lamp.
 		/// </summary>
 		public bool IsHit(Point point)
 		{
-			Point local = (this.Parent != null) ? this.PointToClient(this.Parent.PointToScreen(point)) :
-				new Point(point.X - this.Left, point.Y - this.Top);
+			Point local = this.PointToClient(point);
 			if (style == LedStyle.Rectangular)
 				return this.ClientRectangle.Contains(local);
 			double rx = this.Width / 2.0, ry = this.Height / 2.0;

@@ -36,7 +36,7 @@ namespace Common.Controls
 			this.listView.View = View.Details;
 			this.listView.FullRowSelect = true;
 			this.listView.HeaderStyle = ColumnHeaderStyle.Nonclickable;
-			this.listView.Columns.Add(Resource.GetString("IDS_Name"), 180);
+			this.listView.Columns.Add(Resource.GetString("IDS_Property"), 180);
 			this.listView.Columns.Add(Resource.GetString("IDS_Value"), 220);
 			this.listView.Name = "listView";
 			this.Controls.Add(this.listView);

@@ -34,7 +34,7 @@ namespace Common.Forms
 			buttons.Height = 32;
 			this.buttonCancel.Text = Resource.GetString("IDS_Cancel");
 			this.buttonCancel.DialogResult = DialogResult.Cancel;
-			this.buttonOk.Text = Resource.GetString("IDS_Ok");
+			this.buttonOk.Text = Resource.GetString("IDS_OK");
 			this.buttonOk.Click += new System.EventHandler(this.buttonOk_Click);
 			buttons.Controls.Add(this.buttonCancel);
 			buttons.Controls.Add(this.buttonOk);

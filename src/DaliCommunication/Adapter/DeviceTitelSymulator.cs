@@ -129,6 +129,13 @@ namespace DaliCommunication.Adapter
         {
             bool twice = false;
 
+            // ENABLE DEVICE TYPE only prepares the next command; it does not break a pair.
+            if (highByte == 0xC1)
+            {
+                enabledDeviceType = lowByte;
+                return null;
+            }
+
             // A command counts as "twice" only when it repeats the immediately previous command to
             // this device, three-byte commands included.
             if (storeValid && highByte == storeHighByte && lowByte == storeLowByte && storeThirdByte == 0)
@@ -143,8 +150,7 @@ namespace DaliCommunication.Adapter
 
             byte deviceType = enabledDeviceType;
             // ENABLE DEVICE TYPE applies to the next command only.
-            if (highByte != 0xC1)
-                enabledDeviceType = 0xFF;
+            enabledDeviceType = 0xFF;
 
             if ((highByte & 0xF0) == 0xA0 || (highByte & 0xF0) == 0xB0 || (highByte >= 0xC0 && highByte <= 0xCB))
             {

@@ -52,6 +52,13 @@ namespace WeifenLuo.WinFormsUI.Docking
 		}
 
 		/// <summary>
+		/// Hands the panel the DALI unit it works on (null when none is connected).
+		/// </summary>
+		public virtual void SetDaliUnit(DaliCommunication.DaliUnit_Base daliUnit)
+		{
+		}
+
+		/// <summary>
 		/// Called once when the main window closes, before the settings are written.
 		/// </summary>
 		public virtual void ApplicationIsClosing()

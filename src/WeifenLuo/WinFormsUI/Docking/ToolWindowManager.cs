@@ -682,7 +682,7 @@ namespace WeifenLuo.WinFormsUI.Docking
                                 item.tw.IsHidden ||
                                 is_valid == false)
                             {
-                                item.tw.Show (dockPanel, item.dockState, false);
+                                item.tw.Show (dockPanel, item.dockState);
                                 item.tw.Hide ();
                             }
                             else

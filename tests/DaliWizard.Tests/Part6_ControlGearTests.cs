@@ -1,0 +1,241 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using Common;
+using DaliCommunication;
+using DaliCommunication.Adapter;
+using DaliControlGear;
+using Xunit;
+
+namespace DaliWizard.Tests
+{
+	/// <summary>
+	/// Part 6 (control gear) on the bus stand-in: DaliUnitCenter's unit with Adapter_Test and its
+	/// four simulated control gear on port A, driven through ControlGearContainer and
+	/// ControlGearSelectionHelper as the screens drive them.
+	/// </summary>
+	[Collection("Bus stand-in")]
+	public class Part6_ControlGearTests
+	{
+		private const int Wait = 60000;
+
+		private static DaliUnit_BaseExtended Connect()
+		{
+			DaliUnitCenter.ReadDevices(AdapterDevice.Magic);
+			DaliUnit_BaseExtended unit = null;
+			for (int i = 0; i < DaliUnitCenter.daliUnitContainer.Count && unit == null; i++)
+			{
+				DaliUnit_BaseExtended u = DaliUnitCenter.daliUnitContainer.GetElement(i) as DaliUnit_BaseExtended;
+				if (u != null && u.adapter is Adapter_Test)
+					unit = u;
+			}
+			Assert.NotNull(unit);
+			if (!unit.IsOnline())
+				unit.adapter.Open();
+			WaitFor(() => unit.IsOnline());
+			DaliPort port = (DaliPort)unit.daliPortContainer.GetElement(0);
+			WaitFor(() => port.daliVoltage.Valid);
+			if (!port.daliVoltage.Wert)
+			{
+				port.SupplyOn();
+				WaitFor(() => port.daliVoltage.Wert);
+			}
+			return unit;
+		}
+
+		private static void WaitFor(Func<bool> condition)
+		{
+			for (int i = 0; i < 300 && !condition(); i++)
+				Thread.Sleep(20);
+			Assert.True(condition());
+		}
+
+		private static void WaitFree(ControlGearContainer container)
+		{
+			WaitFor(() => container.Progress.IsFree());
+		}
+
+		/// <summary>
+		/// Runs a job of the container that reports through a ScanResultEventHandler and waits for
+		/// its end.
+		/// </summary>
+		private static bool Run(ControlGearContainer container, Func<ScanResultEventHandler, bool> start)
+		{
+			WaitFree(container);
+			ManualResetEvent done = new ManualResetEvent(false);
+			bool result = false;
+			Assert.True(start(delegate(bool ok, object tag) { result = ok; done.Set(); }));
+			Assert.True(done.WaitOne(Wait));
+			WaitFree(container);
+			return result;
+		}
+
+		/// <summary>
+		/// The gear found on port A by a fresh search.
+		/// </summary>
+		private static List<ControlGear> Search(DaliUnit_BaseExtended unit)
+		{
+			Assert.True(Run(unit.controlGearContainer, dlg => unit.controlGearContainer.Search(1, true, dlg)));
+			return unit.controlGearContainer.GetDevices(1);
+		}
+
+		private static ControlGearSelectionHelper Select(DaliUnit_BaseExtended unit, string type, Element element)
+		{
+			ControlGearSelectionHelper helper = new ControlGearSelectionHelper();
+			helper.EnableCommunication = false;
+			Assert.True(helper.AnalysingBroadcastMessage(new BroadcastMessage(null, type, unit, element, null, null)));
+			return helper;
+		}
+
+		private static void Query(DaliUnit_BaseExtended unit, ControlGearSelectionHelper helper, params string[] names)
+		{
+			DataItemDiscriptorList list = new DataItemDiscriptorList();
+			foreach (string name in names)
+				list.AddItem(name);
+			Assert.True(Run(unit.controlGearContainer, dlg => helper.ScanProperties(list, dlg)));
+		}
+
+		[Fact]
+		public void Search_FindsTheSimulatedGear()
+		{
+			DaliUnit_BaseExtended unit = Connect();
+			List<ControlGear> gear = Search(unit);
+			Assert.Equal(4, gear.Count);
+			foreach (ControlGear g in gear)
+				Assert.False(g.missingReply.Wert);
+		}
+
+		[Fact]
+		public void Addressing_GivesEveryGearItsOwnShortAddress()
+		{
+			DaliUnit_BaseExtended unit = Connect();
+			ControlGearContainer container = unit.controlGearContainer;
+			WaitFree(container);
+			ManualResetEvent done = new ManualResetEvent(false);
+			bool result = false;
+			Assert.True(container.AddressingStart(1, true, TypeAddressingProtocol.DEPRECATED, false, false, delegate(bool ok, object tag, ErrorContainer errors) { result = ok; done.Set(); }));
+			Assert.True(done.WaitOne(Wait));
+			Assert.True(result);
+			Assert.Equal(4, container.addressingArray[0].result_DeviceCount);
+
+			List<ControlGear> gear = Search(unit);
+			Assert.Equal(4, gear.Count);
+			HashSet<byte> addresses = new HashSet<byte>();
+			HashSet<string> randoms = new HashSet<string>();
+			foreach (ControlGear g in gear)
+			{
+				Assert.True(addresses.Add(g.shortAddress.Wert));
+				Assert.True(randoms.Add(g.GetDataItemString("randomAddress")));
+			}
+		}
+
+		[Fact]
+		public void WritingMaxLevel_ThenQuerying_ReadsTheNewValue()
+		{
+			DaliUnit_BaseExtended unit = Connect();
+			ControlGear gear = Search(unit)[0];
+			ControlGearSelectionHelper helper = Select(unit, "selectControlGear", gear);
+			helper.SendSetParameter(0x2A, 200);
+			Query(unit, helper, "levelMax");
+			Assert.True(gear.levelMax.Valid);
+			Assert.Equal(200, gear.levelMax.Wert);
+
+			helper.SendSetParameter(0x2A, 254);
+			Query(unit, helper, "levelMax");
+			Assert.Equal(254, gear.levelMax.Wert);
+		}
+
+		[Fact]
+		public void StoredScene_ReadsBack()
+		{
+			DaliUnit_BaseExtended unit = Connect();
+			ControlGear gear = Search(unit)[0];
+			ControlGearSelectionHelper helper = Select(unit, "selectControlGear", gear);
+			helper.SendSetParameter(0x43, 100);
+			Query(unit, helper, "scene_3");
+			Assert.Equal(100, gear.scenes[3].Wert);
+			ValueRange range = new ValueRange();
+			helper.SelectElement.CaptureValueRange("sceneNoDt8_3", ref range);
+			Assert.Equal(100u, range.wertMax);
+		}
+
+		[Fact]
+		public void AddingToGroup3_ShowsInTheGroupQueryAndTheGroupList()
+		{
+			DaliUnit_BaseExtended unit = Connect();
+			ControlGear gear = Search(unit)[0];
+			ControlGearSelectionHelper helper = Select(unit, "selectControlGear", gear);
+			helper.SendCommand(0x63, true);
+			Query(unit, helper, "groups");
+			Assert.True(gear.group[3].Wert);
+			ControlGearGroup group = unit.controlGearGroupContainer.GetGroup(0, 3);
+			Assert.NotNull(group);
+			Assert.True(group.Contains(gear));
+
+			// The group selection reaches its member, and removing it empties the group.
+			ControlGearSelectionHelper groupHelper = Select(unit, "selectControlGearGroup", group);
+			Assert.Equal("selectControlGearGroup", groupHelper.SelectType);
+			Assert.Same(gear, groupHelper.GetFirstDevice());
+			groupHelper.SendCommand(0x73, true);
+			Query(unit, helper, "group_3");
+			Assert.False(gear.group[3].Wert);
+			Assert.Null(unit.controlGearGroupContainer.GetGroup(0, 3));
+		}
+
+		[Fact]
+		public void MemoryBank0_GivesGtinAndIdentificationNumber()
+		{
+			DaliUnit_BaseExtended unit = Connect();
+			ControlGear gear = Search(unit)[0];
+			ControlGearSelectionHelper helper = Select(unit, "selectControlGear", gear);
+			Query(unit, helper, "randomAddress", "gtin", "serialNumber", "firmwareVersion");
+			StringObject gtin = gear.GetDataItemStringObject("gtin");
+			Assert.True(gtin.IsValid);
+			Assert.Equal("0", gtin.Text);
+			Assert.Equal(gtin.Text, gear.XGtin.Text);
+			Assert.Equal("1.0", gear.GetDataItemString("firmwareVersion"));
+			// The simulated gear keep their random address in the last identification bytes.
+			string random = gear.GetDataItemString("randomAddress").Substring(2);
+			Assert.EndsWith(random, gear.GetDataItemString("serialNumber"));
+			Assert.True(gear.GetMemoryBank(0).bankExisting.Wert);
+		}
+
+		[Fact]
+		public void ContainerSelection_SendsBroadcast_ToEveryGear()
+		{
+			DaliUnit_BaseExtended unit = Connect();
+			List<ControlGear> gear = Search(unit);
+			ControlGearSelectionHelper helper = Select(unit, "selectControlGearContainer", unit.controlGearContainer);
+			Assert.Equal(4, helper.GetAllDevices().Count);
+			helper.SendLevel(120, true);
+			Query(unit, helper, "level");
+			foreach (ControlGear g in gear)
+				Assert.Equal(120, g.level.Wert);
+
+			// A single gear selection reaches that gear only.
+			ControlGearSelectionHelper single = Select(unit, "selectControlGear", gear[1]);
+			single.SendLevel(80, true);
+			Query(unit, helper, "level");
+			Assert.Equal(80, gear[1].level.Wert);
+			Assert.Equal(120, gear[0].level.Wert);
+		}
+
+		[Fact]
+		public void GearMissingOnTheBus_IsMarked_ThenRemoved()
+		{
+			DaliUnit_BaseExtended unit = Connect();
+			ControlGearContainer container = unit.controlGearContainer;
+			Search(unit);
+			ControlGear ghost = container.GetMakeControlGear(0, 60);
+			Assert.True(Run(container, dlg => container.Search(1, false, dlg)));
+			Assert.True(ghost.missingReply.Wert);
+			Assert.Same(ghost, container.GetDevice(0, 60));
+
+			container.ResetInvalidMissingReply();
+			Assert.False(ghost.missingReply.Wert);
+
+			Assert.True(Run(container, dlg => container.Search(1, true, dlg)));
+			Assert.Null(container.GetDevice(0, 60));
+		}
+	}
+}
