@@ -231,14 +231,28 @@ namespace Common
 			{
 				allowed = entry.enableAllowed(entry.control);
 			}
-			ByteControl byteControl = entry.control as ByteControl;
-			if (entry.behaviour == OptionControlBehaviour.ByteControlReadOnly && byteControl != null)
+			Control control = entry.control;
+			OptionControlBehaviour behaviour = entry.behaviour;
+			MethodInvoker set = delegate
 			{
-				byteControl.ReadOnly = !allowed;
+				ByteControl byteControl = control as ByteControl;
+				if (behaviour == OptionControlBehaviour.ByteControlReadOnly && byteControl != null)
+				{
+					byteControl.ReadOnly = !allowed;
+				}
+				else
+				{
+					control.Enabled = allowed;
+				}
+			};
+			// A helper without owner may be told of a change on another thread than the control's.
+			if (control.IsHandleCreated && control.InvokeRequired)
+			{
+				control.BeginInvoke(set);
 			}
 			else
 			{
-				entry.control.Enabled = allowed;
+				set();
 			}
 		}
 

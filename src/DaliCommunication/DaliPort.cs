@@ -348,10 +348,18 @@ namespace DaliCommunication
             // sequenceWaitQueue is always cleared, which affects all ports.
             if (sequenceQueue != null)
             {
-                sequenceQueue.Clear();
-                actualDaliSequenceSend = null;
-                actualDaliSequenceReceive = null;
-                actualDaliSequenceQueue.Clear();
+                Monitor.Enter(sequenceQueueLocker);
+                try
+                {
+                    sequenceQueue.Clear();
+                    actualDaliSequenceSend = null;
+                    actualDaliSequenceReceive = null;
+                    actualDaliSequenceQueue.Clear();
+                }
+                finally
+                {
+                    Monitor.Exit(sequenceQueueLocker);
+                }
             }
             
             if (parNotEventQueue == false)
@@ -800,6 +808,21 @@ namespace DaliCommunication
 
         private void StartSequence(DaliSequence repeatSequence)
         {
+            // The caller's thread (SendSequence) and the adapter's receive thread (answers) both
+            // start sequences; the lock keeps them from sending the same sequence twice.
+            Monitor.Enter(sequenceQueueLocker);
+            try
+            {
+                StartSequenceLocked(repeatSequence);
+            }
+            finally
+            {
+                Monitor.Exit(sequenceQueueLocker);
+            }
+        }
+
+        private void StartSequenceLocked(DaliSequence repeatSequence)
+        {
             if (actualDaliSequenceSend == null)
             {
                 // A new sequence starts only when none is waiting for results or the device still
@@ -848,9 +871,17 @@ namespace DaliCommunication
                         // Each acknowledged block triggers the next block of the current sequence.
                         // Once the last block has been queued, actualDaliSequenceSend is null and
                         // nothing more is sent.
-                        if (actualDaliSequenceSend != null)
+                        Monitor.Enter(sequenceQueueLocker);
+                        try
                         {
-                            PrepareStartDataBlock(false);
+                            if (actualDaliSequenceSend != null)
+                            {
+                                PrepareStartDataBlock(false);
+                            }
+                        }
+                        finally
+                        {
+                            Monitor.Exit(sequenceQueueLocker);
                         }
                         break;
                     case TypeDaliSequenceStepType.Start_Cancel:
@@ -977,38 +1008,61 @@ namespace DaliCommunication
         public void AbortSequence()
         {
             DaliSequenceStep daliSequenceStepSend = new DaliSequenceStep(port, TypeDaliSequenceStepType.Abort, 0);
-            if (adapter != null)
-                adapter.SendDaliSequenceStep(daliSequenceStepSend);
-            sequenceQueue.Clear();
-            actualDaliSequenceSend = null;
-            actualDaliSequenceReceive = null;
-            actualDaliSequenceQueue.Clear();
+            Monitor.Enter(sequenceQueueLocker);
+            try
+            {
+                if (adapter != null)
+                    adapter.SendDaliSequenceStep(daliSequenceStepSend);
+                sequenceQueue.Clear();
+                actualDaliSequenceSend = null;
+                actualDaliSequenceReceive = null;
+                actualDaliSequenceQueue.Clear();
+            }
+            finally
+            {
+                Monitor.Exit(sequenceQueueLocker);
+            }
         }
 
         private DaliSequence GetActualDaliSequenceFromQueue(byte parNr)
         {
             //Missed sequences earase
             DaliSequence daliSequence;
+            DaliSequence found = null;
+            System.Collections.Generic.List<DaliSequence> missed = new System.Collections.Generic.List<DaliSequence>();
             // Answers are expected in send order. Every queued sequence before the matching number
             // is removed and reported missing. If no match is found, the whole queue is emptied
-            // and null is returned.
-            while (actualDaliSequenceQueue.Count > 0)
+            // and null is returned. The missing ones are reported after the lock is left.
+            Monitor.Enter(sequenceQueueLocker);
+            try
             {
-                daliSequence = actualDaliSequenceQueue.Dequeue() as DaliSequence;
-                if (daliSequence != null)
+                while (actualDaliSequenceQueue.Count > 0)
                 {
-                    if (daliSequence.Nr == parNr)
+                    daliSequence = actualDaliSequenceQueue.Dequeue() as DaliSequence;
+                    if (daliSequence != null)
                     {
-                        return daliSequence;
-                    }
-                    //missed sequence
-                    if (daliSequence.dlgResult != null)
-                    {
-                        daliSequence.dlgResult(port, TypeSequenceResult.ErrorMissingResult, daliSequence);
+                        if (daliSequence.Nr == parNr)
+                        {
+                            found = daliSequence;
+                            break;
+                        }
+                        missed.Add(daliSequence);
                     }
                 }
             }
-            return null;
+            finally
+            {
+                Monitor.Exit(sequenceQueueLocker);
+            }
+            foreach (DaliSequence missedSequence in missed)
+            {
+                //missed sequence
+                if (missedSequence.dlgResult != null)
+                {
+                    missedSequence.dlgResult(port, TypeSequenceResult.ErrorMissingResult, missedSequence);
+                }
+            }
+            return found;
         }
 
         public void SequenceSpyOfflineAnalysing(DaliSequence daliSequence)

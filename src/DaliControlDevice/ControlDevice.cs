@@ -147,7 +147,8 @@ namespace DaliControlDevice
 		}
 
 		/// <summary>
-		/// The title linked to this device (DeviceTitelContainer.UpdateControlDevice adds it).
+		/// The title linked to this device (DeviceTitelContainer.UpdateControlDevice adds it once
+		/// bank 0 is read).
 		/// </summary>
 		public DeviceTitel DeviceTitel
 		{
@@ -161,36 +162,6 @@ namespace DaliControlDevice
 				}
 				return null;
 			}
-		}
-
-		/// <summary>
-		/// Class of the device's title in the DeviceTitelContainer.
-		/// </summary>
-		protected virtual TypeDeviceTitelClass TitelClass
-		{
-			get { return TypeDeviceTitelClass.ControlCoupler; }
-		}
-
-		/// <summary>
-		/// Links the title at the device's position (made when the unit has none yet) to the
-		/// device; null without a title container.
-		/// </summary>
-		public DeviceTitel GetMakeDeviceTitel()
-		{
-			DeviceTitel tit = DeviceTitel;
-			if (tit != null)
-				return tit;
-			DeviceTitelContainer titelContainer = controlDeviceContainer != null ? controlDeviceContainer.deviceTitelContainer : null;
-			if (titelContainer == null)
-				return null;
-			tit = titelContainer.GetDeviceTitel(TitelClass, port.Wert, shortAddress.Wert);
-			if (tit == null)
-			{
-				tit = new DeviceTitel(TitelClass, port.Wert, shortAddress.Wert);
-				titelContainer.Add(tit);
-			}
-			Add(tit);
-			return tit;
 		}
 
 		public override string ToString()
@@ -424,13 +395,6 @@ namespace DaliControlDevice
 				if (memoryBank != null && memoryBank.GetMemoryDescriptorByName(parName) != null)
 				{
 					memoryBank.SetScanResult(parName, sequence, ref index, errorContainer);
-					if (parName == "gtin")
-					{
-						DeviceTitel tit = GetMakeDeviceTitel();
-						StringObject gtin = GetDataItemStringObject(parName);
-						if (tit != null && gtin != null && gtin.IsValid)
-							tit.xGtin.ValidText = gtin.Text;
-					}
 					SendChangeMessage(parName);
 					return;
 				}

@@ -92,7 +92,6 @@ namespace DaliControlDevice
 				{
 					device = MakeDevice(port, shortAddress);
 					Add(device);
-					device.GetMakeDeviceTitel();
 				}
 				return device;
 			}
@@ -155,11 +154,13 @@ namespace DaliControlDevice
 
 		/// <summary>
 		/// Runs job on a worker thread holding progress; false when progress is taken by another
-		/// job or there is no port.
+		/// job, there is no port or the unit is offline.
 		/// </summary>
 		internal bool StartJob(Progress parProgress, ThreadStart job)
 		{
-			if (daliPortContainer == null || !parProgress.Start())
+			if (daliPortContainer == null || (daliPortContainer.daliUnit != null && !daliPortContainer.daliUnit.IsOnline()))
+				return false;
+			if (!parProgress.Start())
 				return false;
 			flagAbort = false;
 			Thread thread = new Thread(delegate()

@@ -44,12 +44,28 @@ namespace DaliControlGear
 		public class QtiInfo
 		{
 			public ValidBool qti;
-			public ValidString cin;
+			public CinString cin;
 
 			public QtiInfo(ControlGear controlGear)
 			{
 				qti = new ValidBool(new DataItemDiscriptor("qti", true), controlGear);
-				cin = new ValidString(new DataItemDiscriptor("cin", true), controlGear);
+				cin = new CinString(new DataItemDiscriptor("cin", true), controlGear);
+			}
+		}
+
+		/// <summary>
+		/// Customer id of a gear; CinOk once it was read (valid and not empty).
+		/// </summary>
+		public class CinString : ValidString
+		{
+			public CinString(DataItemDiscriptor dataItem, Element element)
+				: base(dataItem, element)
+			{
+			}
+
+			public bool CinOk
+			{
+				get { return Valid && !string.IsNullOrEmpty(Text); }
 			}
 		}
 

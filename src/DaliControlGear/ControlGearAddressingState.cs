@@ -25,9 +25,9 @@ namespace DaliControlGear
 		/// </summary>
 		public int result_MultiAddressCount;
 		/// <summary>
-		/// Found gear the project did not list before.
+		/// Gear were found that the project did not list before.
 		/// </summary>
-		public int result_UnknowDeviceCount;
+		public bool result_UnknowDeviceCount;
 		/// <summary>
 		/// Short address (or 0xFF) where the error was seen.
 		/// </summary>

@@ -5,6 +5,6 @@ namespace DaliControlGear
 	/// </summary>
 	public static class ControlGearBlinkCenter
 	{
-		public static readonly ControlGearBlinker controlGearBlink = new ControlGearBlinker();
+		public static readonly ControlGearBlink controlGearBlink = new ControlGearBlink();
 	}
 }

@@ -15,6 +15,15 @@ namespace DaliControlGear
 			isOnlyContainer = true;
 		}
 
+		/// <summary>
+		/// The configurations (foreach over the container).
+		/// </summary>
+		public System.Collections.Generic.IEnumerator<Element> GetEnumerator()
+		{
+			foreach (Element element in GetChildren())
+				yield return element;
+		}
+
 		public override string ToString()
 		{
 			return "Number of Control Gear Configurations: " + Count.ToString();

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using Common;
 using DaliCommunication;
-using DaliControlGear.ControlGearBlink;
 
 namespace DaliControlGear
 {
@@ -29,7 +28,7 @@ namespace DaliControlGear
 		public const byte SpecialQueryShortAddress = 0xBB;
 		#endregion
 
-		public delegate void BlinkLedChanged(Blinkstate state);
+		public delegate void BlinkLedChanged(ControlGearBlink.Blinkstate state);
 
 		/// <summary>
 		/// The blink sequence switched its lamps on or off.
@@ -84,6 +83,14 @@ namespace DaliControlGear
 				if (gear != null)
 					yield return gear;
 			}
+		}
+
+		/// <summary>
+		/// The child at index (null out of range).
+		/// </summary>
+		public Element this[int index]
+		{
+			get { return GetElement(index); }
 		}
 
 		public ControlGear GetDevice(int port, int shortAddress)
@@ -609,7 +616,7 @@ namespace DaliControlGear
 				}
 				if (gear == null)
 				{
-					state.result_UnknowDeviceCount++;
+					state.result_UnknowDeviceCount = true;
 					gear = GetMakeControlGear(port, f.newAddress);
 				}
 				gear.randomHigh.ValidWert = (byte)(f.random >> 16);
@@ -678,7 +685,7 @@ namespace DaliControlGear
 			ControlGearBlinkCenter.controlGearBlink.BlinkChange(element);
 		}
 
-		public static void BlinkParamChange(Blinkstate state, decimal value)
+		public static void BlinkParamChange(ControlGearBlink.Blinkstate state, decimal value)
 		{
 			ControlGearBlinkCenter.controlGearBlink.BlinkParamChange(state, value);
 		}
@@ -691,7 +698,7 @@ namespace DaliControlGear
 		/// <summary>
 		/// Tells the listeners of the blink sequence whether its lamps are on or off now.
 		/// </summary>
-		internal static void RaiseBlinkLedChange(Blinkstate state)
+		internal static void RaiseBlinkLedChange(ControlGearBlink.Blinkstate state)
 		{
 			BlinkLedChanged handler = OnBlinkLedChange;
 			if (handler != null)

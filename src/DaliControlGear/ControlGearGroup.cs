@@ -59,6 +59,19 @@ namespace DaliControlGear
 			}
 		}
 
+		/// <summary>
+		/// The member gear (foreach over the group).
+		/// </summary>
+		public System.Collections.Generic.IEnumerator<ControlGear> GetEnumerator()
+		{
+			foreach (Element element in GetChildren())
+			{
+				ControlGear gear = element as ControlGear;
+				if (gear != null)
+					yield return gear;
+			}
+		}
+
 		public override string ToString()
 		{
 			if (titel != null && titel.Valid && !string.IsNullOrEmpty(titel.Text))

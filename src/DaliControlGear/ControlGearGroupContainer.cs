@@ -27,6 +27,19 @@ namespace DaliControlGear
 			return "Number of Groups: " + Count.ToString();
 		}
 
+		/// <summary>
+		/// The groups (foreach over the container).
+		/// </summary>
+		public IEnumerator<ControlGearGroup> GetEnumerator()
+		{
+			foreach (Element element in GetChildren())
+			{
+				ControlGearGroup g = element as ControlGearGroup;
+				if (g != null)
+					yield return g;
+			}
+		}
+
 		public ControlGearGroup GetGroup(int port, int group)
 		{
 			for (int i = 0; i < Count; i++)

@@ -153,7 +153,7 @@ namespace Spy.Panels
 		/// <summary>
 		/// Listens to the spy items of every port of the unit; null stops listening.
 		/// </summary>
-		public void SetDaliUnit(DaliUnit_Base parDaliUnit)
+		public override void SetDaliUnit(DaliUnit_Base parDaliUnit)
 		{
 			if (parDaliUnit == this.daliUnit) return;
 

@@ -123,7 +123,7 @@ namespace DaliWizard.Tests
 		}
 
 		[Fact]
-		public void ConfigurationCommands_ActOnlyWhenSentTwice_AndReadBack()
+		public void LongSequence_OverSeveralBlocks_WritesValuesThatReadBack()
 		{
 			DaliPort port = Port(Connect());
 			DaliSequence sequence = new DaliSequence();

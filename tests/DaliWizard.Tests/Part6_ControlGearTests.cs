@@ -19,7 +19,7 @@ namespace DaliWizard.Tests
 	{
 		private const int Wait = 60000;
 
-		private static DaliUnit_BaseExtended Connect()
+		internal static DaliUnit_BaseExtended Connect()
 		{
 			DaliUnitCenter.ReadDevices(AdapterDevice.Magic);
 			DaliUnit_BaseExtended unit = null;
@@ -73,7 +73,7 @@ namespace DaliWizard.Tests
 		/// <summary>
 		/// The gear found on port A by a fresh search.
 		/// </summary>
-		private static List<ControlGear> Search(DaliUnit_BaseExtended unit)
+		internal static List<ControlGear> Search(DaliUnit_BaseExtended unit)
 		{
 			Assert.True(Run(unit.controlGearContainer, dlg => unit.controlGearContainer.Search(1, true, dlg)));
 			return unit.controlGearContainer.GetDevices(1);
@@ -110,6 +110,10 @@ namespace DaliWizard.Tests
 		{
 			DaliUnit_BaseExtended unit = Connect();
 			ControlGearContainer container = unit.controlGearContainer;
+			Search(unit);
+			// Delete all short addresses first (DTR0 = 0xFF stored as short address, broadcast).
+			Select(unit, "selectControlGearContainer", container).SendSetParameter(0x80, 0xFF);
+			Assert.Empty(Search(unit));
 			WaitFree(container);
 			ManualResetEvent done = new ManualResetEvent(false);
 			bool result = false;
@@ -236,6 +240,85 @@ namespace DaliWizard.Tests
 
 			Assert.True(Run(container, dlg => container.Search(1, true, dlg)));
 			Assert.Null(container.GetDevice(0, 60));
+		}
+	}
+}
+
+namespace DaliWizard.Tests
+{
+	using System.Linq;
+	using System.Windows.Forms;
+	using Common.Controls;
+	using DaliControlGear.Controls;
+
+	/// <summary>
+	/// Part 6 screens on the bus stand-in: the raw command terminal and the Part 102 configuration
+	/// page.
+	/// </summary>
+	[Collection("Bus stand-in")]
+	public class Part6_ControlGearScreensTests
+	{
+		private static void Pump(Func<bool> condition)
+		{
+			for (int i = 0; i < 200 && !condition(); i++)
+			{
+				// The main window's timer hands the change messages to the screens.
+				ChangeMessageCenter.Action();
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+			Assert.True(condition());
+		}
+
+		private static T Find<T>(Control parent, string name) where T : Control
+		{
+			return (T)parent.Controls.Find(name, true).Single();
+		}
+
+		[Fact]
+		public void Ed2Terminal_LoadsDtr0_AndShowsTheReplyOfTheQuery()
+		{
+			DaliUnit_BaseExtended unit = Part6_ControlGearTests.Connect();
+			using (Form form = new Form())
+			{
+				ControlGearEd2TerminalControl terminal = new ControlGearEd2TerminalControl();
+				form.Controls.Add(terminal);
+				form.Show();
+				terminal.DaliPortContainer = unit.daliPortContainer;
+				// DTR0 = 0x2A, then QUERY CONTENT DTR0 to all gear: every gear answers 0x2A.
+				Find<TextBox>(terminal, "textBox_Dtr0").Text = "2A";
+				Find<TextBox>(terminal, "textBox_Address").Text = "FF";
+				Find<TextBox>(terminal, "textBox_Command").Text = "98";
+				Find<Button>(terminal, "btn_Send").PerformClick();
+
+				ListBox replies = Find<ListBox>(terminal, "listBox_Reply");
+				Pump(() => replies.Items.Count > 0);
+				Assert.Contains("FF 98: Ok [1] 0x2A", replies.Items[0].ToString());
+			}
+		}
+
+		[Fact]
+		public void Part102Configuration_QueryButton_ShowsTheGearsMaxLevel()
+		{
+			DaliUnit_BaseExtended unit = Part6_ControlGearTests.Connect();
+			ControlGear gear = Part6_ControlGearTests.Search(unit)[0];
+			using (Form form = new Form())
+			{
+				Part102ConfigurationControl page = new Part102ConfigurationControl();
+				form.Controls.Add(page);
+				form.Show();
+				ControlGearSelectionHelper helper = new ControlGearSelectionHelper();
+				helper.EnableCommunication = false;
+				page.ControlGearSelectionHelper = helper;
+				helper.AnalysingBroadcastMessage(new BroadcastMessage(null, "selectControlGear", unit, gear, null, null));
+				page.UpdateSelection();
+				gear.levelMax.Clear();
+
+				Find<Button>(page, "btn_QueryLevelMax").PerformClick();
+				ByteControl levelMax = Find<ByteControl>(page, "byteControl_LevelMax");
+				Pump(() => gear.levelMax.Valid && levelMax.Valid);
+				Assert.Equal(gear.levelMax.Wert, levelMax.Wert);
+			}
 		}
 	}
 }

@@ -33,6 +33,15 @@ namespace DaliWizard.Tests
 			for (int i = 0; i < 100 && !unit.IsOnline(); i++)
 				Thread.Sleep(50);
 			Assert.True(unit.IsOnline());
+			// the bus needs its power (another test may have switched it off)
+			DaliPort port = (DaliPort)unit.daliPortContainer.GetElement(0);
+			for (int i = 0; i < 100 && !(port.daliSupply.Valid && port.daliVoltage.Valid); i++)
+				Thread.Sleep(50);
+			if (!port.daliVoltage.Wert)
+				port.SupplyOn();
+			for (int i = 0; i < 100 && !port.daliVoltage.Wert; i++)
+				Thread.Sleep(50);
+			Assert.True(port.daliVoltage.Wert);
 			return unit;
 		}
 
@@ -107,6 +116,25 @@ namespace DaliWizard.Tests
 			Assert.IsType<ControlInstance301>(FindInstance(unit, ControlInstance.InstanceTypePushButton).deviceTypeInstance);
 			Assert.IsType<ControlInstance303>(FindInstance(unit, ControlInstance.InstanceTypeOccupancy).deviceTypeInstance);
 			Assert.NotNull(FindInstance(unit, ControlInstance.InstanceTypeLight));
+		}
+
+		[Fact]
+		public void DeviceSearchStatisticCountsTheCouplersFromBank0()
+		{
+			DaliUnit_BaseExtended unit = Prepare();
+			DataItemDiscriptorList list = new DataItemDiscriptorList();
+			list.AddItem("gtin");
+			list.AddItem("serialNumber");
+			list.AddItem("firmwareVersion");
+			list.AddItem("version");
+			Scan(unit.controlDeviceContainer, list);
+
+			DeviceDataStatisticContainer statistic = DeviceDataStatistic_ControlDevice.CalculateStatistic(unit.deviceTitelContainer, true);
+			// the two couplers have different GTINs: two rows of one valid device each
+			Assert.Equal(2, statistic.Count);
+			Assert.Equal(2, statistic.TotalQuantity());
+			Assert.Equal(TypeDeviceDataState.Valid, statistic.GetItemByIndex(0).State);
+			Assert.Equal("1.2", statistic.GetItemByIndex(0).FirmwareVersion);
 		}
 
 		[Fact]

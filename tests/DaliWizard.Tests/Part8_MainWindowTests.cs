@@ -88,14 +88,26 @@ namespace DaliWizard.Tests
 			}
 		}
 
+		/// <summary>
+		/// The options of the addressing wizard, which Panel_Addressing keeps as panel data.
+		/// </summary>
+		private static DaliWizard.Controls.AddressingWizard_PersistentData AddressingData(MainForm form)
+		{
+			object panel = form.twManager.GetPanelById("IDS_Panel_Addressing");
+			object wizard = panel.GetType().GetField("addressingWizard1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
+			return (DaliWizard.Controls.AddressingWizard_PersistentData)wizard.GetType().GetField("data", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wizard);
+		}
+
 		[Fact]
-		public void TheDockLayoutSavedOnCloseComesBackOnTheNextStart()
+		public void TheDockLayoutAndPanelDataSavedOnCloseComeBackOnTheNextStart()
 		{
 			bool existed = File.Exists(SettingsFile);
 			string backup = existed ? File.ReadAllText(SettingsFile) : null;
 			try
 			{
 				MainForm first = Open();
+				bool fixedBefore = AddressingData(first).RandomAddressFixed;
+				AddressingData(first).RandomAddressFixed = !fixedBefore;
 				first.twManager.Hide("IDS_Panel_Addressing");
 				first.Close();
 				first.Dispose();
@@ -104,6 +116,7 @@ namespace DaliWizard.Tests
 				try
 				{
 					Assert.True(second.twManager.GetPanelById("IDS_Panel_Addressing").IsHidden);
+					Assert.Equal(!fixedBefore, AddressingData(second).RandomAddressFixed);
 					Assert.False(second.twManager.GetPanelById("IDS_Panel_Wizard").IsHidden);
 
 					// reset layout: nothing of this layout is kept, the next start shows the default

@@ -35,7 +35,7 @@ namespace DaliWizard.Tests
 		private static DaliUnit_BaseExtended UnitWithGear(int count)
 		{
 			DaliUnit_BaseExtended unit = new DaliUnit.Magic.DaliUnit_MagicLight();
-			Assert.True(new DaliUnitSimulator().MakeControlGear(unit, (byte)count, 0, 0, 0, 0, 0, 0));
+			Assert.True(new DaliUnitSimulator().MakeControlGear(unit, (byte)count, 0, 0, 0, 0, 0, 0), "simulated gear");
 			return unit;
 		}
 
@@ -60,9 +60,9 @@ namespace DaliWizard.Tests
 			using (Panel_DaliUnitTree treePanel = new Panel_DaliUnitTree())
 			using (ConfigurationProbe configuration = new ConfigurationProbe())
 			{
-				IntPtr handles = treePanel.Handle;
-				handles = configuration.Handle;
+				IntPtr handle = configuration.Handle;
 				DaliUnitTreeControl tree = (DaliUnitTreeControl)typeof(Panel_DaliUnitTree).GetField("daliUnitTreeControl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(treePanel);
+				handle = tree.TreeView.Handle;
 				tree.SetDaliUnit(unit);
 
 				// every gear of the unit has its node under the broadcast node
@@ -73,7 +73,7 @@ namespace DaliWizard.Tests
 
 				// the user's click is broadcast, and the configuration panel selects that gear
 				tree.TreeView.SelectedNode = gearNode;
-				Assert.True(Part8_MainWindowTests.WaitFor(() => configuration.Selected == gear, 3000));
+				Assert.True(Part8_MainWindowTests.WaitFor(() => configuration.Selected == gear, 3000), "selection reached the panel");
 
 				// a selection made elsewhere moves the tree without being sent back
 				ControlGear other = (ControlGear)unit.controlGearContainer.GetElement(2);

@@ -6,7 +6,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
-using Common.Interfaces;
+using LogbookTypes = Common.Interfaces.LogbookTypes;
 
 namespace Common.Controls {
     /// <summary>

@@ -180,21 +180,25 @@ namespace DaliCommunication.Adapter
 		}
 		public void ThreadProc()
 		{
-			// Polls every 5 ms and delivers at most one queued reply per pass, so replies arrive
-			// in the order they were enqueued.
+			// Polls every 5 ms and delivers the queued replies one after the other, so replies
+			// arrive in the order they were enqueued.
 			while (isOnline.Wert)
 			{
 				Thread.Sleep(5);
-				byte[] sendRawData = null;
-				lock (simulatorLocker)
+				while (isOnline.Wert)
 				{
-					if (queueDaliSequenceItem.Count > 0)
+					byte[] sendRawData = null;
+					lock (simulatorLocker)
 					{
-						sendRawData = (byte[])queueDaliSequenceItem.Dequeue();
+						if (queueDaliSequenceItem.Count > 0)
+						{
+							sendRawData = (byte[])queueDaliSequenceItem.Dequeue();
+						}
 					}
-				}
-				if (sendRawData != null)
-				{
+					if (sendRawData == null)
+					{
+						break;
+					}
 					SetReceivedData(sendRawData);
 				}
 			}

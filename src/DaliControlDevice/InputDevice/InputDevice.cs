@@ -1,6 +1,5 @@
 using System;
 using Common;
-using DaliCommunication;
 using DaliControlDevice;
 
 namespace DaliInputDevice
@@ -16,11 +15,6 @@ namespace DaliInputDevice
 		{
 			xmlName = "InputDevice";
 			name = "InputDevice";
-		}
-
-		protected override TypeDeviceTitelClass TitelClass
-		{
-			get { return TypeDeviceTitelClass.InputCoupler; }
 		}
 
 		public ValidByte channelSize

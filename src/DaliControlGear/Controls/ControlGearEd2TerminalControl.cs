@@ -17,10 +17,10 @@ namespace DaliControlGear.Controls
 
 		public ControlGearEd2TerminalControl()
 		{
-			textBox_Dtr0 = NewByteBox(string.Empty);
-			textBox_Dtr1 = NewByteBox(string.Empty);
-			textBox_Dtr2 = NewByteBox(string.Empty);
-			textBox_DeviceType = NewByteBox(string.Empty);
+			textBox_Dtr0 = NewByteBox("textBox_Dtr0", string.Empty);
+			textBox_Dtr1 = NewByteBox("textBox_Dtr1", string.Empty);
+			textBox_Dtr2 = NewByteBox("textBox_Dtr2", string.Empty);
+			textBox_DeviceType = NewByteBox("textBox_DeviceType", string.Empty);
 			panel_Input.SuspendLayout();
 			AddInput("DTR0", textBox_Dtr0);
 			AddInput("DTR1", textBox_Dtr1);

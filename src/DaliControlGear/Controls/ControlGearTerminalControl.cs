@@ -33,12 +33,13 @@ namespace DaliControlGear.Controls
 			comboBox_Port = new ComboBox();
 			comboBox_Port.DropDownStyle = ComboBoxStyle.DropDownList;
 			comboBox_Port.Width = 70;
-			textBox_Address = NewByteBox("FF");
-			textBox_Command = NewByteBox("90");
+			textBox_Address = NewByteBox("textBox_Address", "FF");
+			textBox_Command = NewByteBox("textBox_Command", "90");
 			checkBox_Twice = new CheckBox();
 			checkBox_Twice.Text = "2x";
 			checkBox_Twice.AutoSize = true;
 			btn_Send = new Button();
+			btn_Send.Name = "btn_Send";
 			btn_Send.Text = "Send";
 			btn_Send.Click += new EventHandler(btn_Send_Click);
 			btn_Clear = new Button();
@@ -51,6 +52,7 @@ namespace DaliControlGear.Controls
 			panel_Input.Controls.Add(btn_Send);
 			panel_Input.Controls.Add(btn_Clear);
 			listBox_Reply = new ListBox();
+			listBox_Reply.Name = "listBox_Reply";
 			listBox_Reply.Dock = DockStyle.Fill;
 			listBox_Reply.Font = new Font(FontFamily.GenericMonospace, 9f);
 			listBox_Reply.IntegralHeight = false;
@@ -60,9 +62,10 @@ namespace DaliControlGear.Controls
 			UpdatePorts();
 		}
 
-		protected static TextBox NewByteBox(string text)
+		protected static TextBox NewByteBox(string name, string text)
 		{
 			TextBox box = new TextBox();
+			box.Name = name;
 			box.Width = 40;
 			box.MaxLength = 2;
 			box.Text = text;
@@ -168,13 +171,17 @@ namespace DaliControlGear.Controls
 		private void DlgSequenceResult(byte port, TypeSequenceResult result, DaliSequence sequence)
 		{
 			string text = ((char)('A' + port)).ToString() + " " + sequence.tag + ": " + result.ToString();
+			// Frames without an answer (commands, DTR loads) show nothing; a query that got none
+			// shows "no reply" when it is the last frame.
 			for (int i = 0; i < sequence.Count; i++)
 			{
 				TypeReply replyType = sequence.GetReplyType(i);
 				if (replyType == TypeReply.Value)
 					text += " [" + i.ToString() + "] 0x" + sequence.GetReplyValue(i).ToString("X2");
-				else if (replyType != TypeReply.Nothing)
+				else if (replyType == TypeReply.Invalid || replyType == TypeReply.Multi)
 					text += " [" + i.ToString() + "] " + replyType.ToString();
+				else if (replyType == TypeReply.Timeout && i == sequence.Count - 1)
+					text += " no reply";
 			}
 			AddLine(text);
 		}

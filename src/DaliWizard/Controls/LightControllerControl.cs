@@ -9,8 +9,7 @@ using DaliCommunication;
 using Common;
 
 using DaliControlGear;
-using DaliControlGear.ControlGearTreeSelect;
-using DaliControlGear.ControlGearBlink;
+using static DaliControlGear.ControlGearBlink;
 
 #endregion
 

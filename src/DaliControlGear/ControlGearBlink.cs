@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using Common;
 using DaliCommunication;
-using DaliControlGear.ControlGearBlink;
 
 namespace DaliControlGear
 {
@@ -12,8 +11,43 @@ namespace DaliControlGear
 	/// switched between the max and the min blink level with DIRECT ARC POWER every interval;
 	/// "active" tells the screens whether it runs. Stopping leaves the target at the max level.
 	/// </summary>
-	public class ControlGearBlinker : Element
+	public class ControlGearBlink : Element
 	{
+		/// <summary>
+		/// Events and states of the blink sequence and its settings control.
+		/// </summary>
+		public enum Blinkstate
+		{
+			noState = 0,
+			blink,
+			on,
+			off,
+			start,
+			stop,
+			startStopClick,
+			adrChanged,
+			backChanged,
+			backSet,
+			maxChanged,
+			minChanged,
+			sendMinMax,
+			timeChanged
+		}
+
+		/// <summary>
+		/// Kind of element selected in the address tree, as the blink and light controls see it.
+		/// </summary>
+		public enum TreeSelected
+		{
+			TClear = 0,
+			TDaliUnit,
+			TActualDaliUnit,
+			TControlGearContainer,
+			TControlGear,
+			TControlGearGroup,
+			TControlGearGroupContainer
+		}
+
 		private class Target
 		{
 			public DaliPort daliPort;
@@ -38,7 +72,7 @@ namespace DaliControlGear
 		private byte levelBackground = 0;
 		private readonly object locker = new object();
 
-		public ControlGearBlinker()
+		public ControlGearBlink()
 			: base()
 		{
 			xmlName = "ControlGearBlink";
