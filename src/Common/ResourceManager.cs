@@ -67,8 +67,15 @@ namespace Common
     {
       if( specialFeature )
       {
-        // An installed resolver answers first; a name it leaves unresolved (it returns the name
-        // itself) is looked up in the dictionaries, so both table styles are consulted.
+        // Both table styles are consulted: a text of the dictionaries in the culture's own
+        // language comes first, then the installed resolver (which falls back to English itself),
+        // and a name the resolver leaves unresolved (it returns the name) goes on to the
+        // dictionaries' English fallback below.
+        string language = culture.ThreeLetterISOLanguageName;
+        if( texts.ContainsKey( language ) && texts[language].ContainsKey( name ) )
+        {
+          return texts[language][name].Replace( "\\r\\n", "\r\n" );
+        }
         if( GetStringResolver != null )
         {
           string resolved = GetStringResolver( name, culture );

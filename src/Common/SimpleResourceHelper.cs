@@ -38,7 +38,8 @@ namespace Common
 					self.Text = Resource.GetString(self.Text);
 					return;
 				}
-				self.Text = Resource.GetString(self.Text);
+				// Other text is the English wording of a table text: it is looked up by that text.
+				self.Text = Resource.GetStringFromText(self.Text);
 			}
 		}
 

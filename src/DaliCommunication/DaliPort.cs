@@ -323,7 +323,7 @@ namespace DaliCommunication
             switch (daliSupply.Wert)
             {
                 case TypeDaliEventType.SupplyOff:
-                    return new Common.StringObject(Resource.GetString("IDS_On"));
+                    return new Common.StringObject(Resource.GetString("IDS_Off"));
                 case TypeDaliEventType.SupplyOn:
                 case TypeDaliEventType.SupplyGoOn:
                 case TypeDaliEventType.SupplyOnLow:
@@ -440,31 +440,33 @@ namespace DaliCommunication
         {
             DaliEventBufferItem bufferItem = null;
             // Only one event is outstanding at a time. Another event is started only when
-            // SetReceiveDaliEvent or FreeBuffer clears actualBufferItem.
-            if (actualBufferItem == null)
+            // SetReceiveDaliEvent or FreeBuffer clears actualBufferItem. The caller's thread and
+            // the adapter's receive thread both start events, so the check and the start are
+            // done under the queue's lock.
+            Monitor.Enter(eventQueueLocker);
+            try
             {
-                Monitor.Enter(eventQueueLocker);
-                try
+                if (actualBufferItem == null)
                 {
                     if (eventQueue.Count > 0)
                     {
                         bufferItem = (DaliEventBufferItem)eventQueue.Dequeue();
                     }
-                }
-                finally
-                {
-                    Monitor.Exit(eventQueueLocker);
-                }
-                if (bufferItem != null)
-                {
-                    // If the adapter went offline, the dequeued item is dropped without a reply
-                    // and actualBufferItem stays null. The next event can then start.
-                    if (adapter != null && adapter.isOnline.Wert == true)
+                    if (bufferItem != null)
                     {
-                        actualBufferItem = bufferItem;
-                        adapter.SendDaliEvent(bufferItem.daliEvent);
+                        // If the adapter went offline, the dequeued item is dropped without a reply
+                        // and actualBufferItem stays null. The next event can then start.
+                        if (adapter != null && adapter.isOnline.Wert == true)
+                        {
+                            actualBufferItem = bufferItem;
+                            adapter.SendDaliEvent(bufferItem.daliEvent);
+                        }
                     }
                 }
+            }
+            finally
+            {
+                Monitor.Exit(eventQueueLocker);
             }
         }
 
@@ -546,13 +548,26 @@ namespace DaliCommunication
             // Only the answer whose number matches the event now in flight finishes it. Clearing
             // actualBufferItem and calling StartEvent sends the next queued event, so events go to
             // the adapter one at a time.
-            if (actualBufferItem != null && actualBufferItem.daliEvent.nr == daliEvent.nr)
+            DaliEventBufferItem answeredItem = null;
+            Monitor.Enter(eventQueueLocker);
+            try
             {
-                if (actualBufferItem.dlgAnswer != null)
+                if (actualBufferItem != null && daliEvent != null && actualBufferItem.daliEvent.nr == daliEvent.nr)
                 {
-                    actualBufferItem.dlgAnswer(daliEvent, actualBufferItem.dlgData);
+                    answeredItem = actualBufferItem;
+                    actualBufferItem = null;
                 }
-                actualBufferItem = null;
+            }
+            finally
+            {
+                Monitor.Exit(eventQueueLocker);
+            }
+            if (answeredItem != null)
+            {
+                if (answeredItem.dlgAnswer != null)
+                {
+                    answeredItem.dlgAnswer(daliEvent, answeredItem.dlgData);
+                }
                 StartEvent();
             }
 

@@ -9,7 +9,6 @@ namespace DaliCommunication
 	public class DeviceTitel : Element
 	{
 		public TypeDeviceTitelClass deviceTitelClass;
-		public ValidString titel;
 		public ValidByte port;
 		public ValidByte shortAddress;
 		public ValidString xGtin;
@@ -20,7 +19,6 @@ namespace DaliCommunication
 		{
 			xmlName = "DeviceTitel";
 			name = "DeviceTitel";
-			titel = new ValidString(new DataItemDiscriptor("titel"), this);
 			port = new ValidByte(new DataItemDiscriptor("port"), this);
 			shortAddress = new ValidByte(new DataItemDiscriptor("shortAddress"), this);
 			xGtin = new ValidString(new DataItemDiscriptor("xGtin"), this);
@@ -33,11 +31,6 @@ namespace DaliCommunication
 			this.deviceTitelClass = deviceTitelClass;
 			this.port.ValidWert = port;
 			this.shortAddress.ValidWert = shortAddress;
-		}
-
-		public ValidString Titel
-		{
-			get { return titel; }
 		}
 
 		public ValidBool Existing

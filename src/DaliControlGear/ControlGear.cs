@@ -553,6 +553,16 @@ namespace DaliControlGear
 			UpdateGroupMembership();
 		}
 
+		/// <summary>
+		/// A gear read from a file takes up its groups and device types again.
+		/// </summary>
+		public override void ReadAttributeXml(XmlReader reader)
+		{
+			base.ReadAttributeXml(reader);
+			UpdateGroupFlags();
+			CheckDeviceType();
+		}
+
 		public override void SetInvalid(DataItemDiscriptorList list, string reason)
 		{
 			foreach (ValidBase vb in dataItems)

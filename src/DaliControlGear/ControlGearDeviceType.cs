@@ -42,7 +42,12 @@ namespace DaliControlGear
 			/// No query: a value kept in the project only.
 			/// </summary>
 			Project,
-			ProjectBool
+			ProjectBool,
+			/// <summary>
+			/// A configuration command (sent twice) that a screen starts through the scan; its
+			/// flag is set once the gear took it.
+			/// </summary>
+			Command
 		}
 
 		public class QueryItem
@@ -84,6 +89,7 @@ namespace DaliControlGear
 					case TypeQuery.Bool:
 					case TypeQuery.Detected:
 					case TypeQuery.ProjectBool:
+					case TypeQuery.Command:
 						vb = new ValidBool(new DataItemDiscriptor(item.name, true), this);
 						break;
 					case TypeQuery.UInt16:
@@ -161,6 +167,12 @@ namespace DaliControlGear
 					return false;
 				case TypeQuery.Detected:
 					return controlGear.AddScanCommands("deviceType", sequence);
+				case TypeQuery.Command:
+					sequence.AddTwoByteCommand(0xC1, deviceTypeNumber, null, this);
+					sequence.AddTwoByteCommand(hb, item.opcode, null, this);
+					sequence.AddTwoByteCommand(0xC1, deviceTypeNumber, null, this);
+					sequence.AddTwoByteCommand(hb, item.opcode, null, this);
+					return true;
 				case TypeQuery.UInt16Pair:
 					sequence.AddTwoByteCommand(0xA3, (byte)item.selector, null, this);
 					sequence.AddTwoByteCommand(0xC1, deviceTypeNumber, null, this);
@@ -205,6 +217,10 @@ namespace DaliControlGear
 					return;
 				case TypeQuery.Detected:
 					controlGear.SetScanResult("deviceType", sequence, ref index, errorContainer);
+					return;
+				case TypeQuery.Command:
+					index += 4;
+					((ValidBool)vb).ValidWert = true;
 					return;
 				case TypeQuery.UInt16Pair:
 					SetUInt16(vb as ValidUInt16, sequence.GetReplyType(index + 2), sequence.GetReplyValue(index + 2), sequence.GetReplyType(index + 5), sequence.GetReplyValue(index + 5), errorContainer);
@@ -326,12 +342,14 @@ namespace DaliControlGear
 			Add(t, 1, "ActualTime", 0, -1, TypeQuery.Project);
 			Add(t, 1, "PerformDtrSelectedFunction", 0, -1, TypeQuery.Project);
 			// Part 203, discharge lamps (device type 2)
-			Add(t, 2, "HidFeatures", 240, -1, TypeQuery.Byte);
-			Add(t, 2, "ActualHidFailure", 241, -1, TypeQuery.Byte);
-			Add(t, 2, "StoredHidFailure", 242, -1, TypeQuery.Byte);
-			Add(t, 2, "HidStatus", 243, -1, TypeQuery.Byte);
-			Add(t, 2, "ThermalLoad", 244, -1, TypeQuery.Byte);
-			Add(t, 2, "ThermalOverloadTime", 245, -1, TypeQuery.Byte);
+			Add(t, 2, "StartIdentification", 240, -1, TypeQuery.Command);
+			Add(t, 2, "ResetStoredHidFailure", 241, -1, TypeQuery.Command);
+			Add(t, 2, "HidFeatures", 242, -1, TypeQuery.Byte);
+			Add(t, 2, "ActualHidFailure", 243, -1, TypeQuery.Byte);
+			Add(t, 2, "StoredHidFailure", 244, -1, TypeQuery.Byte);
+			Add(t, 2, "HidStatus", 245, -1, TypeQuery.Byte);
+			Add(t, 2, "ThermalLoad", 246, -1, TypeQuery.Byte);
+			Add(t, 2, "ThermalOverloadTime", 247, -1, TypeQuery.Byte);
 			// Part 204, low voltage halogen lamps (device type 3)
 			Add(t, 3, "FeatureByte", 240, -1, TypeQuery.Byte);
 			Add(t, 3, "FailureStatus", 241, -1, TypeQuery.Byte);

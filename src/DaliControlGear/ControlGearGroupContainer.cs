@@ -28,6 +28,15 @@ namespace DaliControlGear
 		}
 
 		/// <summary>
+		/// Groups are made from the group flags of the gear (UpdateGear), also when a file is
+		/// read, so the written groups are not read back as elements.
+		/// </summary>
+		public override Element GetContainerElement(string parXmlName, bool autoTitel, bool makeGuid)
+		{
+			return null;
+		}
+
+		/// <summary>
 		/// The groups (foreach over the container).
 		/// </summary>
 		public IEnumerator<ControlGearGroup> GetEnumerator()

@@ -22,7 +22,7 @@ namespace DaliControlGear
 		private bool enableCommunication = true;
 		private bool independetCommunicationModeSupported;
 		private OptionControlHelper optionControlHelper;
-		private Control parentControl;
+		private bool optionControlHelperHandedOut;
 		private ErrorContainer errorContainer = new ErrorContainer(true);
 
 		public ControlGearSelectionHelper()
@@ -41,11 +41,18 @@ namespace DaliControlGear
 		}
 
 		/// <summary>
-		/// Binds the helper to the screen that shows the selection (dialogs open over it).
+		/// Binds the helper to the screen that shows the selection: option changes coming from
+		/// other threads reach the screen's controls on its thread. Called before the screen's
+		/// controls register with the OptionControlHelper.
 		/// </summary>
 		public void Init(Control parControl)
 		{
-			parentControl = parControl;
+			if (optionControlHelperHandedOut || parControl == null)
+				return;
+			optionControlHelper = new OptionControlHelper(parControl);
+			optionControlHelper.IndependetCommunicationMode = independetCommunicationModeSupported;
+			if (daliUnit != null)
+				optionControlHelper.SetOptionData(daliUnit.optionData);
 		}
 
 		#region selection
@@ -96,7 +103,11 @@ namespace DaliControlGear
 
 		public OptionControlHelper OptionControlHelper
 		{
-			get { return optionControlHelper; }
+			get
+			{
+				optionControlHelperHandedOut = true;
+				return optionControlHelper;
+			}
 		}
 
 		/// <summary>

@@ -1501,6 +1501,12 @@ namespace DaliWizard
                             UpdateLedAnzeige(port, message.name);
                             break;
 
+                        // Port A names its values after the port; both LED groups are refreshed.
+                        case "daliVoltagePortA":
+                        case "daliSupplyPortA":
+                            UpdateLedAnzeige(port, null);
+                            break;
+
                         default:
                             break;
                     }

@@ -280,7 +280,7 @@ namespace DaliWizard
             }
         }
 
-        private void SearchedForGears(bool ok)
+        private void SearchedForGears(bool ok, object tag)
         {
             string msgError = string.Empty;
             string msgText = string.Empty;
@@ -454,7 +454,7 @@ namespace DaliWizard
         /// Callback for the single-gear scan in SearchedForGears. It always looks at element 0,
         /// because that path runs only when the container holds exactly one gear.
         /// </summary>
-        private void ScanResult(bool ok)
+        private void ScanResult(bool ok, object tag)
         { 
             string msgError = string.Empty;
             string msgText = string.Empty;
@@ -743,7 +743,7 @@ namespace DaliWizard
             }
         }
 
-        private void ReadParametersOfAllMembers(bool ok)
+        private void ReadParametersOfAllMembers(bool ok, object tag)
         {
             if (ok)
             {
@@ -785,7 +785,7 @@ namespace DaliWizard
             }
         }
 
-        private void ReadParametersOfAMember(bool ok)
+        private void ReadParametersOfAMember(bool ok, object tag)
         {
             #region Logging
             if (gear != null)

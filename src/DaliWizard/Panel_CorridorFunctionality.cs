@@ -391,7 +391,7 @@ namespace DaliWizard
         /// selected gear for a single-gear selection. Nothing happens if the scan failed or nothing
         /// was queued to write.
         /// </summary>
-        public void DlgScanResult(bool ok)
+        public void DlgScanResult(bool ok, object tag)
         {
             Byte highByte1;
             Boolean lampOnDali = false;

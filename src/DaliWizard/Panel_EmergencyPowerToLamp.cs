@@ -120,7 +120,7 @@ namespace DaliWizard
                             }
                             else
                             {
-                                this.controlGearSelectionHelper.SelectElement.CaptureValueRange(message.name, out vr);
+                                this.controlGearSelectionHelper.SelectElement.CaptureValueRange(message.name, ref vr);
                                 // The maximum of the captured value range is used as the version
                                 // number. With no selection the version falls back to 0.
                                 this.memoryBankWizard.VersionMajor = vr.wertMax;
@@ -133,7 +133,7 @@ namespace DaliWizard
                             }
                             else
                             {
-                                this.controlGearSelectionHelper.SelectElement.CaptureValueRange(message.name, out vr);
+                                this.controlGearSelectionHelper.SelectElement.CaptureValueRange(message.name, ref vr);
                                 this.memoryBankWizard.VersionMinor = vr.wertMax;
                             }
                             break;
@@ -145,7 +145,7 @@ namespace DaliWizard
                             }
                             else
                             {
-                                this.controlGearSelectionHelper.SelectElement.CaptureValueRange(message.name, out vr);
+                                this.controlGearSelectionHelper.SelectElement.CaptureValueRange(message.name, ref vr);
                                 this.memoryBankWizard.DaliVersion = vr.wertMax;
                                 if (vr.wertMax != 1)
                                 {
@@ -420,7 +420,7 @@ namespace DaliWizard
                     }
                     else
                     {
-                        selectionHelper.SelectElement.CaptureValueRange(name, out vrange);
+                        selectionHelper.SelectElement.CaptureValueRange(name, ref vrange);
                         this.emergencyPowerToLamp1.DcLevelOnChange = vrange;
                     }
                     break;
@@ -431,7 +431,7 @@ namespace DaliWizard
                     }
                     else
                     {
-                        selectionHelper.SelectElement.CaptureValueRange(name, out vrange);
+                        selectionHelper.SelectElement.CaptureValueRange(name, ref vrange);
                         this.emergencyPowerToLamp1.DcLevelLockOnChange = vrange;
                     }
                     break;
@@ -442,7 +442,7 @@ namespace DaliWizard
                     }
                     else
                     {
-                        selectionHelper.SelectElement.CaptureValueRange(name, out vrange);
+                        selectionHelper.SelectElement.CaptureValueRange(name, ref vrange);
                         this.emergencyPowerToLamp1.DaliParamLockOnChange = vrange;
                     }
                     break;
@@ -453,7 +453,7 @@ namespace DaliWizard
                     }
                     else
                     {
-                        selectionHelper.SelectElement.CaptureValueRange(name, out vrange);
+                        selectionHelper.SelectElement.CaptureValueRange(name, ref vrange);
                         this.emergencyPowerToLamp1.EnaEnergySaverLamps = vrange;
                     }
                     break;

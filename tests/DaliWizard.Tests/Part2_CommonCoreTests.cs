@@ -9,9 +9,19 @@ using Xunit;
 namespace DaliWizard.Tests
 {
 	/// <summary>
+	/// ChangeMessageCenter and BroadcastMessageCenter are static: their tests run alone, so no
+	/// other test delivers their messages meanwhile.
+	/// </summary>
+	[CollectionDefinition("Part2 message centers", DisableParallelization = true)]
+	public class Part2_MessageCentersCollection
+	{
+	}
+
+	/// <summary>
 	/// Part 2 (Common core): change messages, broadcasts, the settings file, Valid* values and
 	/// data item lists.
 	/// </summary>
+	[Collection("Part2 message centers")]
 	public class Part2_CommonCoreTests
 	{
 		/// <summary>

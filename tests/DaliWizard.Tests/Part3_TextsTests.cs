@@ -58,6 +58,8 @@ namespace DaliWizard.Tests
 			StartTexts();
 			// the docking table holds English only; French has no table at all
 			Assert.Equal("Window List", Resource.GetString("IDS_DockPaneStrip_ToolTipWindowList", German));
+			// a German text of one table wins over the English fallback of the other
+			Assert.Equal("Interne DALI Versorgung", Resource.GetString("IDS_Internal_DALI_Supply", German));
 			Assert.Equal("Device type 0", Resource.GetString("DeviceType0_", new CultureInfo("fr-FR")));
 			Assert.Equal("Restart the program to use the selected language", Resource.GetString("IDS_RestartSoftwareLanguage", new CultureInfo("fr-FR")));
 		}

@@ -161,9 +161,21 @@ namespace DaliWizard.Tests
 		public void PowerOffThenOn_IsReported_AndSequencesWithoutPowerAreCancelled()
 		{
 			DaliPort port = Port(Connect());
-
-			Assert.True(port.SupplyOff());
-			WaitFor(() => port.daliSupply.Wert == TypeDaliEventType.SupplyOff && !port.daliVoltage.Wert);
+			// The port's item for PowerOff comes after it dropped its pending sequences.
+			bool powerOffSeen = false;
+			ReceiveDaliItemEventHandler handler = delegate(DaliItem item, bool iec) { if (item.daliEvent.type == TypeDaliEventType.PowerOff) powerOffSeen = true; };
+			port.OnReceiveDaliItemSpy += handler;
+			try
+			{
+				Assert.True(port.SupplyOff());
+				WaitFor(() => powerOffSeen);
+			}
+			finally
+			{
+				port.OnReceiveDaliItemSpy -= handler;
+			}
+			Assert.Equal(TypeDaliEventType.SupplyOff, port.daliSupply.Wert);
+			Assert.False(port.daliVoltage.Wert);
 
 			DaliSequence sequence = new DaliSequence();
 			sequence.AddTwoByteCommand(0x01, 0xA0);

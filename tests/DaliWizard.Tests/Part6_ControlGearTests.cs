@@ -205,6 +205,28 @@ namespace DaliWizard.Tests
 		}
 
 		[Fact]
+		public void MemoryBank1_ChangedBytesAreWritten_AndReadBack()
+		{
+			DaliUnit_BaseExtended unit = Connect();
+			ControlGear gear = Search(unit)[0];
+			ControlGearSelectionHelper helper = Select(unit, "selectControlGear", gear);
+			MemoryBank_ControlGear bank = gear.GetMemoryBank(1);
+			if (bank.GetMemoryDescriptorByName("oemByte5") == null)
+				bank.AddMemoryDescriptor(new MemoryDescriptor(new DataItemDiscriptor("oemByte5"), 5));
+			// Location 2 unlocks the bank (0x55), then location 5 takes the new byte.
+			bank.ChangeValue(2, 0x55);
+			bank.ChangeValue(5, 0x42);
+			Assert.True(gear.CheckIfMemoryBankChanged());
+			Query(unit, helper, "writeChangeData");
+			Assert.False(gear.CheckIfMemoryBankChanged());
+
+			bank.SetMemoryReply(5, TypeReply.Timeout, 0);
+			Query(unit, helper, "oemByte5");
+			Assert.True(bank.GetValue(5).Valid);
+			Assert.Equal(0x42, bank.GetValue(5).Wert);
+		}
+
+		[Fact]
 		public void ContainerSelection_SendsBroadcast_ToEveryGear()
 		{
 			DaliUnit_BaseExtended unit = Connect();
@@ -212,9 +234,12 @@ namespace DaliWizard.Tests
 			ControlGearSelectionHelper helper = Select(unit, "selectControlGearContainer", unit.controlGearContainer);
 			Assert.Equal(4, helper.GetAllDevices().Count);
 			helper.SendLevel(120, true);
-			Query(unit, helper, "level");
+			Query(unit, helper, "level", "status");
 			foreach (ControlGear g in gear)
+			{
 				Assert.Equal(120, g.level.Wert);
+				Assert.True(g.lampPowerOn.Wert);
+			}
 
 			// A single gear selection reaches that gear only.
 			ControlGearSelectionHelper single = Select(unit, "selectControlGear", gear[1]);
@@ -222,6 +247,78 @@ namespace DaliWizard.Tests
 			Query(unit, helper, "level");
 			Assert.Equal(80, gear[1].level.Wert);
 			Assert.Equal(120, gear[0].level.Wert);
+		}
+
+		[Fact]
+		public void LedGear_ReportsDeviceType6_AndItsPart207ValuesReachTheStatusPage()
+		{
+			DaliUnit_BaseExtended unit = Connect();
+			ControlGear gear = Search(unit)[0];
+			ControlGearSelectionHelper helper = Select(unit, "selectControlGear", gear);
+			Query(unit, helper, "deviceType", "p207_ExtendedVersionNumber");
+			Assert.True(gear.ExistDeviceType(6));
+			Assert.False(gear.ExistDeviceType(8));
+			ControlGearDeviceType part207 = (ControlGearDeviceType)gear.GetDeviceTypeElement(6);
+			Assert.True(part207.detected.Wert);
+			ValueRange range = new ValueRange();
+			helper.SelectElement.CaptureValueRange("p207_ExtendedVersionNumber", ref range);
+			Assert.Equal(ValueRange.TypeValueRangeState.Value, range.State);
+			Assert.Equal(2u, range.wertMax);
+		}
+
+		[Fact]
+		public void Blinking_SwitchesTheGear_AndStopLeavesItOn()
+		{
+			DaliUnit_BaseExtended unit = Connect();
+			ControlGear gear = Search(unit)[0];
+			ControlGearSelectionHelper helper = Select(unit, "selectControlGear", gear);
+			int changes = 0;
+			ControlGearContainer.BlinkLedChanged count = delegate(ControlGearBlink.Blinkstate state) { changes++; };
+			ControlGearContainer.OnBlinkLedChange += count;
+			try
+			{
+				ControlGearContainer.BlinkParamChange(ControlGearBlink.Blinkstate.timeChanged, 0.1m);
+				ControlGearBlinkCenter.controlGearBlink.BlinkStart(gear);
+				Assert.True(ControlGearBlinkCenter.controlGearBlink.active.Wert);
+				WaitFor(() => changes >= 3);
+				ControlGearContainer.BlinkStop();
+				Assert.False(ControlGearBlinkCenter.controlGearBlink.active.Wert);
+				Query(unit, helper, "level");
+				Assert.Equal(254, gear.level.Wert);
+			}
+			finally
+			{
+				ControlGearContainer.OnBlinkLedChange -= count;
+				ControlGearContainer.BlinkParamChange(ControlGearBlink.Blinkstate.timeChanged, 1m);
+			}
+		}
+
+		[Fact]
+		public void SavedGear_LoadBackWithValuesGroupsAndDeviceType()
+		{
+			DaliUnit_BaseExtended unit = new DaliUnit.Magic.DaliUnit_MagicLight();
+			ControlGear gear = unit.controlGearContainer.GetMakeControlGear(0, 7);
+			gear.levelMax.ValidWert = 200;
+			gear.deviceType.ValidWert = 6;
+			string member = "true", message = string.Empty;
+			Assert.True(gear.SetDataItem("group_3", null, ref member, ref message));
+			Assert.NotNull(unit.controlGearGroupContainer.GetGroup(0, 3));
+
+			System.IO.StringWriter text = new System.IO.StringWriter();
+			Common.XmlWriter writer = new Common.XmlWriter(text);
+			unit.controlGearContainer.WriteXml(writer);
+			writer.Flush();
+
+			DaliUnit_BaseExtended loaded = new DaliUnit.Magic.DaliUnit_MagicLight();
+			Common.XmlReader reader = new Common.XmlReader(new System.IO.StringReader(text.ToString()));
+			reader.Xml.MoveToContent();
+			loaded.controlGearContainer.ReadXml(reader);
+			ControlGear back = loaded.controlGearContainer.GetDevice(0, 7);
+			Assert.NotNull(back);
+			Assert.Equal(200, back.levelMax.Wert);
+			Assert.True(back.ExistDeviceType(6));
+			Assert.True(back.group[3].Wert);
+			Assert.True(loaded.controlGearGroupContainer.GetGroup(0, 3).Contains(back));
 		}
 
 		[Fact]
@@ -318,6 +415,23 @@ namespace DaliWizard.Tests
 				ByteControl levelMax = Find<ByteControl>(page, "byteControl_LevelMax");
 				Pump(() => gear.levelMax.Valid && levelMax.Valid);
 				Assert.Equal(gear.levelMax.Wert, levelMax.Wert);
+			}
+		}
+
+		[Fact]
+		public void ExpertPanels_OpenWithTheirResources_AndShowTheUnit()
+		{
+			DaliUnit_BaseExtended unit = Part6_ControlGearTests.Connect();
+			using (DaliControlGear.Panels.Panel_ControlGear gearList = new DaliControlGear.Panels.Panel_ControlGear())
+			using (DaliControlGear.Panels.Panel_ControlGearTerminal terminal = new DaliControlGear.Panels.Panel_ControlGearTerminal())
+			using (DaliControlGear.Panels.Panel_ControlGearEd2Terminal ed2Terminal = new DaliControlGear.Panels.Panel_ControlGearEd2Terminal())
+			{
+				gearList.SetDaliUnit(unit);
+				terminal.SetDaliUnit2(unit);
+				ed2Terminal.SetDaliUnit2(unit);
+				Assert.Equal("Ballast - " + unit.Name, gearList.TabText);
+				Assert.Equal("Ballast Terminal - " + unit.Name, terminal.TabText);
+				Assert.Same(unit.daliPortContainer, Find<ControlGearEd2TerminalControl>(ed2Terminal, "controlGearTerminalControl").DaliPortContainer);
 			}
 		}
 	}

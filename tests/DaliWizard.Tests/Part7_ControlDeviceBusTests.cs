@@ -48,7 +48,7 @@ namespace DaliWizard.Tests
 		/// <summary>
 		/// Addresses the couplers and reads their instances, as the device search does.
 		/// </summary>
-		private static DaliUnit_BaseExtended Prepare()
+		internal static DaliUnit_BaseExtended Prepare()
 		{
 			DaliUnit_BaseExtended unit = Connect();
 			ManualResetEvent done = new ManualResetEvent(false);
@@ -82,14 +82,17 @@ namespace DaliWizard.Tests
 			Assert.True(result);
 		}
 
-		private static void ScanItem(Element element, DaliPort port, string item)
+		internal static void ScanItem(Element element, DaliPort port, string item)
 		{
 			ManualResetEvent done = new ManualResetEvent(false);
 			new ScanManager_Base(element, port, item, delegate(bool ok, object tag) { done.Set(); }).Start();
-			Assert.True(done.WaitOne(Wait));
+			// screens take the change messages on this thread: keep its messages going
+			for (int i = 0; i < Wait / 20 && !done.WaitOne(20); i++)
+				System.Windows.Forms.Application.DoEvents();
+			Assert.True(done.WaitOne(0));
 		}
 
-		private static ControlInstance FindInstance(DaliUnit_BaseExtended unit, byte type)
+		internal static ControlInstance FindInstance(DaliUnit_BaseExtended unit, byte type)
 		{
 			for (int i = 0; i < unit.controlInstanceContainer.Count; i++)
 			{
@@ -110,6 +113,14 @@ namespace DaliWizard.Tests
 			ControlDevice second = (ControlDevice)unit.controlDeviceContainer.GetElement(1);
 			Assert.NotEqual(first.shortAddress.Wert, second.shortAddress.Wert);
 			Assert.True(first.randomHigh.Valid && second.randomLow.Valid);
+
+			// the search by short address finds the same two devices and reads their version
+			ManualResetEvent done = new ManualResetEvent(false);
+			WaitFree(unit.controlDeviceContainer.Progress);
+			Assert.True(unit.controlDeviceContainer.Search(1, delegate(bool ok, object tag, ErrorContainer errors) { done.Set(); }));
+			Assert.True(done.WaitOne(Wait));
+			Assert.Equal(2, unit.controlDeviceContainer.Count);
+			Assert.Equal(0x08, ((ControlDevice)unit.controlDeviceContainer.GetElement(0)).version.Wert);
 
 			// four push buttons, one occupancy and one light instance
 			Assert.Equal(6, unit.controlInstanceContainer.Count);

@@ -31,7 +31,59 @@ namespace DaliWizard.Tests
 				Assert.Equal("Control Device - " + unit.Name, devices.TabText);
 				Assert.Equal("Control Instances - " + unit.Name, instances.TabText);
 				Assert.Equal("Control Device Terminal - " + unit.Name, terminal.TabText);
+
+				// let go of the unit, so no screen of this test listens to the bus any more
+				devices.SetDaliUnit(null);
+				instances.SetDaliUnit(null);
+				terminal.SetDaliUnit(null);
 			}
+		}
+
+		[Fact]
+		public void InstanceScreenDisablesTheInstanceAndSetsQuiescentMode()
+		{
+			DaliUnit_BaseExtended unit = Part7_ControlDeviceBusTests.Prepare();
+			DaliControlDevice.ControlInstance instance = Part7_ControlDeviceBusTests.FindInstance(unit, DaliControlDevice.ControlInstance.InstanceTypePushButton);
+			DaliPort port = instance.controlDevice.DaliPort;
+			using (Form form = new Form())
+			{
+				ControlInstanceControl control = new ControlInstanceControl();
+				form.Controls.Add(control);
+				form.Show();
+				control.Container_OnSelectionChange(instance);
+				try
+				{
+					SwitchInstanceAndQuiescentMode(control, instance, port);
+				}
+				finally
+				{
+					// the screen stops listening to the instance, as when the selection goes
+					control.Container_OnSelectionChange(null);
+				}
+			}
+		}
+
+		private static void SwitchInstanceAndQuiescentMode(ControlInstanceControl control, DaliControlDevice.ControlInstance instance, DaliPort port)
+		{
+			Click(control, "btn_SignalDisable");
+			Click(control, "btn_QuiescentEnable");
+			Part7_ControlDeviceBusTests.ScanItem(instance, port, "signalMode");
+			Part7_ControlDeviceBusTests.ScanItem(instance.controlDevice, port, "quiescentMode");
+			Assert.True(instance.signalMode.Valid);
+			Assert.False(instance.signalMode.Wert);
+			Assert.True(instance.controlDevice.quiescentMode.Wert);
+
+			Click(control, "btn_SignalEnable");
+			Click(control, "btn_QuiescentDisable");
+			Part7_ControlDeviceBusTests.ScanItem(instance, port, "signalMode");
+			Part7_ControlDeviceBusTests.ScanItem(instance.controlDevice, port, "quiescentMode");
+			Assert.True(instance.signalMode.Wert);
+			Assert.False(instance.controlDevice.quiescentMode.Wert);
+		}
+
+		private static void Click(Control control, string name)
+		{
+			((Button)control.Controls.Find(name, true)[0]).PerformClick();
 		}
 
 		[Fact]

@@ -144,5 +144,90 @@ namespace DaliWizard.Tests
 				else if (File.Exists(SettingsFile)) File.Delete(SettingsFile);
 			}
 		}
+
+		private static T Field<T>(MainForm form, string name)
+		{
+			return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+		}
+
+		private static void Click(MainForm form, string handler)
+		{
+			typeof(MainForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+		}
+
+		[Fact]
+		public void ConnectPowerAndDisconnectFromTheToolbarDriveTheButtonsAndLeds()
+		{
+			MainForm form = Open();
+			try
+			{
+				// the connect dialog lists the stand-in unit; its first entry is chosen
+				Timer chooser = new Timer();
+				chooser.Interval = 100;
+				chooser.Tick += delegate
+				{
+					foreach (Form f in Application.OpenForms)
+					{
+						DaliCommunication.ConnectForm dialog = f as DaliCommunication.ConnectForm;
+						if (dialog != null)
+						{
+							chooser.Stop();
+							((Button)dialog.AcceptButton).PerformClick();
+							return;
+						}
+					}
+				};
+				chooser.Start();
+				Click(form, "toolStripButton_Connect_Click");
+
+				DaliCommunication.DaliUnit_BaseExtended unit = null;
+				Assert.True(WaitFor(() => (unit = Field<DaliCommunication.DaliUnit_BaseExtended>(form, "actualDaliUnit")) != null, 3000), "unit connected");
+				Assert.True(unit.IsOnline());
+				DaliCommunication.DaliPort port = (DaliCommunication.DaliPort)unit.daliPortContainer.GetElement(0);
+				Control supplyLed = Field<Control>(form, "ledInternalSupply");
+				Control voltageLed = Field<Control>(form, "ledDaliPower");
+				ToolStripButton powerOn = Field<ToolStripButton>(form, "toolStripButton_PowerOn");
+				ToolStripButton powerOff = Field<ToolStripButton>(form, "toolStripButton_PowerOff");
+				Assert.True(WaitFor(() => port.daliVoltage.Wert && powerOff.Enabled && voltageLed.ForeColor == System.Drawing.Color.Lime, 3000), "bus powered");
+				Assert.Equal(System.Drawing.Color.Lime, supplyLed.ForeColor);
+				Assert.StartsWith("Magic", Field<ToolStripStatusLabel>(form, "labelDaliUnit").Text);
+
+				Click(form, "toolStripButton_PowerOff_Click");
+				Assert.True(WaitFor(() => !port.daliVoltage.Wert && powerOn.Enabled && voltageLed.ForeColor == System.Drawing.Color.LightGray, 3000), "power off");
+				Assert.Equal(System.Drawing.Color.LightGray, supplyLed.ForeColor);
+				Click(form, "toolStripButton_PowerOn_Click");
+				Assert.True(WaitFor(() => port.daliVoltage.Wert && powerOff.Enabled && supplyLed.ForeColor == System.Drawing.Color.Lime, 3000), "power on");
+
+				Click(form, "toolStripButton_Disconnect_Click");
+				Assert.True(WaitFor(() => !unit.IsOnline() && Field<ToolStripButton>(form, "toolStripButton_Connect").Enabled, 3000), "disconnected");
+			}
+			finally
+			{
+				form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void HelpWithoutAManualLogsWhichManualsAreMissing()
+		{
+			MainForm form = Open();
+			try
+			{
+				Click(form, "toolStripButton_Help_Help_Click");
+				string log;
+				using (FileStream file = new FileStream(ProtocolCenter.LogFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+				using (StreamReader reader = new StreamReader(file))
+				{
+					log = reader.ReadToEnd();
+				}
+				// the file log names both manuals looked for: the current language's and English
+				Assert.Contains(Path.Combine("Doc", "DALI_Wizard3_Manual_en.pdf"), log);
+				Assert.Contains(string.Format(Resource.GetString("IDS_HelpFilesNotAvailable", new System.Globalization.CultureInfo("en-us")), "", "").Trim().Split(' ')[0], log);
+			}
+			finally
+			{
+				form.Dispose();
+			}
+		}
 	}
 }

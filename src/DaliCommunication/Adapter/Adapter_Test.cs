@@ -112,9 +112,18 @@ namespace DaliCommunication.Adapter
 		}
 		public override void Close()
 		{
-			// Clearing the flag makes ThreadProc leave its loop within about 5 ms. Replies not yet
-			// delivered are lost with the connection, so a later Open starts without them.
+			// Clearing the flag makes ThreadProc leave its loop within about 5 ms; Close waits for
+			// that, so a following Open never has two delivery threads. Replies not yet delivered
+			// are lost with the connection, so a later Open starts without them.
 			isOnline.ValidWert = false;
+			Thread oldThread = thread;
+			thread = null;
+			if (oldThread != null && oldThread != Thread.CurrentThread)
+			{
+				// Bounded, as the delivery thread may wait for the caller's (UI) thread; it ends at
+				// its next check anyway, since it is no longer the adapter's thread.
+				oldThread.Join(500);
+			}
 			lock (simulatorLocker)
 			{
 				queueDaliSequenceItem.Clear();
@@ -181,11 +190,12 @@ namespace DaliCommunication.Adapter
 		public void ThreadProc()
 		{
 			// Polls every 5 ms and delivers the queued replies one after the other, so replies
-			// arrive in the order they were enqueued.
-			while (isOnline.Wert)
+			// arrive in the order they were enqueued. A thread replaced by a new Open stops.
+			Thread ownThread = Thread.CurrentThread;
+			while (isOnline.Wert && thread == ownThread)
 			{
 				Thread.Sleep(5);
-				while (isOnline.Wert)
+				while (isOnline.Wert && thread == ownThread)
 				{
 					byte[] sendRawData = null;
 					lock (simulatorLocker)

@@ -2,8 +2,6 @@
 
 using System;
 using System.Windows.Forms;
-using Elvotra.DaliBasicTypesCommonControl;
-using Elvotra.DaliControlGear.Protocol;
 
 #endregion
 
