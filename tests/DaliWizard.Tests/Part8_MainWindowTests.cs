@@ -221,8 +221,9 @@ namespace DaliWizard.Tests
 					log = reader.ReadToEnd();
 				}
 				// the file log names both manuals looked for: the current language's and English
-				Assert.Contains(Path.Combine("Doc", "DALI_Wizard3_Manual_en.pdf"), log);
-				Assert.Contains(string.Format(Resource.GetString("IDS_HelpFilesNotAvailable", new System.Globalization.CultureInfo("en-us")), "", "").Trim().Split(' ')[0], log);
+				string manual = Path.GetDirectoryName(Application.ExecutablePath) + Path.DirectorySeparatorChar + "Doc" + Path.DirectorySeparatorChar + "DALI_Wizard3_Manual_{0}.pdf";
+				string language = new System.Globalization.CultureInfo(Common.ResourceManager.Language).TwoLetterISOLanguageName;
+				Assert.Contains(string.Format(Resource.GetString("IDS_HelpFilesNotAvailable", new System.Globalization.CultureInfo("en-us")), string.Format(manual, language), string.Format(manual, "en")), log);
 			}
 			finally
 			{
