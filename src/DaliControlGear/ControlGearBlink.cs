@@ -70,6 +70,10 @@ namespace DaliControlGear
 		private byte levelMax = 254;
 		private byte levelMin = 0;
 		private byte levelBackground = 0;
+		/// <summary>
+		/// Blink with RECALL MAX LEVEL / RECALL MIN LEVEL instead of the two arc power levels.
+		/// </summary>
+		private bool useMinMaxCommands;
 		private readonly object locker = new object();
 
 		public ControlGearBlink()
@@ -136,6 +140,26 @@ namespace DaliControlGear
 		}
 
 		/// <summary>
+		/// One blink state to the targets: the max/min arc power level, or RECALL MAX LEVEL /
+		/// RECALL MIN LEVEL (command frames, address byte with bit 0 set) when the min/max
+		/// commands are chosen.
+		/// </summary>
+		private void SendState(List<Target> list, bool on)
+		{
+			if (!useMinMaxCommands)
+			{
+				SendLevel(list, on ? levelMax : levelMin);
+				return;
+			}
+			foreach (Target t in list)
+			{
+				DaliSequence sequence = new DaliSequence(TypePriority.PROGRAM, true);
+				sequence.AddTwoByteCommand((byte)(t.addressByte | 0x01), on ? ControlGear.CmdRecallMax : (byte)0x06);
+				t.daliPort.SendSequence(sequence);
+			}
+		}
+
+		/// <summary>
 		/// Starts blinking the element; a running blink of another element ends first.
 		/// </summary>
 		public void BlinkStart(Element element)
@@ -169,7 +193,7 @@ namespace DaliControlGear
 				old = targets;
 			}
 			if (flagRestore)
-				SendLevel(old, levelMax);
+				SendState(old, true);
 			BlinkStart(element);
 		}
 
@@ -192,14 +216,14 @@ namespace DaliControlGear
 				targets = new List<Target>();
 				blinkElement = null;
 			}
-			SendLevel(old, levelMax);
+			SendState(old, true);
 			active.ValidWert = false;
 			ControlGearContainer.RaiseBlinkLedChange(Blinkstate.off);
 		}
 
 		/// <summary>
 		/// A setting of the blink control: time (seconds per half period), max and min level,
-		/// background level; sendMinMax applies the new levels at once.
+		/// background level; sendMinMax 1 blinks with the min/max level commands, 0 with the levels.
 		/// </summary>
 		public void BlinkParamChange(Blinkstate state, decimal value)
 		{
@@ -232,10 +256,7 @@ namespace DaliControlGear
 					}
 					break;
 				case Blinkstate.sendMinMax:
-					lock (locker)
-					{
-						SendLevel(targets, stateOn ? levelMax : levelMin);
-					}
+					useMinMaxCommands = value != 0;
 					break;
 			}
 		}
@@ -262,7 +283,7 @@ namespace DaliControlGear
 				on = stateOn;
 				list = targets;
 			}
-			SendLevel(list, on ? levelMax : levelMin);
+			SendState(list, on);
 			ControlGearContainer.RaiseBlinkLedChange(on ? Blinkstate.on : Blinkstate.off);
 		}
 	}

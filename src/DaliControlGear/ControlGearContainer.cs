@@ -202,19 +202,21 @@ namespace DaliControlGear
 		#region jobs
 
 		/// <summary>
-		/// Runs job on a worker thread holding progress; false when progress is taken by another
-		/// job or there is no port.
+		/// Runs job on a worker thread holding progress; the action the job returns (its result
+		/// report) runs after progress is free again, so a result handler can start the next job.
+		/// False when progress is taken by another job or there is no port.
 		/// </summary>
-		private bool StartJob(ThreadStart job)
+		private bool StartJob(Func<Action> job)
 		{
 			if (daliPortContainer == null || !progress.Start())
 				return false;
 			flagAbort = false;
 			Thread thread = new Thread(delegate()
 			{
+				Action report = null;
 				try
 				{
-					job();
+					report = job();
 				}
 				catch (Exception e)
 				{
@@ -224,6 +226,8 @@ namespace DaliControlGear
 				{
 					progress.Stop();
 				}
+				if (report != null)
+					report();
 			});
 			thread.IsBackground = true;
 			thread.Name = "ControlGear job";
@@ -300,8 +304,11 @@ namespace DaliControlGear
 					progress.SetStep(0, step);
 				}
 				progress.SetStepFinished(0);
-				if (dlgResult != null)
-					dlgResult(ok, null);
+				return delegate()
+				{
+					if (dlgResult != null)
+						dlgResult(ok, null);
+				};
 			});
 		}
 
@@ -380,8 +387,11 @@ namespace DaliControlGear
 					}
 				}
 				progress.SetStepFinished(0);
-				if (dlgResult != null)
-					dlgResult(ok, null);
+				return delegate()
+				{
+					if (dlgResult != null)
+						dlgResult(ok, null);
+				};
 			});
 		}
 
@@ -430,8 +440,11 @@ namespace DaliControlGear
 					progress.SetStep(0, ++step);
 				}
 				progress.SetStepFinished(0);
-				if (dlgResult != null)
-					dlgResult(ok, null, errorContainer);
+				return delegate()
+				{
+					if (dlgResult != null)
+						dlgResult(ok, null, errorContainer);
+				};
 			});
 		}
 

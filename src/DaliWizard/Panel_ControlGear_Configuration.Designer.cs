@@ -238,7 +238,7 @@ namespace DaliWizard
             this.part102ConfigurationControl.AutoScroll = true;
             this.part102ConfigurationControl.BackColor = System.Drawing.Color.Transparent;
             this.part102ConfigurationControl.ControlGearSelectionHelper = null;
-            this.part102ConfigurationControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.part102ConfigurationControl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right));
             this.part102ConfigurationControl.Location = new System.Drawing.Point(3, 40);
             this.part102ConfigurationControl.Name = "part102ConfigurationControl";
             this.part102ConfigurationControl.Size = new System.Drawing.Size(534, 1600);

@@ -135,7 +135,7 @@ namespace DaliWizard.Panels
 			this.controlGearSelectionInfoControl.Size = new System.Drawing.Size(534, 31);
 			this.part102StatusControl.AutoScroll = true;
 			this.part102StatusControl.BackColor = System.Drawing.Color.Transparent;
-			this.part102StatusControl.Dock = DockStyle.Fill;
+			this.part102StatusControl.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			this.part102StatusControl.Name = "part102StatusControl";
 			this.panel_Data.Controls.Add(this.tableLayoutPanel1);
 			// 

@@ -117,9 +117,20 @@ namespace DaliWizard.Tests
 			WaitFree(container);
 			ManualResetEvent done = new ManualResetEvent(false);
 			bool result = false;
-			Assert.True(container.AddressingStart(1, true, TypeAddressingProtocol.DEPRECATED, false, false, delegate(bool ok, object tag, ErrorContainer errors) { result = ok; done.Set(); }));
+			bool scanStarted = false;
+			DataItemDiscriptorList list = new DataItemDiscriptorList();
+			list.AddItem("deviceType");
+			// As the device search does: the result handler starts the scan of the found gear.
+			Assert.True(container.AddressingStart(1, true, TypeAddressingProtocol.DEPRECATED, false, false, delegate(bool ok, object tag, ErrorContainer errors)
+			{
+				result = ok;
+				scanStarted = container.Scan(1, list, new ErrorContainer(), delegate(bool scanOk, object scanTag) { done.Set(); });
+				if (!scanStarted)
+					done.Set();
+			}));
 			Assert.True(done.WaitOne(Wait));
 			Assert.True(result);
+			Assert.True(scanStarted);
 			Assert.Equal(4, container.addressingArray[0].result_DeviceCount);
 
 			List<ControlGear> gear = Search(unit);
@@ -267,20 +278,27 @@ namespace DaliWizard.Tests
 		}
 
 		[Fact]
-		public void Blinking_SwitchesTheGear_AndStopLeavesItOn()
+		public void Blinking_WithMinMaxCommands_SwitchesTheGear_AndStopLeavesItOn()
 		{
 			DaliUnit_BaseExtended unit = Connect();
 			ControlGear gear = Search(unit)[0];
 			ControlGearSelectionHelper helper = Select(unit, "selectControlGear", gear);
-			int changes = 0;
-			ControlGearContainer.BlinkLedChanged count = delegate(ControlGearBlink.Blinkstate state) { changes++; };
-			ControlGearContainer.OnBlinkLedChange += count;
+			Query(unit, helper, "levelMin");
+			ControlGearBlink.Blinkstate last = ControlGearBlink.Blinkstate.noState;
+			ControlGearContainer.BlinkLedChanged record = delegate(ControlGearBlink.Blinkstate state) { last = state; };
+			ControlGearContainer.OnBlinkLedChange += record;
 			try
 			{
-				ControlGearContainer.BlinkParamChange(ControlGearBlink.Blinkstate.timeChanged, 0.1m);
+				ControlGearContainer.BlinkParamChange(ControlGearBlink.Blinkstate.timeChanged, 1.5m);
+				ControlGearContainer.BlinkParamChange(ControlGearBlink.Blinkstate.sendMinMax, 1);
 				ControlGearBlinkCenter.controlGearBlink.BlinkStart(gear);
 				Assert.True(ControlGearBlinkCenter.controlGearBlink.active.Wert);
-				WaitFor(() => changes >= 3);
+				WaitFor(() => last == ControlGearBlink.Blinkstate.on);
+				WaitFor(() => last == ControlGearBlink.Blinkstate.off);
+				// RECALL MIN LEVEL: the gear is at its min level, not switched off
+				Query(unit, helper, "level");
+				Assert.Equal(gear.levelMin.Wert, gear.level.Wert);
+				Assert.NotEqual(0, gear.level.Wert);
 				ControlGearContainer.BlinkStop();
 				Assert.False(ControlGearBlinkCenter.controlGearBlink.active.Wert);
 				Query(unit, helper, "level");
@@ -288,7 +306,8 @@ namespace DaliWizard.Tests
 			}
 			finally
 			{
-				ControlGearContainer.OnBlinkLedChange -= count;
+				ControlGearContainer.OnBlinkLedChange -= record;
+				ControlGearContainer.BlinkParamChange(ControlGearBlink.Blinkstate.sendMinMax, 0);
 				ControlGearContainer.BlinkParamChange(ControlGearBlink.Blinkstate.timeChanged, 1m);
 			}
 		}

@@ -73,6 +73,7 @@ namespace DaliCommunication.Adapter
 		{
 			Init();
 			name = "Test-Adapter";
+			titel.ValidText = Const.Name_Adapter_Test;
 			xmlName = "Adapter_Test";
 			sendOffset = 0;
 			receiveOffset = 0;

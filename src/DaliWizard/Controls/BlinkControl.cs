@@ -818,7 +818,9 @@ namespace DaliWizard.Controls
                                     Common.ProtocolCenter.Add(Common.Interfaces.LogbookTypes.RaiseCategory.INFO, Common.Interfaces.LogbookTypes.Logging.FILE, string.Format(unitName + Common.Resource.GetString("IDS_BlinkDifferenceWarning", new System.Globalization.CultureInfo("en-us")), BlinkControl.MinimalDifferenceInPercent));
                                 }
                             }
-                            // startStopClick carries 1 for start and 0 for stop.
+                            // The shown interval (set before anyone listened) goes out first, so
+                            // the blink runs at it. startStopClick carries 1 for start and 0 for stop.
+                            this.comboBoxByteDictionaryControl_BlinkTime_SelectedIndexChanged(this.comboBoxByteDictionaryControl_BlinkTime, null);
                             m_OnBlinkValueChange(ControlGearBlink.Blinkstate.startStopClick, (decimal)1);
                         }
                     }

@@ -1038,6 +1038,13 @@ namespace DaliWizard.Controls
 
         public void DlgLesenErgebnis(byte port, TypeReply replyType, byte replyValue, object tag)
         {
+            // The answer to QUERY ACTUAL LEVEL is the queried gear's level; its change message
+            // refreshes the display.
+            ControlGear gear = tag as ControlGear;
+            if ((gear != null) && (replyType == TypeReply.Value))
+            {
+                gear.level.ValidWert = replyValue;
+            }
         }
 
 
@@ -1369,7 +1376,7 @@ namespace DaliWizard.Controls
                         case TreeSelected.TControlGear:
                             // For a single gear, the query goes to the command form of adr,
                             // computed above as adr + 1.
-                            this.DaliEinlesen(adr1Command, 160, this.lightLevelNeu1.Tag);
+                            this.DaliEinlesen(adr1Command, 160, this.controlGear);
                             break;
                         case TreeSelected.TControlGearGroupContainer:
 
@@ -1388,7 +1395,7 @@ namespace DaliWizard.Controls
                                         // comes back through DlgLesenErgebnis.
                                         adr = Convert.ToByte(2 * controlGear.shortAddress.Wert + 1);
                                         {
-                                            this.DaliEinlesen(adr, 160, this.lightLevelNeu1.Tag);
+                                            this.DaliEinlesen(adr, 160, controlGear);
                                         }
                                     }
                                     this.lightLevelNeu1.lightLevelRange(valueRange, false);
@@ -1400,7 +1407,7 @@ namespace DaliWizard.Controls
                                         byte adr;
                                         adr = Convert.ToByte(2 * controlGear.shortAddress.Wert + 1);
                                         {
-                                            this.DaliEinlesen(adr, 160, this.lightLevelNeu1.Tag);
+                                            this.DaliEinlesen(adr, 160, controlGear);
                                         }
                                     }
                                     this.lightLevelNeu1.lightLevelRange(valueRange, false);
@@ -1421,7 +1428,7 @@ namespace DaliWizard.Controls
                                             adr = Convert.ToByte(2 * controlGear.shortAddress.Wert + 1);
 
                                             {
-                                                this.DaliEinlesen(adr, 160, this.lightLevelNeu1.Tag);
+                                                this.DaliEinlesen(adr, 160, controlGear);
                                             }
                                         }
                                         this.lightLevelNeu1.lightLevelRange(valueRange2, false);
@@ -1432,7 +1439,7 @@ namespace DaliWizard.Controls
                                             byte adr;
                                             adr = Convert.ToByte(2 * controlGear.shortAddress.Wert + 1);
                                             {
-                                                this.DaliEinlesen(adr, 160, this.lightLevelNeu1.Tag);
+                                                this.DaliEinlesen(adr, 160, controlGear);
                                             }
                                         }
                                         this.lightLevelNeu1.lightLevelRange(valueRange2, false);
@@ -1455,7 +1462,7 @@ namespace DaliWizard.Controls
                                     byte adr;
                                     adr = Convert.ToByte(2 * controlGear.shortAddress.Wert + 1);
                                     {
-                                        this.DaliEinlesen(adr, 160, this.lightLevelNeu1.Tag);
+                                        this.DaliEinlesen(adr, 160, controlGear);
                                     }
                                 }
                             }
