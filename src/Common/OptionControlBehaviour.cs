@@ -10,7 +10,8 @@ namespace Common
 		/// </summary>
 		Enabled,
 		/// <summary>
-		/// The ByteControl stays enabled, so its value can be read, and becomes read-only.
+		/// A ByteControl or ComboBoxByteDictionaryControl stays enabled, so its value can be read,
+		/// and becomes read-only.
 		/// </summary>
 		ByteControlReadOnly
 	}

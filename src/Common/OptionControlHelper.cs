@@ -236,9 +236,14 @@ namespace Common
 			MethodInvoker set = delegate
 			{
 				ByteControl byteControl = control as ByteControl;
+				ComboBoxByteDictionaryControl comboBox = control as ComboBoxByteDictionaryControl;
 				if (behaviour == OptionControlBehaviour.ByteControlReadOnly && byteControl != null)
 				{
 					byteControl.ReadOnly = !allowed;
+				}
+				else if (behaviour == OptionControlBehaviour.ByteControlReadOnly && comboBox != null)
+				{
+					comboBox.ReadOnly = !allowed;
 				}
 				else
 				{

@@ -50,7 +50,7 @@ namespace DaliControlGear
 			if (optionControlHelperHandedOut || parControl == null)
 				return;
 			optionControlHelper = new OptionControlHelper(parControl);
-			optionControlHelper.IndependetCommunicationMode = independetCommunicationModeSupported;
+			optionControlHelper.IndependetCommunicationMode = IndependentModeNow;
 			if (daliUnit != null)
 				optionControlHelper.SetOptionData(daliUnit.optionData);
 		}
@@ -106,6 +106,7 @@ namespace DaliControlGear
 			get
 			{
 				optionControlHelperHandedOut = true;
+				optionControlHelper.IndependetCommunicationMode = IndependentModeNow;
 				return optionControlHelper;
 			}
 		}
@@ -120,7 +121,8 @@ namespace DaliControlGear
 		}
 
 		/// <summary>
-		/// The screen can edit the project without the bus; the option helper is told so.
+		/// The screen can edit the project without the bus: while no unit is online its edits go
+		/// into the project (the option helper's IndependetCommunicationMode), else to the bus.
 		/// </summary>
 		public bool IndependetCommunicationModeSupported
 		{
@@ -128,8 +130,13 @@ namespace DaliControlGear
 			set
 			{
 				independetCommunicationModeSupported = value;
-				optionControlHelper.IndependetCommunicationMode = value;
+				optionControlHelper.IndependetCommunicationMode = IndependentModeNow;
 			}
+		}
+
+		private bool IndependentModeNow
+		{
+			get { return independetCommunicationModeSupported && (daliUnit == null || !daliUnit.IsOnline()); }
 		}
 
 		private static string GetSelectType(Element element)
@@ -149,6 +156,7 @@ namespace DaliControlGear
 		private void SetDaliUnit(DaliUnit_BaseExtended parDaliUnit)
 		{
 			daliUnit = parDaliUnit;
+			optionControlHelper.IndependetCommunicationMode = IndependentModeNow;
 			optionControlHelper.SetOptionData(parDaliUnit != null ? parDaliUnit.optionData : null);
 		}
 

@@ -5842,6 +5842,18 @@ namespace DaliWizard_Common
             {
                 self.texts["deu"].Add("tetsttest", "etettet");
             }
+
+            // The light level caption of LightLevelControl and the level axis of the corridor and
+            // touch dim curves read this id.
+            if (!self.texts["eng"].ContainsKey("IDS_LightLevel"))
+            {
+                self.texts["eng"].Add("IDS_LightLevel", "Light level");
+            }
+
+            if (!self.texts["deu"].ContainsKey("IDS_LightLevel"))
+            {
+                self.texts["deu"].Add("IDS_LightLevel", "Lichtwert");
+            }
         }
     }
 }

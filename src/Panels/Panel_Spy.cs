@@ -35,6 +35,12 @@ namespace Spy.Panels
 		private SpyFileManager spyFileManager = new SpyFileManager();
 		private List<DaliPort> connectedPorts = new List<DaliPort>();
 		private DaliUnit_Base daliUnit;
+		/// <summary>
+		/// The parts of a row that the filter dialog's column tab offers; a row shows the selected
+		/// ones (all at start) in their order.
+		/// </summary>
+		private DataItemDiscriptorList allColumns = new DataItemDiscriptorList();
+		private DataItemDiscriptorList columns = new DataItemDiscriptorList();
 
 		public Panel_Spy()
 		{
@@ -54,6 +60,33 @@ namespace Spy.Panels
 				Environment.GetFolderPath(Environment.SpecialFolder.Personal), "CALVARIX"), Application.ProductName), "spy");
 
 			BroadcastMessageCenter.ReceiveEventHandler += new EventHandler(this.DlgReceiveBroadcastMessage);
+
+			foreach (DataItemDiscriptor column in new DataItemDiscriptor[] { new DataItemDiscriptor("time"),
+				new DataItemDiscriptor("port", "IDS_Port", 40), new DataItemDiscriptor("direction"), new DataItemDiscriptor("data", "IDS_Data", 300) })
+			{
+				this.allColumns.AddItem(column);
+				this.columns.AddItem(column);
+			}
+			this.listBoxItems.FormattingEnabled = true;
+			this.listBoxItems.Format += new ListControlConvertEventHandler(this.listBoxItems_Format);
+		}
+
+		/// <summary>
+		/// A row holds the selected columns of its item.
+		/// </summary>
+		private void listBoxItems_Format(object sender, ListControlConvertEventArgs e)
+		{
+			DaliItem daliItem = e.ListItem as DaliItem;
+			if (daliItem == null) return;
+			List<string> parts = new List<string>();
+			foreach (DataItemDiscriptor column in this.columns.list)
+			{
+				if (column.Name == "time") parts.Add(daliItem.dateTime.ToString("HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture));
+				else if (column.Name == "port") parts.Add("P" + daliItem.Port.ToString());
+				else if (column.Name == "direction") parts.Add(daliItem.Direction);
+				else if (column.Name == "data") parts.Add(daliItem.Text);
+			}
+			e.Value = string.Join("  ", parts.ToArray());
 		}
 
 		#region properties
@@ -273,8 +306,7 @@ namespace Spy.Panels
 		private void buttonFilter_Click(object sender, EventArgs e)
 		{
 			FilterPropertiesForm form = new FilterPropertiesForm();
-			DataItemDiscriptorList columns = new DataItemDiscriptorList();
-			form.SetColumnLists(columns, columns);
+			form.SetColumnLists(this.allColumns, this.columns);
 			// Addresses and groups are numbered from 1 when the wizard option says so.
 			form.StartCounting = Options.PropOptionData != null && Options.PropOptionData.GetOptionBool("startWithOne");
 			form.SpyFilter = this.filter;

@@ -63,15 +63,20 @@ namespace DaliWizard.Tests
 				ByteControl value = new ByteControl();
 				OptionControlHelper helper = new OptionControlHelper(screen);
 				helper.AddCommandControl(vetoed, OptionControlBehaviour.Enabled, delegate(Control c) { return false; });
+				ComboBoxByteDictionaryControl fadeTime = new ComboBoxByteDictionaryControl();
+				fadeTime.ReadOnly = true;
 				helper.AddConfigurationCommandControl(value, OptionControlBehaviour.ByteControlReadOnly);
+				helper.AddConfigurationCommandControl(fadeTime, OptionControlBehaviour.ByteControlReadOnly);
 				OptionData options = new OptionData();
 				helper.SetOptionData(options);
 
 				Assert.False(vetoed.Enabled);
 				Assert.False(value.ReadOnly);
+				Assert.False(fadeTime.ReadOnly);
 				options.sendConfigurationCommandsAllowed.ValidWert = false;
 				Assert.True(value.ReadOnly);
 				Assert.True(value.Enabled);
+				Assert.True(fadeTime.ReadOnly);
 			}
 		}
 

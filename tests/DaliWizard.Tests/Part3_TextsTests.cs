@@ -49,6 +49,7 @@ namespace DaliWizard.Tests
 			// static table with a resolver (DaliProfessional_Generated)
 			Assert.Equal("Restart the program to use the selected language", Resource.GetString("IDS_RestartSoftwareLanguage", English));
 			Assert.Equal("Zur Verwendung der selektierten Sprache ist ein Neustart notwendig", Resource.GetString("IDS_RestartSoftwareLanguage", German));
+			Assert.Equal("Lichtwert", Resource.GetString("IDS_LightLevel", German));
 			Assert.Equal("IDS_NoSuchTextAnywhere", Resource.GetString("IDS_NoSuchTextAnywhere", German));
 		}
 

@@ -341,6 +341,25 @@ namespace DaliWizard.Tests
 		}
 
 		[Fact]
+		public void ShortAddressSentToAGear_IsTakenIntoTheProject()
+		{
+			DaliUnit_BaseExtended unit = Connect();
+			ControlGear gear = Search(unit)[0];
+			byte old = gear.shortAddress.Wert;
+			foreach (byte target in new byte[] { 20, old })
+			{
+				DaliSequence sequence = new DaliSequence(TypePriority.PROGRAM);
+				sequence.AddTwoByteCommand(0xA3, (byte)((target << 1) | 1));
+				sequence.AddTwoByteCommand(gear.HighByteEins, 0x80);
+				sequence.AddTwoByteCommand(gear.HighByteEins, 0x80);
+				Assert.True(gear.SendSequence(sequence));
+				Assert.Equal(target, gear.shortAddress.Wert);
+				Assert.Contains(gear, Search(unit));
+				Assert.Same(gear, unit.controlGearContainer.GetDevice(0, target));
+			}
+		}
+
+		[Fact]
 		public void GearMissingOnTheBus_IsMarked_ThenRemoved()
 		{
 			DaliUnit_BaseExtended unit = Connect();
@@ -425,9 +444,12 @@ namespace DaliWizard.Tests
 				form.Show();
 				ControlGearSelectionHelper helper = new ControlGearSelectionHelper();
 				helper.EnableCommunication = false;
+				helper.IndependetCommunicationModeSupported = true;
 				page.ControlGearSelectionHelper = helper;
 				helper.AnalysingBroadcastMessage(new BroadcastMessage(null, "selectControlGear", unit, gear, null, null));
 				page.UpdateSelection();
+				// With the unit online the page's edits go to the bus, not only into the project.
+				Assert.False(helper.OptionControlHelper.IndependetCommunicationMode);
 				gear.levelMax.Clear();
 
 				Find<Button>(page, "btn_QueryLevelMax").PerformClick();

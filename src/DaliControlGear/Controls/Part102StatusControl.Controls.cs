@@ -1360,7 +1360,7 @@ namespace DaliControlGear.Controls
             // 
             this.label_physicalMinLevel.Location = new System.Drawing.Point(2, 19);
             this.label_physicalMinLevel.Name = "label_physicalMinLevel";
-            this.label_physicalMinLevel.Size = new System.Drawing.Size(144, 13);
+            this.label_physicalMinLevel.Size = new System.Drawing.Size(144, 17);
             this.label_physicalMinLevel.TabIndex = 183;
             this.label_physicalMinLevel.Text = "IDS_PhysicalMinLevel";
             this.label_physicalMinLevel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1369,7 +1369,7 @@ namespace DaliControlGear.Controls
             // 
             this.label_Version.Location = new System.Drawing.Point(4, 163);
             this.label_Version.Name = "label_Version";
-            this.label_Version.Size = new System.Drawing.Size(142, 13);
+            this.label_Version.Size = new System.Drawing.Size(142, 17);
             this.label_Version.TabIndex = 182;
             this.label_Version.Text = "IDS_FWVersion";
             this.label_Version.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1378,7 +1378,7 @@ namespace DaliControlGear.Controls
             // 
             this.label_SerialNumber.Location = new System.Drawing.Point(2, 139);
             this.label_SerialNumber.Name = "label_SerialNumber";
-            this.label_SerialNumber.Size = new System.Drawing.Size(144, 13);
+            this.label_SerialNumber.Size = new System.Drawing.Size(144, 17);
             this.label_SerialNumber.TabIndex = 181;
             this.label_SerialNumber.Text = "IDS_SerialNumber";
             this.label_SerialNumber.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1387,7 +1387,7 @@ namespace DaliControlGear.Controls
             // 
             this.label_GTIN.Location = new System.Drawing.Point(2, 115);
             this.label_GTIN.Name = "label_GTIN";
-            this.label_GTIN.Size = new System.Drawing.Size(144, 13);
+            this.label_GTIN.Size = new System.Drawing.Size(144, 17);
             this.label_GTIN.TabIndex = 180;
             this.label_GTIN.Text = "IDS_GTIN_short";
             this.label_GTIN.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1461,7 +1461,7 @@ namespace DaliControlGear.Controls
             // 
             this.label3.Location = new System.Drawing.Point(2, 91);
             this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(144, 13);
+            this.label3.Size = new System.Drawing.Size(144, 17);
             this.label3.TabIndex = 162;
             this.label3.Text = "IDS_DeviceType";
             this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1483,7 +1483,7 @@ namespace DaliControlGear.Controls
             // 
             this.label2.Location = new System.Drawing.Point(2, 67);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(144, 13);
+            this.label2.Size = new System.Drawing.Size(144, 17);
             this.label2.TabIndex = 159;
             this.label2.Text = "IDS_DaliVersion";
             this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1505,7 +1505,7 @@ namespace DaliControlGear.Controls
             // 
             this.label1.Location = new System.Drawing.Point(2, 43);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(144, 13);
+            this.label1.Size = new System.Drawing.Size(144, 17);
             this.label1.TabIndex = 156;
             this.label1.Text = "IDS_RandomAddress";
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1596,7 +1596,7 @@ namespace DaliControlGear.Controls
             this.label_AllValues.AutoSize = true;
             this.label_AllValues.Location = new System.Drawing.Point(6, 19);
             this.label_AllValues.Name = "label_AllValues";
-            this.label_AllValues.Size = new System.Drawing.Size(74, 13);
+            this.label_AllValues.Size = new System.Drawing.Size(74, 17);
             this.label_AllValues.TabIndex = 180;
             this.label_AllValues.Text = "IDS_AllValues";
             // 
@@ -1651,7 +1651,7 @@ namespace DaliControlGear.Controls
             // 
             this.labelHWVersion.Location = new System.Drawing.Point(4, 188);
             this.labelHWVersion.Name = "labelHWVersion";
-            this.labelHWVersion.Size = new System.Drawing.Size(142, 13);
+            this.labelHWVersion.Size = new System.Drawing.Size(142, 17);
             this.labelHWVersion.TabIndex = 193;
             this.labelHWVersion.Text = "IDS_HWVersion";
             this.labelHWVersion.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1817,7 +1817,7 @@ namespace DaliControlGear.Controls
             // 
             this.label4.Location = new System.Drawing.Point(4, 43);
             this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(142, 13);
+            this.label4.Size = new System.Drawing.Size(142, 17);
             this.label4.TabIndex = 195;
             this.label4.Text = "IDS_SyrovioId";
             this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1852,7 +1852,7 @@ namespace DaliControlGear.Controls
             // 
             this.label5.Location = new System.Drawing.Point(2, 19);
             this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(144, 13);
+            this.label5.Size = new System.Drawing.Size(144, 17);
             this.label5.TabIndex = 194;
             this.label5.Text = "IDS_ExtendedSerialNumber";
             this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
