@@ -1421,6 +1421,11 @@ namespace DaliWizard
             }
 
             this.UpdateIcons();
+            // The same unit again refreshes the LEDs from its watched port too (not disabled).
+            if (daliPort == null && daliUnit != null && daliUnit.daliPortContainer != null && daliUnit.daliPortContainer.Count == 1)
+            {
+                daliPort = daliUnit.daliPortContainer.GetElement(0) as DaliPort;
+            }
             // A null name refreshes every port-driven LED.
             UpdateLedAnzeige(daliPort, null);
         }

@@ -76,11 +76,15 @@ namespace DaliWizard.Panels {
 			if (this.controlGearSelectionHelper.SelectElement != null) {
 				if (this.deviceTypeMessageListenerHelper == null) this.deviceTypeMessageListenerHelper = new Common.MessageListenerHelper(this, new Common.ChangeMessageEventHandler(this.DlgDeviceTypeChangeMessage), "PanelConfiguration");
 				this.deviceTypeMessageListenerHelper.SingleConnect(controlGearSelectionHelper.SelectElement);
-				this.DeviceTypeUpdate(null);
 			}
 			else {
 				if (this.deviceTypeMessageListenerHelper != null)this.deviceTypeMessageListenerHelper.Disconnect();
-				this.DeviceTypeUpdate(null);
+			}
+			// The tabs follow the device types the new selection already knows (any gear detected).
+			for (int i=0; i<8; i++) {
+				Common.ValueRange range = new Common.ValueRange();
+				if (this.controlGearSelectionHelper.SelectElement != null) this.controlGearSelectionHelper.SelectElement.CaptureValueRange("p20" + (i + 1) + "_Detected", ref range);
+				this.DeviceTypeSetVisible(i, range.Count > 0 && range.wertMax != 0);
 			}
 		}
 
