@@ -170,7 +170,7 @@ namespace DaliControlGear
 			lock (locker)
 			{
 				if (timer != null)
-					BlinkStop();
+					BlinkStop(false);
 				blinkElement = element;
 				targets = list;
 				stateOn = false;
@@ -202,7 +202,11 @@ namespace DaliControlGear
 			BlinkChange(element, true);
 		}
 
-		public void BlinkStop()
+		/// <summary>
+		/// Ends the blink and tells the listeners (state stop); raiseStop is false when a new
+		/// blink follows at once.
+		/// </summary>
+		public void BlinkStop(bool raiseStop = true)
 		{
 			List<Target> old;
 			lock (locker)
@@ -218,7 +222,8 @@ namespace DaliControlGear
 			}
 			SendState(old, true);
 			active.ValidWert = false;
-			ControlGearContainer.RaiseBlinkLedChange(Blinkstate.off);
+			if (raiseStop)
+				ControlGearContainer.RaiseBlinkLedChange(Blinkstate.stop);
 		}
 
 		/// <summary>
