@@ -482,6 +482,11 @@ namespace DaliControlGear
 				base.CaptureValueRange(itemName, ref range);
 				return;
 			}
+			if (itemName == "randomAddress" && range != null)
+			{
+				range.CaptureByteArray(randomHigh.Valid && randomMid.Valid && randomLow.Valid ? new byte[] { randomHigh.Wert, randomMid.Wert, randomLow.Wert } : null, 3);
+				return;
+			}
 			Element owner = GetItemOwner(itemName);
 			if (owner != null)
 				owner.CaptureValueRange(itemName, ref range);

@@ -272,7 +272,9 @@ namespace DaliCommunication
 				return;
 			}
 			byte[] bytes = GetBytes(memoryDescriptor);
-			if (bytes != null)
+			if (bytes != null && memoryDescriptor.stringFormat != TypeMemoryStringFormat.Nothing)
+				range.CaptureValidString(new ValidString(FormatBytes(bytes, memoryDescriptor.stringFormat)));
+			else if (bytes != null)
 				range.CaptureByteArray(bytes, (byte)Math.Min(bytes.Length, 4));
 		}
 
