@@ -309,12 +309,30 @@ namespace Spy.Panels
 			form.SetColumnLists(this.allColumns, this.columns);
 			// Addresses and groups are numbered from 1 when the wizard option says so.
 			form.StartCounting = Options.PropOptionData != null && Options.PropOptionData.GetOptionBool("startWithOne");
-			form.SpyFilter = this.filter;
+			form.SpyFilter = CopyFilter(this.filter);
 			form.ShowDialog(this);
 			if (form.DialogResult == DialogResult.OK)
 			{
 				this.Filter = form.SpyFilter;
 			}
+		}
+
+		/// <summary>
+		/// The dialog edits its filter in place; it gets a copy, so Cancel leaves the panel's own.
+		/// </summary>
+		private static DaliSpyFilter CopyFilter(DaliSpyFilter filter)
+		{
+			DaliSpyFilter copy = new DaliSpyFilter();
+			copy.FilterAddressByte = filter.FilterAddressByte;
+			copy.FilterReply = filter.FilterReply;
+			copy.FilterReplyValue = filter.FilterReplyValue;
+			copy.Special = filter.Special;
+			copy.Broadcast = filter.Broadcast;
+			copy.FilterCommand = filter.FilterCommand;
+			copy.Command = new System.Collections.ArrayList(filter.Command);
+			filter.Address.CopyTo(copy.Address, 0);
+			filter.Group.CopyTo(copy.Group, 0);
+			return copy;
 		}
 
 		#endregion filter
@@ -335,11 +353,13 @@ namespace Spy.Panels
 
 		/// <summary>
 		/// Reads the DaliItems of a spy file. A file whose recording was cut off (no closing
-		/// element) gives the items up to the cut.
+		/// element) gives the items up to the cut; a file with no DaliItemContainer element is no
+		/// spy file and throws.
 		/// </summary>
 		public static List<DaliItem> ReadSpyFile(string fileName)
 		{
 			List<DaliItem> read = new List<DaliItem>();
+			bool spyFile = false;
 			using (StreamReader text = new StreamReader(fileName))
 			{
 				Common.XmlReader reader = new Common.XmlReader(text);
@@ -347,6 +367,7 @@ namespace Spy.Panels
 				{
 					while (reader.Xml.Read())
 					{
+						spyFile |= reader.Xml.NodeType == System.Xml.XmlNodeType.Element && reader.Xml.Name == Const.XML_DaliItemContainer;
 						if (reader.Xml.NodeType == System.Xml.XmlNodeType.Element && reader.Xml.Name == Const.XML_DaliItem)
 						{
 							DaliItem daliItem = new DaliItem();
@@ -359,6 +380,8 @@ namespace Spy.Panels
 				{
 				}
 			}
+			if (!spyFile)
+				throw new IOException(string.Format(Resource.GetString("IDS_FileCouldNotBeOpened"), fileName));
 			return read;
 		}
 
