@@ -461,8 +461,8 @@ namespace DaliCommunication.Adapter
 		public override string ToString()
 		{
 			if (isOnline != null && isOnline.Wert)
-				return Name + ": Online";
-			return Name + ": Offline";
+				return Name + ": " + Resource.GetString("IDS_Online");
+			return Name + ": " + Resource.GetString("IDS_Offline");
 		}
 	}
 }

@@ -36,7 +36,7 @@ namespace DaliControlGear.Controls
 			listView_Values.Dock = DockStyle.Fill;
 			listView_Values.View = View.Details;
 			listView_Values.FullRowSelect = true;
-			listView_Values.Columns.Add(Resource.GetString("IDS_Name"), 110);
+			listView_Values.Columns.Add(Resource.GetString("IDS_Property"), 110);
 			listView_Values.Columns.Add(Resource.GetString("IDS_Value"), 120);
 			foreach (string itemName in itemNames)
 			{
@@ -49,10 +49,11 @@ namespace DaliControlGear.Controls
 			panel_Buttons.Dock = DockStyle.Bottom;
 			panel_Buttons.Height = 32;
 			btn_Query = new Button();
-			btn_Query.Text = Resource.GetString("IDS_Query");
+			btn_Query.Text = Resource.GetString("IDS_Read");
 			btn_Query.Click += new EventHandler(btn_Query_Click);
 			btn_Blink = new Button();
-			btn_Blink.Text = Resource.GetString("IDS_Blink");
+			btn_Blink.Text = Resource.GetString("IDS_BlinkSequence");
+			btn_Blink.AutoSize = true;
 			btn_Blink.Click += new EventHandler(btn_Blink_Click);
 			panel_Buttons.Controls.Add(btn_Query);
 			panel_Buttons.Controls.Add(btn_Blink);

@@ -22,7 +22,7 @@ namespace DaliControlGear.Forms
 
 		public ValuableDataForm()
 		{
-			Text = Resource.GetString("IDS_DaliData");
+			Text = Resource.GetString("IDS_P_DaliData");
 			Size = new Size(800, 450);
 			StartPosition = FormStartPosition.CenterParent;
 			listView_Data = new ListView();
@@ -36,10 +36,11 @@ namespace DaliControlGear.Forms
 			panel_Buttons.FlowDirection = FlowDirection.RightToLeft;
 			panel_Buttons.Height = 34;
 			btn_Close = new Button();
-			btn_Close.Text = Resource.GetString("IDS_Close");
+			btn_Close.Text = Resource.GetString("IDS_B_Close");
 			btn_Close.DialogResult = DialogResult.OK;
 			btn_Copy = new Button();
-			btn_Copy.Text = Resource.GetString("IDS_Copy");
+			btn_Copy.Text = Resource.GetString("IDS_Copy_all_DALI_parameters");
+			btn_Copy.AutoSize = true;
 			btn_Copy.Click += new EventHandler(btn_Copy_Click);
 			panel_Buttons.Controls.Add(btn_Close);
 			panel_Buttons.Controls.Add(btn_Copy);
@@ -56,7 +57,7 @@ namespace DaliControlGear.Forms
 			listView_Data.Items.Clear();
 			if (daliUnit == null || daliUnit.controlGearContainer == null)
 				return;
-			Text = Resource.GetString("IDS_DaliData") + " - " + daliUnit.Name;
+			Text = Resource.GetString("IDS_P_DaliData") + " - " + daliUnit.Name;
 			ControlGearContainer container = daliUnit.controlGearContainer;
 			for (int i = 0; i < container.Count; i++)
 			{
