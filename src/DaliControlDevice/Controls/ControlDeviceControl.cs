@@ -78,12 +78,15 @@ namespace DaliControlDevice.Controls
 
 		/// <summary>
 		/// Selection of the device list: shows the device, or hides the panel when the selection
-		/// is empty or no control device.
+		/// is empty or no control device. Mono moves no hidden anchored control, so the panel takes
+		/// its place at the container's right edge again when it is shown.
 		/// </summary>
 		public void Container_OnSelectionChange(Element element)
 		{
 			ControlDevice = element as ControlDevice;
 			Visible = controlDevice != null;
+			if (Visible && Parent != null)
+				Left = Parent.ClientSize.Width - Width;
 		}
 
 		private void DoChangeMessage(ChangeMessage message)
