@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Common;
+using DaliCommunication;
+using DaliControlGear;
+using DaliWizard.Controls;
+using DaliWizard.Forms;
+using Spy.Panels;
+using Xunit;
+
+namespace DaliWizard.Tests
+{
+	/// <summary>
+	/// Faults seen in the panels (issue 12): the level display after a blink, the state panel's
+	/// random address and firmware, and Cancel in the spy filter dialog.
+	/// </summary>
+	[Collection("Bus stand-in")]
+	public class Part6_PanelFaultsTests
+	{
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+		}
+
+		/// <summary>
+		/// Reads the items from the gear, as the gear list's Read button does.
+		/// </summary>
+		private static void Scan(DaliUnit_BaseExtended unit, List<ControlGear> gear, params string[] names)
+		{
+			DataItemDiscriptorList list = new DataItemDiscriptorList();
+			foreach (string name in names)
+				list.AddItem(name);
+			bool done = false;
+			Assert.True(unit.controlGearContainer.ScanDevices(gear, list, null, delegate { done = true; }));
+			Assert.True(Part8_MainWindowTests.WaitFor(() => done, 20000), "scanned");
+		}
+
+		[Fact]
+		public void AfterABlinkStopTheBroadcastLevelDisplayShowsTheLevelTheGearAnswered()
+		{
+			Part8_MainWindowTests.Start();
+			DaliUnit_BaseExtended unit = Part6_ControlGearTests.Connect();
+			List<ControlGear> gear = Part6_ControlGearTests.Search(unit);
+			using (LightControllerControl light = new LightControllerControl())
+			{
+				IntPtr handle = light.Handle;
+				// the tree selects a gear, then broadcast
+				light.DlgReceiveBroadcastMessage(new BroadcastMessage(null, "selectControlGear", unit, gear[0], null, null), EventArgs.Empty);
+				light.DlgReceiveBroadcastMessage(new BroadcastMessage(null, "selectControlGearContainer", unit, unit.controlGearContainer, null, null), EventArgs.Empty);
+				BlinkControl blink = Field<BlinkControl>(light, "blinkControl2");
+				ControlGearBlinkCenter.controlGearBlink.BlinkStart(unit.controlGearContainer);
+				Assert.True(Part8_MainWindowTests.WaitFor(() => blink.blinkChange == ControlGearBlink.Blinkstate.on, 5000), "blinking");
+				ControlGearBlinkCenter.controlGearBlink.BlinkStop();
+
+				// all gear are set to 170 and answer it
+				DaliSequence sequence = new DaliSequence(TypePriority.PROGRAM, true);
+				sequence.AddTwoByteCommand(0xFE, 170);
+				((DaliPort)unit.daliPortContainer.GetElement(0)).SendSequence(sequence);
+				Part8_MainWindowTests.WaitFor(() => false, 500);
+				Scan(unit, gear, "level");
+				Assert.All(gear, g => Assert.Equal(170, g.level.Wert));
+				light.UpdateElement("level");
+				Assert.Equal(170, Field<LightLevelControl>(light, "lightLevelNeu1").GetValue());
+			}
+		}
+
+		[Fact]
+		public void TheStatePanelShowsTheRandomAddressAndFirmwareOfASearchedGear()
+		{
+			Part8_MainWindowTests.Start();
+			DaliUnit_BaseExtended unit = Part6_ControlGearTests.Connect();
+			ControlGear gear = Part6_ControlGearTests.Search(unit)[0];
+			Scan(unit, new List<ControlGear> { gear }, "randomAddress", "firmwareVersion");
+			using (DaliWizard.Panels.Panel_ControlGear_State state = new DaliWizard.Panels.Panel_ControlGear_State())
+			{
+				IntPtr handle = state.Handle;
+				Control part102 = Field<Control>(state, "part102StatusControl");
+				TextBox randomAddress = Field<TextBox>(part102, "labelControl_RandomAddress");
+				TextBox firmware = Field<TextBox>(part102, "labelControl_FirmwareVersion");
+				BroadcastMessageCenter.Send(null, "selectControlGear", unit, gear);
+
+				uint random = (uint)(gear.randomHigh.Wert << 16 | gear.randomMid.Wert << 8 | gear.randomLow.Wert);
+				Assert.True(Part8_MainWindowTests.WaitFor(() => randomAddress.Text == DaliHelper.RandomAddressToString(random), 5000), "random address: " + randomAddress.Text);
+				Assert.NotEqual(string.Empty, firmware.Text);
+				Assert.Equal(gear.GetDataItemStringObject("firmwareVersion").text, firmware.Text);
+			}
+		}
+
+		[Fact]
+		public void CancelInTheFilterDialogLeavesTheSpyFilterAsItWas()
+		{
+			using (Panel_Spy spy = new Panel_Spy())
+			{
+				DaliSpyFilter before = spy.Filter;
+				bool edited = false;
+				// while the dialog is open: switch the address filter on, then Cancel
+				EventHandler idle = null;
+				idle = delegate
+				{
+					FilterPropertiesForm form = Application.OpenForms.OfType<FilterPropertiesForm>().FirstOrDefault();
+					if (form == null || !form.Visible) return;
+					Application.Idle -= idle;
+					Field<CheckBox>(Field<SpyFilterControl>(form, "spyFilterSelectControl"), "checkBoxAddressFilter").Checked = true;
+					edited = form.SpyFilter.FilterAddressByte;
+					Field<Button>(form, "ButtonCancel").PerformClick();
+				};
+				Application.Idle += idle;
+				Field<ToolStripButton>(spy, "buttonFilter").PerformClick();
+				Application.Idle -= idle;
+
+				Assert.True(edited, "the dialog took the edit");
+				Assert.Same(before, spy.Filter);
+				Assert.False(spy.Filter.FilterAddressByte);
+			}
+		}
+	}
+}
