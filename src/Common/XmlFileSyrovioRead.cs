@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Security.Cryptography;
 
 namespace Common
 {
@@ -9,7 +10,8 @@ namespace Common
     /// handed to the method of the item with that name, through a reader of its own that stands
     /// on the item's element (its attributes can be read at once; reading on ends at the item's
     /// end, see XmlReader.isItemEnd). A method that fails does not stop the others. In
-    /// XmlMode.Backup a missing or broken file is replaced by "*.bak". State tells the outcome.
+    /// XmlMode.Backup a missing or broken file is replaced by "*.bak". State tells the outcome. A file
+    /// that does not decrypt with the key the callers give is a format error: nothing of it is read.
     /// </summary>
     public class XmlFileSyrovioRead
     {
@@ -124,7 +126,7 @@ namespace Common
             try
             {
                 List<KeyValuePair<string, string>> result = new List<KeyValuePair<string, string>>();
-                using (XmlTextReaderEx xml = new XmlTextReaderEx(path))
+                using (XmlTextReaderEx xml = new XmlTextReaderEx(this.Decrypt(File.ReadAllBytes(path))))
                 {
                     xml.MoveToContent();
                     if (xml.NodeType != System.Xml.XmlNodeType.Element || xml.Name != XmlFileSyrovioWrite.ConRootName)
@@ -152,10 +154,31 @@ namespace Common
                 }
                 return result;
             }
-            catch (System.Xml.XmlException)
+            catch (Exception ex) when (ex is System.Xml.XmlException || ex is CryptographicException)
             {
                 this.state |= ReadState.FormatError;
                 return null;
+            }
+        }
+
+        /// <summary>
+        /// The plain text of a file XmlFileSyrovioWrite wrote: the IV at its start, then the data.
+        /// </summary>
+        private Stream Decrypt(byte[] data)
+        {
+            using (Aes aes = XmlFileSyrovioWrite.CreateAes(this.key))
+            {
+                // the IV and at least one whole block of data
+                byte[] iv = new byte[aes.IV.Length];
+                if (data.Length < 2 * iv.Length || data.Length % iv.Length != 0)
+                {
+                    throw new CryptographicException();
+                }
+                Array.Copy(data, iv, iv.Length);
+                using (ICryptoTransform decryptor = aes.CreateDecryptor(aes.Key, iv))
+                {
+                    return new MemoryStream(decryptor.TransformFinalBlock(data, iv.Length, data.Length - iv.Length));
+                }
             }
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Security.Cryptography;
 using System.Text;
 
 namespace Common
@@ -10,8 +11,8 @@ namespace Common
     /// item, named after the item, written by the item's method (attributes first, then child
     /// elements). An item whose method fails is left out; the others are still written. The file
     /// is written to a temporary file first and then put in place; in XmlMode.Backup the previous
-    /// file is kept as "*.bak". The key argument is kept as the callers give it; the file is
-    /// not encrypted.
+    /// file is kept as "*.bak". The file is encrypted with the key the callers give: AES, its key
+    /// the SHA-256 of the key text (UTF-8), a random IV at the start of the file.
     /// </summary>
     public class XmlFileSyrovioWrite
     {
@@ -66,7 +67,10 @@ namespace Common
             }
 
             string tempFile = this.fileName + ".tmp";
-            using (StreamWriter stream = new StreamWriter(tempFile, false, new UTF8Encoding(false)))
+            using (Aes aes = CreateAes(this.key))
+            using (FileStream file = new FileStream(tempFile, FileMode.Create))
+            using (CryptoStream crypto = WriteIV(aes, file))
+            using (StreamWriter stream = new StreamWriter(crypto, new UTF8Encoding(false)))
             {
                 XmlTextWriterEx xml = new XmlTextWriterEx(stream);
                 xml.Formatting = System.Xml.Formatting.Indented;
@@ -96,6 +100,26 @@ namespace Common
             }
             File.Move(tempFile, this.fileName);
             return true;
+        }
+
+        /// <summary>
+        /// AES with its key derived from the key text and a random IV (XmlFileSyrovioRead uses the
+        /// same key).
+        /// </summary>
+        internal static Aes CreateAes(string key)
+        {
+            Aes aes = Aes.Create();
+            using (SHA256 sha = SHA256.Create())
+            {
+                aes.Key = sha.ComputeHash(Encoding.UTF8.GetBytes(key));
+            }
+            return aes;
+        }
+
+        private static CryptoStream WriteIV(Aes aes, Stream file)
+        {
+            file.Write(aes.IV, 0, aes.IV.Length);
+            return new CryptoStream(file, aes.CreateEncryptor(), CryptoStreamMode.Write);
         }
 
         /// <summary>

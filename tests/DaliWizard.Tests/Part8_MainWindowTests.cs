@@ -102,7 +102,7 @@ namespace DaliWizard.Tests
 		public void TheDockLayoutAndPanelDataSavedOnCloseComeBackOnTheNextStart()
 		{
 			bool existed = File.Exists(SettingsFile);
-			string backup = existed ? File.ReadAllText(SettingsFile) : null;
+			byte[] backup = existed ? File.ReadAllBytes(SettingsFile) : null;
 			try
 			{
 				MainForm first = Open();
@@ -140,7 +140,7 @@ namespace DaliWizard.Tests
 			}
 			finally
 			{
-				if (existed) File.WriteAllText(SettingsFile, backup);
+				if (existed) File.WriteAllBytes(SettingsFile, backup);
 				else if (File.Exists(SettingsFile)) File.Delete(SettingsFile);
 			}
 		}
