@@ -820,7 +820,8 @@ namespace DaliControlGear
 
 		/// <summary>
 		/// A gear whose queries all went unanswered (yes/no queries aside) is marked missing; one
-		/// reply clears the mark.
+		/// reply clears the mark while the option autoResetReplayAnalyse is on, else only
+		/// ControlGearContainer.ResetInvalidMissingReply does.
 		/// </summary>
 		private void CheckMissingReply(DaliSequence sequence)
 		{
@@ -835,7 +836,10 @@ namespace DaliControlGear
 					anyQuery = true;
 			}
 			if (anyReply)
-				missingReply.ValidWert = false;
+			{
+				if (Options.GetOptionBool("autoResetReplayAnalyse"))
+					missingReply.ValidWert = false;
+			}
 			else if (anyQuery && sequence.Count > 1)
 				missingReply.ValidWert = true;
 		}
