@@ -7,8 +7,9 @@ namespace DaliCommunication.Adapter
     /// data transfer registers and last command for repeat detection. As control gear
     /// (IEC 62386-102, 16-bit frames) it keeps the state the commands write: arc level, min/max/
     /// power-on/failure level, fade time/rate, scenes, groups, device type and memory banks 0 and
-    /// 1. As coupler it answers the 24-bit coupler command table. The IEC 62386-103 control
-    /// devices are DaliControlDevice.ControlDeviceSimulator.
+    /// 1, and the values of the parts 201..209 (device types 0..8) it implements. As coupler it
+    /// answers the 24-bit coupler command table. The IEC 62386-103 control devices are
+    /// DaliControlDevice.ControlDeviceSimulator.
     /// </summary>
     public class DeviceTitelSymulator
     {
@@ -41,8 +42,8 @@ namespace DaliCommunication.Adapter
 
         #region control gear state (102)
         const byte physicalMinLevel = 1;
-        const byte gearDeviceType = 6;
         const byte versionNumber = 0x08;
+        const byte extendedVersionNumber = 0x02;
         byte lastActiveLevel = 0xFE;
         byte minLevel = physicalMinLevel;
         byte maxLevel = 0xFE;
@@ -66,12 +67,53 @@ namespace DaliCommunication.Adapter
         byte[] bank1 = new byte[0x10];
         #endregion
 
+        #region device types (IEC 62386-201..209)
+        /// <summary>
+        /// The device types of the gear; with more than one QUERY DEVICE TYPE answers MASK and
+        /// QUERY NEXT DEVICE TYPE gives them one by one, then 0xFE.
+        /// </summary>
+        byte[] deviceTypes;
+        /// <summary>
+        /// Index of the type the next QUERY NEXT DEVICE TYPE gives; 0xFF: no answer.
+        /// </summary>
+        byte nextDeviceType = 0xFF;
+        /// <summary>
+        /// Answers of the application extended queries, by device type (0..8) and opcode, as the
+        /// part's commands left them.
+        /// </summary>
+        byte[,] extended = new byte[9, 0x100];
+        /// <summary>
+        /// Part 202 QUERY TEST TIMING by the selector in DTR0: next function test (0, 1) and
+        /// duration test (2, 3), function and duration test interval, test execution timeout,
+        /// prolong time.
+        /// </summary>
+        byte[] testTiming = { 0, 0, 0, 0, 7, 52, 7, 0 };
+        /// <summary>
+        /// Part 209 QUERY COLOUR VALUE by the selector in DTR0 (0xFFFF: MASK); the temporary values
+        /// 192.. go to 0.. on ACTIVATE.
+        /// </summary>
+        ushort[] colourValues = new ushort[0x100];
+        /// <summary>
+        /// End of the running reference measurement (parts 204, 205, 207, 208) and of the
+        /// identification (parts 202, 203).
+        /// </summary>
+        DateTime referenceEnd;
+        DateTime identifyEnd;
+        /// <summary>
+        /// First and last application extended query of each device type (QUERY EXTENDED VERSION
+        /// NUMBER, 0xFF, for all).
+        /// </summary>
+        static readonly byte[] firstQuery = { 0xFF, 0xF1, 0xF2, 0xF0, 0xEE, 0xED, 0xED, 0xF1, 0xF9 };
+        static readonly byte[] lastQuery = { 0xFF, 0xFD, 0xF7, 0xFB, 0xFA, 0xF2, 0xFE, 0xFA, 0xFA };
+        #endregion
+
         /// <summary>
         /// The Random instance is shared by all devices so devices built in quick succession do not
         /// get identical random addresses.
         /// </summary>
-        public DeviceTitelSymulator(byte address)
+        public DeviceTitelSymulator(byte address, params byte[] deviceTypes)
         {
+            this.deviceTypes = deviceTypes;
             if (random == null)
             {
                 random = new System.Random();
@@ -84,6 +126,7 @@ namespace DaliCommunication.Adapter
             for (int i = 0; i < scenes.Length; i++)
                 scenes[i] = 0xFF;
             InitMemoryBanks();
+            InitDeviceTypes();
         }
 
         public byte Address
@@ -119,6 +162,60 @@ namespace DaliCommunication.Adapter
             bank0[0x1A] = 0;
             bank1[0x00] = (byte)(bank1.Length - 1);
             bank1[0x02] = 0xFF;
+        }
+
+        /// <summary>
+        /// What a new gear of the parts reports: features, limits and the settings' defaults.
+        /// </summary>
+        void InitDeviceTypes()
+        {
+            for (int dt = 0; dt < 9; dt++)
+                extended[dt, 0xFF] = extendedVersionNumber;
+            // Part 202: battery full, normal mode; integral, auto test, adjustable emergency level,
+            // re-light in rest mode; emergency level 85..254, rated duration 3 h (2 min steps)
+            extended[1, 0xF1] = 254;
+            extended[1, 0xF5] = 10;
+            extended[1, 0xF6] = 254;
+            extended[1, 0xF7] = 85;
+            extended[1, 0xF8] = 254;
+            extended[1, 0xF9] = 90;
+            extended[1, 0xFA] = 0x02;
+            extended[1, 0xFB] = 0x99;
+            extended[1, 0xFD] = 0x08;
+            // Part 203: mains voltage and thermal values, lamp voltage, physical selection; an
+            // ignition time-out kept from earlier
+            extended[2, 0xF2] = 0xC7;
+            extended[2, 0xF4] = 0x10;
+            extended[2, 0xF6] = 50;
+            // Parts 204 and 207: load decrease/increase detection and current protector, enabled
+            extended[3, 0xF0] = 0x1C;
+            extended[3, 0xFB] = 0xFF;
+            extended[6, 0xF0] = 0x1C;
+            extended[6, 0xFB] = 0xFF;
+            // Part 205: load and measuring features (DTR1, DTR2 in ExtendedQuery); 25 degrees,
+            // 50 Hz, load rating 1.5 A
+            extended[4, 0xF0] = 0x0C;
+            extended[4, 0xF2] = 65;
+            extended[4, 0xF4] = 100;
+            extended[4, 0xF8] = 10;
+            // Part 206: physical minimum 1; 0-10 V and pull-up selectable, output level, curves
+            extended[5, 0xED] = physicalMinLevel;
+            extended[5, 0xF0] = 0x33;
+            // Part 207: LED module with integrated power supply, PWM; min fast fade time 1
+            extended[6, 0xED] = 0x01;
+            extended[6, 0xEF] = 0x01;
+            extended[6, 0xFC] = 0x01;
+            extended[6, 0xFE] = 1;
+            // Part 208: up switch on at 1, down switch off at 0, the others off (0xFF)
+            extended[7, 0xF2] = 1;
+            extended[7, 0xF3] = 0xFF;
+            extended[7, 0xF4] = 0xFF;
+            // Part 209: colour temperature and four RGBWAF channels; 153..370 mirek (6500..2700 K)
+            extended[8, 0xF9] = 0x82;
+            for (int i = 0; i < colourValues.Length; i++)
+                colourValues[i] = 0xFFFF;
+            colourValues[128] = colourValues[129] = 153;
+            colourValues[130] = colourValues[131] = 370;
         }
 
         /// <summary>
@@ -246,7 +343,7 @@ namespace DaliCommunication.Adapter
             if (lastByte >= 0xB0 && lastByte <= 0xBF)
                 return new SimulatorAnswer(scenes[lastByte - 0xB0]);
             if (lastByte >= 0xE0)
-                return ExtendedCommand(lastByte, deviceType);
+                return ExtendedCommand(lastByte, deviceType, twice);
 
             switch (lastByte)
             {
@@ -303,7 +400,10 @@ namespace DaliCommunication.Adapter
                 case 0x98:
                     return new SimulatorAnswer(dtr);
                 case 0x99:
-                    return new SimulatorAnswer(gearDeviceType);
+                    if (deviceTypes.Length == 1)
+                        return new SimulatorAnswer(deviceTypes[0]);
+                    nextDeviceType = 0;
+                    return new SimulatorAnswer(0xFF);
                 case 0x9A:
                     return new SimulatorAnswer(physicalMinLevel);
                 case 0x9B:
@@ -329,6 +429,12 @@ namespace DaliCommunication.Adapter
                     return new SimulatorAnswer(systemFailureLevel);
                 case 0xA5:
                     return new SimulatorAnswer((byte)((fadeTime << 4) | fadeRate));
+                case 0xA7:
+                    if (nextDeviceType == 0xFF)
+                        return null;
+                    if (nextDeviceType >= deviceTypes.Length)
+                        return new SimulatorAnswer(0xFE);
+                    return new SimulatorAnswer(deviceTypes[nextDeviceType++]);
                 case 0xA8:
                     return new SimulatorAnswer(extendedFadeTime);
                 case 0xC0:
@@ -461,33 +567,201 @@ namespace DaliCommunication.Adapter
         }
 
         /// <summary>
-        /// Application extended commands; the LED gear (device type 6) answers its queries after
-        /// ENABLE DEVICE TYPE 6.
+        /// Application extended commands of the device type ENABLE DEVICE TYPE named, when the
+        /// gear has it: commands change the part's values, stores (DTR0, sent twice) act on the
+        /// second frame, queries answer from the values.
         /// </summary>
-        SimulatorAnswer ExtendedCommand(byte lastByte, byte deviceType)
+        SimulatorAnswer ExtendedCommand(byte lastByte, byte deviceType, bool twice)
         {
-            if (deviceType != gearDeviceType)
+            if (deviceType > 8 || Array.IndexOf(deviceTypes, deviceType) < 0)
                 return null;
-            switch (lastByte)
+            if (lastByte == 0xFF || (lastByte >= firstQuery[deviceType] && lastByte <= lastQuery[deviceType]))
+                return ExtendedQuery(lastByte, deviceType);
+            switch ((deviceType << 8) | lastByte)
             {
-                case 0xED:
-                    // gear type: LED module integrated power supply
-                    return new SimulatorAnswer((byte)0x01);
-                case 0xEE:
-                    // dimming curve: standard
-                    return new SimulatorAnswer((byte)0x00);
-                case 0xEF:
-                    // possible operating modes: PWM
-                    return new SimulatorAnswer((byte)0x01);
-                case 0xF0:
-                case 0xF1:
-                case 0xF2:
-                    return new SimulatorAnswer((byte)0x00);
-                case 0xFF:
-                    // extended version number of device type 6
-                    return new SimulatorAnswer((byte)0x02);
+                // Part 202: REST, INHIBIT, RE-LIGHT/RESET INHIBIT; a test passes at once; STOP TEST,
+                // RESET FUNCTION / DURATION TEST DONE FLAG, RESET LAMP TIME
+                case 0x1E0: SetBits(1, 0xFA, 0x01, 0x02); break;
+                case 0x1E1: SetBits(1, 0xFD, 0x01, 0); break;
+                case 0x1E2: SetBits(1, 0xFD, 0, 0x01); SetBits(1, 0xFA, 0x02, 0x01); break;
+                case 0x1E3: SetBits(1, 0xFD, 0x02, 0x10); SetBits(1, 0xFC, 0, 0x40); break;
+                case 0x1E4:
+                    extended[1, 0xF3] = extended[1, 0xF9];
+                    SetBits(1, 0xFD, 0x04, 0x20);
+                    SetBits(1, 0xFC, 0, 0x80);
+                    break;
+                case 0x1E5: SetBits(1, 0xFA, 0, 0x30); break;
+                case 0x1E6: SetBits(1, 0xFD, 0, 0x02); break;
+                case 0x1E7: SetBits(1, 0xFD, 0, 0x04); break;
+                case 0x1E8: extended[1, 0xF4] = 0; extended[1, 0xF5] = 0; break;
+                // Parts 202, 203: START IDENTIFICATION; 203: RESET STORED HID FAILURE
+                case 0x1F0:
+                case 0x2F0: identifyEnd = DateTime.Now.AddSeconds(10); break;
+                case 0x2F1: extended[2, 0xF4] = extended[2, 0xF3]; break;
+                // REFERENCE SYSTEM POWER starts the measurement, the pair removes it
+                case 0x3E0:
+                case 0x4E0:
+                case 0x6E0:
+                case 0x7E0:
+                    referenceEnd = twice ? DateTime.MinValue : DateTime.Now.AddSeconds(5);
+                    break;
+                // ENABLE / DISABLE CURRENT PROTECTOR
+                case 0x3E1:
+                case 0x6E1: extended[deviceType, 0xFB] = 0xFF; break;
+                case 0x3E2:
+                case 0x6E2: extended[deviceType, 0xFB] = 0; break;
+                // Part 206: output range 1-10 V / 0-10 V, internal pull-up on / off, reset settings
+                case 0x5E0: SetBits(5, 0xF2, 0, 0x01); break;
+                case 0x5E1: SetBits(5, 0xF2, 0x01, 0); break;
+                case 0x5E2: SetBits(5, 0xF2, 0x02, 0); break;
+                case 0x5E3: SetBits(5, 0xF2, 0, 0x02); break;
+                case 0x5E6: extended[5, 0xED] = physicalMinLevel; extended[5, 0xEE] = 0; extended[5, 0xF2] = 0; break;
+                // Part 209: temporary colour temperature (DTR1:DTR0), RGB, WAF, RGBWAF control; ACTIVATE
+                case 0x8E7: colourValues[194] = (ushort)((dtr1 << 8) | dtr); break;
+                case 0x8EB: SetTemporaryColour(201); break;
+                case 0x8EC: SetTemporaryColour(204); break;
+                case 0x8ED: colourValues[207] = dtr; break;
+                case 0x8E2:
+                    for (int i = 0; i < 16; i++)
+                    {
+                        if (colourValues[192 + i] != 0xFFFF)
+                            colourValues[i] = colourValues[192 + i];
+                        colourValues[192 + i] = 0xFFFF;
+                    }
+                    break;
+                default:
+                    if (twice)
+                        StoreExtended(deviceType, lastByte);
+                    break;
             }
             return null;
+        }
+
+        /// <summary>
+        /// The parts' store and select commands: DTR0 on the second frame of the pair.
+        /// </summary>
+        void StoreExtended(byte deviceType, byte lastByte)
+        {
+            storeValid = false;
+            switch ((deviceType << 8) | lastByte)
+            {
+                // Part 202: emergency level (within its limits), test delay (the next tests, 15 min
+                // steps), function / duration test interval, test execution timeout, prolong time
+                case 0x1E9: extended[1, 0xF6] = Math.Min(Math.Max(dtr, extended[1, 0xF7]), extended[1, 0xF8]); break;
+                case 0x1EA: testTiming[0] = testTiming[2] = dtr; break;
+                case 0x1EB: testTiming[1] = testTiming[3] = dtr; break;
+                case 0x1EC:
+                case 0x1ED:
+                case 0x1EE:
+                case 0x1EF: testTiming[lastByte - 0xE8] = dtr; break;
+                // Parts 205, 206, 207: dimming curve; 206: physical minimum
+                case 0x4E1: extended[4, 0xEE] = dtr; break;
+                case 0x5E4: extended[5, 0xED] = dtr; break;
+                case 0x5E5: extended[5, 0xEE] = dtr; break;
+                case 0x6E3: extended[6, 0xEE] = dtr; break;
+                // Part 207: fast fade time, 0 or min fast fade time..27
+                case 0x6E4: extended[6, 0xFD] = dtr == 0 ? dtr : Math.Min(Math.Max(dtr, extended[6, 0xFE]), (byte)27); break;
+                // Part 208: up switch on / off, down switch on / off threshold, error hold-off time
+                case 0x7E1:
+                case 0x7E2:
+                case 0x7E3:
+                case 0x7E4:
+                case 0x7E5: extended[7, lastByte + 0x11] = dtr; break;
+            }
+        }
+
+        /// <summary>
+        /// The parts' queries, from their values with what runs (reference, identification) and
+        /// the arc level taken in; a yes/no query answers yes or not at all.
+        /// </summary>
+        SimulatorAnswer ExtendedQuery(byte lastByte, byte deviceType)
+        {
+            bool identifying = DateTime.Now < identifyEnd;
+            byte value = extended[deviceType, lastByte];
+            switch ((deviceType << 8) | lastByte)
+            {
+                case 0x1F2:
+                    return dtr < testTiming.Length ? new SimulatorAnswer(testTiming[dtr]) : null;
+                case 0x1FD:
+                    value |= (byte)(identifying ? 0x40 : 0);
+                    break;
+                case 0x2F5:
+                    // HID status: run-up ready and arc power reached while on; identification
+                    value = (byte)((level != 0 ? 0x03 : 0) | (identifying ? 0x40 : 0));
+                    break;
+                case 0x4EF:
+                    // dimmer status: trailing edge while on, reference running, non-log curve
+                    value = (byte)((level != 0 ? 0x02 : 0) | (ReferenceRunning ? 0x04 : 0) | (extended[4, 0xEE] != 0 ? 0x10 : 0));
+                    break;
+                case 0x4F0:
+                    // feature bytes 2 and 3: all measurements; trailing edge only, curve selectable
+                    dtr1 = 0x7F;
+                    dtr2 = 0x09;
+                    break;
+                case 0x4F3:
+                case 0x4F5:
+                case 0x4F6:
+                case 0x4F7:
+                    return Measured(lastByte);
+                case 0x5EF:
+                    value = level;
+                    break;
+                case 0x5F2:
+                    value |= (byte)(extended[5, 0xEE] != 0 ? 0x04 : 0);
+                    break;
+                case 0x6FC:
+                    value |= (byte)(extended[6, 0xEE] != 0 ? 0x10 : 0);
+                    break;
+                case 0x3F9:
+                case 0x4F9:
+                case 0x6F9:
+                case 0x7F9:
+                    value = (byte)(ReferenceRunning ? 0xFF : 0);
+                    break;
+                case 0x8FA:
+                    ushort colour = colourValues[dtr];
+                    dtr = (byte)colour;
+                    return new SimulatorAnswer((byte)(colour >> 8));
+            }
+            if (((deviceType == 3 || deviceType == 6) && lastByte >= 0xF2 && lastByte <= 0xFB) || ((deviceType == 4 || deviceType == 7) && (lastByte == 0xF9 || lastByte == 0xFA)))
+                return value != 0 ? new SimulatorAnswer(0xFF) : null;
+            return new SimulatorAnswer(value);
+        }
+
+        bool ReferenceRunning
+        {
+            get { return DateTime.Now < referenceEnd; }
+        }
+
+        /// <summary>
+        /// Part 205 measurements, 16 bit (high byte answered, low byte in DTR0): supply 230 V in
+        /// 2 V steps; load voltage and current (0.15 A steps) follow the arc level; power in 1/4 W.
+        /// </summary>
+        SimulatorAnswer Measured(byte lastByte)
+        {
+            int loadVoltage = 115 * level / 254;
+            int loadCurrent = extended[4, 0xF8] * level / 254;
+            int value = lastByte == 0xF3 ? 115 : lastByte == 0xF5 ? loadVoltage : lastByte == 0xF6 ? loadCurrent : loadVoltage * loadCurrent * 6 / 5;
+            dtr = (byte)value;
+            return new SimulatorAnswer((byte)(value >> 8));
+        }
+
+        void SetBits(int deviceType, int opcode, int set, int clear)
+        {
+            extended[deviceType, opcode] = (byte)((extended[deviceType, opcode] & ~clear) | set);
+        }
+
+        /// <summary>
+        /// Temporary dimlevels of three RGBWAF channels from DTR0..DTR2; MASK (0xFF) leaves one.
+        /// </summary>
+        void SetTemporaryColour(int selector)
+        {
+            byte[] values = { dtr, dtr1, dtr2 };
+            for (int i = 0; i < 3; i++)
+            {
+                if (values[i] != 0xFF)
+                    colourValues[selector + i] = values[i];
+            }
         }
 
         /// <summary>

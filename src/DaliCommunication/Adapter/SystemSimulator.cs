@@ -15,6 +15,11 @@ namespace DaliCommunication.Adapter
         /// three-byte commands reach them together with the couplers.
         /// </summary>
         public List<DaliControlDevice.ControlDeviceSimulator> controlDeviceContainer;
+        /// <summary>
+        /// Device types of the simulated gear in turn: together every part 201..209 (device types
+        /// 0..8) that has a page here, several to a gear as DALI-2 gear report them.
+        /// </summary>
+        static readonly byte[][] gearDeviceTypes = { new byte[] { 6 }, new byte[] { 0, 1, 2, 3 }, new byte[] { 4, 5, 7, 8 }, new byte[] { 6 } };
 
         /// <summary>
         /// Each group is capped at 64 and gets short addresses 0..n-1; a count of 0 leaves that
@@ -31,7 +36,7 @@ namespace DaliCommunication.Adapter
                 }
                 for (byte i = 0; i < numberOfBallast; i++)
                 {
-                    DeviceTitelSymulator device = new DeviceTitelSymulator(i);
+                    DeviceTitelSymulator device = new DeviceTitelSymulator(i, gearDeviceTypes[i % gearDeviceTypes.Length]);
                     ballastContainer.Add(device);
                 }
             }

@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Common;
+using Common.Controls;
+using DaliCommunication;
+using DaliControlGear;
+using Xunit;
+
+namespace DaliWizard.Tests
+{
+	/// <summary>
+	/// The device type pages on the bus stand-in: a searched gear of another type than the LED
+	/// gear opens its page in the configuration panel, and what the page writes reads back.
+	/// </summary>
+	[Collection("Bus stand-in")]
+	public class Part5_DeviceTypePagesTests
+	{
+		/// <summary>
+		/// Pumps the screens' change messages (the main window's timer does it) until it holds.
+		/// </summary>
+		private static bool Shows(Func<bool> condition)
+		{
+			return Part8_MainWindowTests.WaitFor(delegate() { ChangeMessageCenter.Action(); return condition(); }, 10000);
+		}
+
+		private static void Click(Control page, string name)
+		{
+			((Button)page.Controls.Find(name, true).Single()).PerformClick();
+		}
+
+		[Fact]
+		public void SwitchingGear_OpensItsPart208Page_AndAThresholdItWritesReadsBack()
+		{
+			Part8_MainWindowTests.Start();
+			DaliUnit_BaseExtended unit = Part6_ControlGearTests.Connect();
+			List<ControlGear> gear = Part6_ControlGearTests.Search(unit);
+			// the device types, read as the device search reads them (MASK, QUERY NEXT DEVICE TYPE)
+			DataItemDiscriptorList list = new DataItemDiscriptorList();
+			list.AddItem("deviceType");
+			ManualResetEvent done = new ManualResetEvent(false);
+			Assert.True(unit.controlGearContainer.Scan(1, list, delegate(bool ok, object tag) { done.Set(); }));
+			Assert.True(done.WaitOne(60000));
+			ControlGear switching = gear.Single(g => g.ExistDeviceType(7));
+			Assert.False(switching.ExistDeviceType(6));
+
+			using (Panel_ControlGear_Configuration panel = new Panel_ControlGear_Configuration())
+			{
+				panel.Show();
+				BroadcastMessageCenter.Send(null, "selectControlGear", unit, switching);
+				Assert.True(Shows(() => panel.tabControl_DeviceType.TabPages.Contains(panel.tabPage_DeviceType7)), "Part 208 page");
+				Assert.False(panel.tabControl_DeviceType.TabPages.Contains(panel.tabPage_DeviceType6));
+
+				TabPage page = panel.tabPage_DeviceType7;
+				panel.tabControl_DeviceType.SelectedTab = page;
+				ByteControl upSwitchOn = (ByteControl)page.Controls.Find("byteControl_p208_UpSwitchOnThreshold", true).Single();
+				Click(page, "btn_QueryAll");
+				Assert.True(Shows(() => upSwitchOn.Valid && upSwitchOn.Wert == 1), "the gear's up switch-on threshold");
+
+				upSwitchOn.Wert = 100;
+				Click(page, "btn_Send_p208_UpSwitchOnThreshold");
+				((ControlGearDeviceType)switching.GetDeviceTypeElement(7))["p208_UpSwitchOnThreshold"].Clear();
+				Assert.True(Shows(() => !upSwitchOn.Valid));
+				Click(page, "btn_Query_p208_UpSwitchOnThreshold");
+				Assert.True(Shows(() => upSwitchOn.Valid && upSwitchOn.Wert == 100), "written threshold read back");
+			}
+		}
+	}
+}
