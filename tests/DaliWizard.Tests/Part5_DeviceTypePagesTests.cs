@@ -67,5 +67,48 @@ namespace DaliWizard.Tests
 				Assert.True(Shows(() => upSwitchOn.Valid && upSwitchOn.Wert == 100), "written threshold read back");
 			}
 		}
+
+		/// <summary>
+		/// Searches the gear, reads what the device search reads of their types (device types,
+		/// colour type features) and selects the gear of deviceType in the panel.
+		/// </summary>
+		private static ControlGear SelectGearOf(byte deviceType, Panel_ControlGear_Configuration panel, out DaliUnit_BaseExtended unit)
+		{
+			Part8_MainWindowTests.Start();
+			unit = Part6_ControlGearTests.Connect();
+			List<ControlGear> gear = Part6_ControlGearTests.Search(unit);
+			DataItemDiscriptorList list = new DataItemDiscriptorList();
+			list.AddItem("deviceType");
+			list.AddItem("p209_ColourTypeFeature");
+			ManualResetEvent done = new ManualResetEvent(false);
+			Assert.True(unit.controlGearContainer.Scan(1, list, delegate(bool ok, object tag) { done.Set(); }));
+			Assert.True(done.WaitOne(60000));
+			ControlGear found = gear.Single(g => g.ExistDeviceType(deviceType));
+			panel.Show();
+			BroadcastMessageCenter.Send(null, "selectControlGear", unit, found);
+			return found;
+		}
+
+		[Fact]
+		public void ColourGear_Part102PageOffersItsColourModes_AndAPowerOnColourItSendsShowsAgain()
+		{
+			using (Panel_ControlGear_Configuration panel = new Panel_ControlGear_Configuration())
+			{
+				DaliUnit_BaseExtended unit;
+				ControlGear colourGear = SelectGearOf(8, panel, out unit);
+				LevelDT8Control powerOn = (LevelDT8Control)panel.Controls.Find("levelDT8Control_PowerOn", true).Single();
+				Assert.True(Shows(() => (powerOn.SupportedMode & ColorUtil.TypeSupportedMode.TW) != 0), "TW radio of a colour temperature gear");
+
+				((System.Windows.Forms.RadioButton)powerOn.Controls.Find("radioButton_Tw", true).Single()).PerformClick();
+				Click(panel, "btn_SendLevelPowerOn");
+				ValidColour stored = ((ControlGear209)colourGear.GetDeviceTypeElement(8)).p209_ColourPowerOn;
+				Assert.Equal(ValidColour.TypeColourMode.MIRED, stored.ColourMode);
+
+				BroadcastMessageCenter.Send(null, "selectControlGear", unit, unit.controlGearContainer.GetDevices(1).First(g => !g.ExistDeviceType(8)));
+				Assert.True(Shows(() => powerOn.SupportedMode == ColorUtil.TypeSupportedMode.Nothing), "no colour part for a gear without colour control");
+				BroadcastMessageCenter.Send(null, "selectControlGear", unit, colourGear);
+				Assert.True(Shows(() => powerOn.Colour != null && powerOn.Colour.ColourMode == ValidColour.TypeColourMode.MIRED && powerOn.Colour.mired.Wert == stored.mired.Wert), "the stored power-on colour shown again");
+			}
+		}
 	}
 }

@@ -754,6 +754,7 @@ namespace DaliControlGear.Controls {
 		/// </summary>
 		public void UpdateElement(string name) {
 			if(name == null) {
+				UpdateSupportedColorMode();
 				foreach(string lName in new string[] { "fadeTime", "fadeRate", "extendedFadeTime", "levelMin", "levelMax", "levelPowerOn", "levelSysFailure", "groups" }) {
 					UpdateElement(lName);
 				}
@@ -784,9 +785,14 @@ namespace DaliControlGear.Controls {
 					break;
 				case "levelPowerOn":
 					levelDT8Control_PowerOn.SetLevelValueRange(lValueRange);
+					UpdateColour(levelDT8Control_PowerOn, "p209_ColorPowerOn");
 					break;
 				case "levelSysFailure":
 					levelDT8Control_SysFailure.SetLevelValueRange(lValueRange);
+					UpdateColour(levelDT8Control_SysFailure, "p209_ColorSysFailure");
+					break;
+				case "p209_ColourTypeFeature":
+					UpdateElement(null);
 					break;
 				case "groups":
 				case "group0_7":
@@ -807,11 +813,56 @@ namespace DaliControlGear.Controls {
 							LevelDT8Control lControl = lFound.Length > 0 ? lFound[0] as LevelDT8Control : null;
 							if(lControl != null) {
 								lControl.SetLevelValueRange(lValueRange);
+								UpdateColour(lControl, "p209_ColourScene_" + lScene.ToString());
 							}
 						}
 					}
 					break;
 			}
+		}
+
+		/// <summary>
+		/// The DT8 elements of the selected colour gear.
+		/// </summary>
+		private System.Collections.Generic.IEnumerable<ControlGear209> SelectedColourGear() {
+			ElementContainer lDevices = selectionHelper != null ? selectionHelper.GetAllDevices() : new ElementContainer();
+			for(int i = 0; i < lDevices.Count; i++) {
+				ControlGear lControlGear = lDevices[i] as ControlGear;
+				if(lControlGear != null && lControlGear.ExistDeviceType((byte)ControlGear.TypeDT.DT8)) {
+					yield return (ControlGear209)lControlGear.GetDeviceTypeElement((byte)ControlGear.TypeDT.DT8);
+				}
+			}
+		}
+
+		/// <summary>
+		/// The colour modes the selected DT8 gear support, from their colour type features (bit 1:
+		/// colour temperature; bits 5..7: RGBWAF channels, 3 for RGB, 4 or more for RGBW).
+		/// </summary>
+		private void UpdateSupportedColorMode() {
+			supportedColorMode = ColorUtil.TypeSupportedMode.Nothing;
+			foreach(ControlGear209 lGear209 in SelectedColourGear()) {
+				if(lGear209.p209_ColourTypeFeature.Valid) {
+					if((lGear209.p209_ColourTypeFeature.Wert & 0x02) != 0) {
+						supportedColorMode |= ColorUtil.TypeSupportedMode.TW;
+					}
+					if(lGear209.RgbChannelSize >= 3) {
+						supportedColorMode |= lGear209.RgbChannelSize >= 4 ? ColorUtil.TypeSupportedMode.RGBW : ColorUtil.TypeSupportedMode.RGB;
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// Opens the colour part of a level control for the supported modes and shows the colour
+		/// the tool stored with that level on the selected gear (parColourName).
+		/// </summary>
+		private void UpdateColour(LevelDT8Control parLevelDT8Control, string parColourName) {
+			parLevelDT8Control.SetSupportedColorMode(supportedColorMode);
+			ValueRange_Colour lColourRange = new ValueRange_Colour();
+			foreach(ControlGear209 lGear209 in SelectedColourGear()) {
+				lColourRange.CaptureValidColour((ValidColour)lGear209[parColourName]);
+			}
+			parLevelDT8Control.SetColorValueRange(lColourRange);
 		}
 
 		#endregion
