@@ -110,5 +110,22 @@ namespace DaliWizard.Tests
 				Assert.True(Shows(() => powerOn.Colour != null && powerOn.Colour.ColourMode == ValidColour.TypeColourMode.MIRED && powerOn.Colour.mired.Wert == stored.mired.Wert), "the stored power-on colour shown again");
 			}
 		}
+
+		[Fact]
+		public void DimmerGear_Part205PageShowsYes_ForAReferenceRunning()
+		{
+			using (Panel_ControlGear_Configuration panel = new Panel_ControlGear_Configuration())
+			{
+				DaliUnit_BaseExtended unit;
+				SelectGearOf(4, panel, out unit);
+				Assert.True(Shows(() => panel.tabControl_DeviceType.TabPages.Contains(panel.tabPage_DeviceType4)), "Part 205 page");
+				TabPage page = panel.tabPage_DeviceType4;
+				panel.tabControl_DeviceType.SelectedTab = page;
+				TextBox running = (TextBox)page.Controls.Find("Box_P205_ReferenceRunning", true).Single();
+				Click(page, "btn_Send_p205_ReferenceSystemPower");
+				Click(page, "btn_Query_p205_ReferenceRunning");
+				Assert.True(Shows(() => running.Text == Resource.GetString("IDS_Yes")), "reference running (the gear answered yes)");
+			}
+		}
 	}
 }
