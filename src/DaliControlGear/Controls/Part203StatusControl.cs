@@ -24,6 +24,21 @@ namespace DaliControlGear.Controls
         public Part203StatusControl() {
             InitializeComponent();
 
+            // The designer texts are text ids; those the tables hold are shown as their texts.
+            labelRequestAllValues.Text = Resource.GetString("IDS_RequestAllValues");
+            label_ExtendedVersionNumber.Text = Resource.GetString("IDS_ExtendedVersionNumber");
+            groupBox_HidFeatures.Text = Resource.GetString("IDS_Features");
+            check_Features7.Text = Resource.GetString("IDS_PhysicalSelectionSupported");
+            groupBox_ActualHidFailure.Text = Resource.GetString("IDS_ActualHidFailure");
+            check_ActualFailure7.Text = Resource.GetString("IDS_LampCyclingFailure");
+            groupBox_StoredHidFailure.Text = Resource.GetString("IDS_StoredHidFailure");
+            check_StoredFailure7.Text = Resource.GetString("IDS_LampCyclingFailure");
+            btn_ResetStoredHidFailure.Text = Resource.GetString("IDS_Reset");
+            groupBox_HidStatus.Text = Resource.GetString("IDS_HidStatus");
+            check_Status6.Text = Resource.GetString("IDS_IdentificationActive");
+            check_Status2.Text = Resource.GetString("IDS_WaitingForIgnition");
+            check_Status0.Text = Resource.GetString("IDS_RunUpTimeReady");
+
             // Sets every field to its empty state before any helper is assigned.
             UpdateElement(null);
         }

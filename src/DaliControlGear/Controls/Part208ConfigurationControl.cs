@@ -108,6 +108,7 @@ namespace DaliControlGear.Controls
             Label_DownSwitchOnThreshold.Text = Resource.GetString("IDS_DownSwitchOnThreshold");
             Label_DownSwitchOffThreshold.Text = Resource.GetString("IDS_DownSwitchOffThreshold");
             label_ErrorHoldOffTime.Text = Resource.GetString("IDS_ErrorHoldOffTime");
+            checkBox_p208_ErrorHoldOffTime.Text = Resource.GetString("IDS_Off");
             groupBox_P208_Reference.Text = Resource.GetString("IDS_Reference");
             Label_StartIdentification.Text = Resource.GetString("IDS_ReferenceSystemPower");
             Label_ReferenceRunning.Text = Resource.GetString("IDS_ReferenceRunning");
@@ -951,7 +952,7 @@ namespace DaliControlGear.Controls
             // 
             this.label_ReferenceMeasurementFailed.Location = new System.Drawing.Point(8, 91);
             this.label_ReferenceMeasurementFailed.Name = "label_ReferenceMeasurementFailed";
-            this.label_ReferenceMeasurementFailed.Size = new System.Drawing.Size(204, 13);
+            this.label_ReferenceMeasurementFailed.Size = new System.Drawing.Size(204, 17);
             this.label_ReferenceMeasurementFailed.TabIndex = 171;
             this.label_ReferenceMeasurementFailed.Text = "IDS_ReferenceMeasurementFailed";
             this.label_ReferenceMeasurementFailed.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -983,7 +984,7 @@ namespace DaliControlGear.Controls
             // 
             this.Label_RemoveReferenceTable.Location = new System.Drawing.Point(8, 67);
             this.Label_RemoveReferenceTable.Name = "Label_RemoveReferenceTable";
-            this.Label_RemoveReferenceTable.Size = new System.Drawing.Size(204, 13);
+            this.Label_RemoveReferenceTable.Size = new System.Drawing.Size(204, 17);
             this.Label_RemoveReferenceTable.TabIndex = 167;
             this.Label_RemoveReferenceTable.Text = "IDS_RemoveReferenceTable";
             this.Label_RemoveReferenceTable.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -992,7 +993,7 @@ namespace DaliControlGear.Controls
             // 
             this.Label_ReferenceRunning.Location = new System.Drawing.Point(8, 43);
             this.Label_ReferenceRunning.Name = "Label_ReferenceRunning";
-            this.Label_ReferenceRunning.Size = new System.Drawing.Size(204, 13);
+            this.Label_ReferenceRunning.Size = new System.Drawing.Size(204, 17);
             this.Label_ReferenceRunning.TabIndex = 166;
             this.Label_ReferenceRunning.Text = "IDS_ReferenceRunning";
             this.Label_ReferenceRunning.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1001,7 +1002,7 @@ namespace DaliControlGear.Controls
             // 
             this.Label_StartIdentification.Location = new System.Drawing.Point(8, 19);
             this.Label_StartIdentification.Name = "Label_StartIdentification";
-            this.Label_StartIdentification.Size = new System.Drawing.Size(204, 13);
+            this.Label_StartIdentification.Size = new System.Drawing.Size(204, 17);
             this.Label_StartIdentification.TabIndex = 164;
             this.Label_StartIdentification.Text = "IDS_ReferenceSystemPower";
             this.Label_StartIdentification.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1286,7 +1287,7 @@ namespace DaliControlGear.Controls
             // 
             this.label_ErrorHoldOffTime.Location = new System.Drawing.Point(8, 115);
             this.label_ErrorHoldOffTime.Name = "label_ErrorHoldOffTime";
-            this.label_ErrorHoldOffTime.Size = new System.Drawing.Size(204, 13);
+            this.label_ErrorHoldOffTime.Size = new System.Drawing.Size(204, 17);
             this.label_ErrorHoldOffTime.TabIndex = 187;
             this.label_ErrorHoldOffTime.Text = "IDS_ErrorHoldOffTime";
             this.label_ErrorHoldOffTime.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1321,7 +1322,7 @@ namespace DaliControlGear.Controls
             // 
             this.Label_DownSwitchOnThreshold.Location = new System.Drawing.Point(8, 67);
             this.Label_DownSwitchOnThreshold.Name = "Label_DownSwitchOnThreshold";
-            this.Label_DownSwitchOnThreshold.Size = new System.Drawing.Size(204, 13);
+            this.Label_DownSwitchOnThreshold.Size = new System.Drawing.Size(204, 17);
             this.Label_DownSwitchOnThreshold.TabIndex = 186;
             this.Label_DownSwitchOnThreshold.Text = "IDS_DownSwitchOnThreshold";
             this.Label_DownSwitchOnThreshold.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1361,7 +1362,7 @@ namespace DaliControlGear.Controls
             // 
             this.Label_DownSwitchOffThreshold.Location = new System.Drawing.Point(8, 91);
             this.Label_DownSwitchOffThreshold.Name = "Label_DownSwitchOffThreshold";
-            this.Label_DownSwitchOffThreshold.Size = new System.Drawing.Size(204, 13);
+            this.Label_DownSwitchOffThreshold.Size = new System.Drawing.Size(204, 17);
             this.Label_DownSwitchOffThreshold.TabIndex = 181;
             this.Label_DownSwitchOffThreshold.Text = "IDS_DownSwitchOffThreshold";
             this.Label_DownSwitchOffThreshold.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1427,7 +1428,7 @@ namespace DaliControlGear.Controls
             // 
             this.Label_UpSwitchOnThreshold.Location = new System.Drawing.Point(8, 19);
             this.Label_UpSwitchOnThreshold.Name = "Label_UpSwitchOnThreshold";
-            this.Label_UpSwitchOnThreshold.Size = new System.Drawing.Size(204, 13);
+            this.Label_UpSwitchOnThreshold.Size = new System.Drawing.Size(204, 17);
             this.Label_UpSwitchOnThreshold.TabIndex = 180;
             this.Label_UpSwitchOnThreshold.Text = "IDS_UpSwitchOnThreshold";
             this.Label_UpSwitchOnThreshold.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1467,7 +1468,7 @@ namespace DaliControlGear.Controls
             // 
             this.Label_UpSwitchOffThreshold.Location = new System.Drawing.Point(8, 43);
             this.Label_UpSwitchOffThreshold.Name = "Label_UpSwitchOffThreshold";
-            this.Label_UpSwitchOffThreshold.Size = new System.Drawing.Size(204, 13);
+            this.Label_UpSwitchOffThreshold.Size = new System.Drawing.Size(204, 17);
             this.Label_UpSwitchOffThreshold.TabIndex = 175;
             this.Label_UpSwitchOffThreshold.Text = "IDS_UpSwitchOffThreshold";
             this.Label_UpSwitchOffThreshold.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
