@@ -75,7 +75,6 @@ namespace DaliControlGear
 		public const byte CmdReset = 0x20;
 		public const byte CmdDtr0AsShortAddress = 0x80;
 		public const byte CmdEnableWriteMemory = 0x81;
-		private const byte ContainerDtr0 = 0xA3;
 		public const byte QueryStatus = 0x90;
 		public const byte QueryVersion = 0x97;
 		public const byte QueryContentDtr0 = 0x98;
@@ -841,45 +840,19 @@ namespace DaliControlGear
 		}
 
 		/// <summary>
-		/// Sends a sequence on the gear's port. A new short address the sequence gives this gear
-		/// (DTR0 = 0AAAAAA1, then DTR0 AS SHORT ADDRESS to it) is taken into the project.
+		/// Sends a sequence on the gear's port. The short addresses the sequence stores (DTR0, then
+		/// DTR0 AS SHORT ADDRESS) are taken into the project for every gear they reach.
 		/// </summary>
 		public bool SendSequence(DaliSequence sequence)
 		{
 			DaliPort daliPort = DaliPort;
 			if (daliPort == null || sequence == null)
 				return false;
-			int newAddress = GetProgrammedShortAddress(sequence);
 			if (!daliPort.SendSequence(sequence))
 				return false;
-			if (newAddress >= 0 && newAddress != shortAddress.Wert)
-			{
-				shortAddress.ValidWert = (byte)newAddress;
-				SendChangeMessage("toString");
-				if (controlGearContainer != null && controlGearContainer.deviceTitelContainer != null)
-					controlGearContainer.deviceTitelContainer.UpdateControlGear(this);
-			}
+			if (controlGearContainer != null)
+				controlGearContainer.FollowShortAddresses(port.Wert, sequence);
 			return true;
-		}
-
-		/// <summary>
-		/// The short address the sequence stores in this gear, -1 when it stores none.
-		/// </summary>
-		private int GetProgrammedShortAddress(DaliSequence sequence)
-		{
-			int dtr = -1;
-			int result = -1;
-			for (int i = 0; i < sequence.Count; i++)
-			{
-				DaliSequenceStep step = sequence.GetDaliSequenceStep(i);
-				if (step == null || step.param_0 != (byte)TypeDaliSequenceCommandType.TwoByte)
-					continue;
-				if (step.param_1 == ContainerDtr0)
-					dtr = step.param_2;
-				else if (step.param_1 == HighByteEins && step.param_2 == CmdDtr0AsShortAddress && dtr >= 0 && (dtr & 0x81) == 0x01)
-					result = (dtr >> 1) & 0x3F;
-			}
-			return result;
 		}
 
 		public bool ScanStep(ScanManager_Base scanManager, string parName)

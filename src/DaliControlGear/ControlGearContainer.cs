@@ -186,6 +186,56 @@ namespace DaliControlGear
 			}
 		}
 
+		/// <summary>
+		/// The project follows the short addresses a sequence sent on the port stores: DTR0 AS
+		/// SHORT ADDRESS to a gear's address or to all (broadcast) gives the gear DTR0's address
+		/// (0AAAAAA1), or none (0xFF), step by step as the gear on the bus take them.
+		/// </summary>
+		public void FollowShortAddresses(byte port, DaliSequence sequence)
+		{
+			int dtr = -1;
+			List<ControlGear> moved = new List<ControlGear>();
+			for (int i = 0; i < sequence.Count; i++)
+			{
+				DaliSequenceStep step = sequence.GetDaliSequenceStep(i);
+				if (step == null || step.param_0 != (byte)TypeDaliSequenceCommandType.TwoByte)
+					continue;
+				if (step.param_1 == SpecialDtr0)
+					dtr = step.param_2;
+				else if (step.param_2 == ControlGear.CmdDtr0AsShortAddress && (dtr == 0xFF || (dtr >= 0 && (dtr & 0x81) == 0x01)))
+				{
+					foreach (ControlGear gear in GetDevicesOfPort(port))
+					{
+						if (step.param_1 != 0xFF && (gear.shortAddress.Wert >= 64 || step.param_1 != gear.HighByteEins))
+							continue;
+						gear.shortAddress.ValidWert = dtr == 0xFF ? (byte)0xFF : (byte)((dtr >> 1) & 0x3F);
+						if (!moved.Contains(gear))
+							moved.Add(gear);
+					}
+				}
+			}
+			foreach (ControlGear gear in moved)
+			{
+				gear.SendChangeMessage("toString");
+				if (deviceTitelContainer != null)
+					deviceTitelContainer.UpdateControlGear(gear);
+			}
+		}
+
+		/// <summary>
+		/// All gear of the port, those without short address (0xFF) too.
+		/// </summary>
+		private List<ControlGear> GetDevicesOfPort(byte port)
+		{
+			List<ControlGear> result = new List<ControlGear>();
+			foreach (ControlGear gear in this)
+			{
+				if (gear.port.Wert == port)
+					result.Add(gear);
+			}
+			return result;
+		}
+
 		public override Element GetContainerElement(string parXmlName, bool autoTitel, bool makeGuid)
 		{
 			if (parXmlName == "ControlGear")
@@ -413,8 +463,9 @@ namespace DaliControlGear
 		/// <summary>
 		/// Random addressing on the ports of the mask: the gear are initialised (and, unless
 		/// flagNoRandomise, get new random addresses), found one by one from the lowest random
-		/// address and withdrawn. With flagKeepShortAddress a gear keeps a short address no other
-		/// found gear has; the others get the lowest free addresses in the order found. With
+		/// address and withdrawn. With flagKeepShortAddress no short address is given or changed:
+		/// the gear are only found and counted (without, or sharing, a short address); without it
+		/// they get the lowest free addresses in the order found. With
 		/// DALI_and_NotActivDevices only gear without short address take part and get addresses
 		/// not in use. With flagRemoveMissing listed gear that were not found are removed. The
 		/// result per port is in addressingArray.
@@ -567,27 +618,29 @@ namespace DaliControlGear
 			if (IsAborted())
 				return Fail(state, TypeAddressingResult.Aborted);
 
-			// Short addresses: kept where unique (flagKeepShortAddress), else the lowest free ones.
+			// Short addresses: all kept as they are (flagKeepShortAddress), else the lowest free ones.
 			if (flagKeepShortAddress)
 			{
 				foreach (FoundGear gear in found)
 				{
-					if (gear.shortAddress < 64 && !used[gear.shortAddress] && found.FindAll(g => g.shortAddress == gear.shortAddress).Count == 1)
+					if (gear.shortAddress >= 64)
 					{
-						gear.newAddress = gear.shortAddress;
-						used[gear.shortAddress] = true;
+						state.result_UnAddressedDeviceCount++;
+						continue;
 					}
-					else if (gear.shortAddress < 64)
+					if (found.FindAll(g => g.shortAddress == gear.shortAddress).Count > 1)
 					{
 						state.result_MultiAddressCount++;
 						state.result_errorAddress = gear.shortAddress;
 					}
+					gear.newAddress = gear.shortAddress;
+					used[gear.shortAddress] = true;
 				}
 			}
 			int next = 0;
 			foreach (FoundGear gear in found)
 			{
-				if (gear.newAddress != 0xFF)
+				if (gear.newAddress != 0xFF || flagKeepShortAddress)
 					continue;
 				while (next < 64 && used[next])
 					next++;
@@ -613,14 +666,12 @@ namespace DaliControlGear
 			if (!Send(daliPort, sequence))
 				return Fail(state, TypeAddressingResult.ErrorCommunication);
 
-			// The project follows the bus.
-			List<ControlGear> before = GetDevices(1u << port);
+			// The project follows the bus; a gear left without short address is held at 0xFF.
+			List<ControlGear> before = GetDevicesOfPort(port);
 			List<ControlGear> kept = new List<ControlGear>();
 			foreach (FoundGear f in found)
 			{
-				if (f.newAddress == 0xFF)
-					continue;
-				ControlGear gear = GetDevice(port, f.newAddress);
+				ControlGear gear = before.Find(g => g.shortAddress.Wert == f.newAddress && !kept.Contains(g));
 				if (gear != null && gear.randomHigh.Valid && ((uint)((gear.randomHigh.Wert << 16) | (gear.randomMid.Wert << 8) | gear.randomLow.Wert)) != f.random && f.shortAddress != f.newAddress)
 				{
 					// another gear took this address
@@ -630,7 +681,8 @@ namespace DaliControlGear
 				if (gear == null)
 				{
 					state.result_UnknowDeviceCount = true;
-					gear = GetMakeControlGear(port, f.newAddress);
+					gear = new ControlGear(this, port, f.newAddress);
+					Add(gear);
 				}
 				gear.randomHigh.ValidWert = (byte)(f.random >> 16);
 				gear.randomMid.ValidWert = (byte)(f.random >> 8);
@@ -642,7 +694,7 @@ namespace DaliControlGear
 			}
 			foreach (ControlGear gear in before)
 			{
-				if (!kept.Contains(gear) && !(onlyNew && used[gear.shortAddress.Wert]))
+				if (!kept.Contains(gear) && !(onlyNew && gear.shortAddress.Wert < 64 && used[gear.shortAddress.Wert]))
 				{
 					if (flagRemoveMissing)
 						gear.Destroy();
@@ -663,6 +715,8 @@ namespace DaliControlGear
 			{
 				if (IsAborted())
 					break;
+				if (gear.shortAddress.Wert >= 64)
+					continue;
 				switch (protocol)
 				{
 					case TypeAddressingProtocol.DtrGtinFirmware:

@@ -1808,6 +1808,8 @@ namespace DaliWizard.Controls
             {
                 ProtocolCenter.Add(LogbookTypes.RaiseCategory.INFO, LogbookTypes.Logging.DISPLAY, Resource.GetString("IDS_AllShortAddressesDeleted"));
                 ProtocolCenter.Add(LogbookTypes.RaiseCategory.INFO, LogbookTypes.Logging.FILE, this.daliUnitString + Resource.GetString("IDS_AllShortAddressesDeleted", english));
+                // The project follows the bus: no gear of the port holds a short address now.
+                this.controlGearContainer.FollowShortAddresses(port, sequence);
             }
         }
 
