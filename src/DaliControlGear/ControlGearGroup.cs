@@ -34,6 +34,7 @@ namespace DaliControlGear
 			dataItems.Add(this.group);
 			this.port.ValidWert = port;
 			this.group.ValidWert = group;
+			this.titel.ValidText = ToString();
 		}
 
 		/// <summary>
