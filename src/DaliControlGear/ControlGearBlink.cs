@@ -83,6 +83,18 @@ namespace DaliControlGear
 			name = "ControlGearBlink";
 			active = new ValidBool(new DataItemDiscriptor("active", true), this);
 			active.ValidWert = false;
+			BroadcastMessageCenter.ReceiveEventHandler += new EventHandler(DlgReceiveBroadcastMessage);
+		}
+
+		/// <summary>
+		/// A running blink follows the element selected in the tree or the address grid.
+		/// </summary>
+		private void DlgReceiveBroadcastMessage(object sender, EventArgs e)
+		{
+			BroadcastMessage message = sender as BroadcastMessage;
+			Element element = message != null && message.Type != null && message.Type.StartsWith("select") ? message.Data2 as Element : null;
+			if (active.Wert && element != null && element != blinkElement && GetTargets(element).Count > 0)
+				BlinkChange(element);
 		}
 
 		public int IntervalMs
