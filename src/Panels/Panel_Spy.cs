@@ -69,6 +69,20 @@ namespace Spy.Panels
 			}
 			this.listBoxItems.FormattingEnabled = true;
 			this.listBoxItems.Format += new ListControlConvertEventHandler(this.listBoxItems_Format);
+			this.listBoxItems.DrawItem += new DrawItemEventHandler(this.listBoxItems_DrawItem);
+		}
+
+		/// <summary>
+		/// The rows are drawn here at a fixed height: drawing them itself (DrawMode.Normal), Mono's
+		/// list box measures every row on each added item, which slowed the live view, and the bus
+		/// with it, as the list grew.
+		/// </summary>
+		private void listBoxItems_DrawItem(object sender, DrawItemEventArgs e)
+		{
+			e.DrawBackground();
+			if (e.Index >= 0 && e.Index < this.listBoxItems.Items.Count)
+				TextRenderer.DrawText(e.Graphics, this.listBoxItems.GetItemText(this.listBoxItems.Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.NoPrefix);
+			e.DrawFocusRectangle();
 		}
 
 		/// <summary>
@@ -249,6 +263,7 @@ namespace Spy.Panels
 			if (FilterPass(this.filter, daliItem))
 			{
 				this.listBoxItems.Items.Add(daliItem);
+				this.listBoxItems.HorizontalExtent = Math.Max(this.listBoxItems.HorizontalExtent, TextRenderer.MeasureText(this.listBoxItems.GetItemText(daliItem), this.listBoxItems.Font).Width);
 				this.listBoxItems.TopIndex = this.listBoxItems.Items.Count - 1;
 			}
 			this.labelNoMatches.Visible = this.items.Count > 0 && this.listBoxItems.Items.Count == 0;
@@ -462,6 +477,7 @@ namespace Spy.Panels
 			// listBoxItems
 			// 
 			this.listBoxItems.Dock = DockStyle.Fill;
+			this.listBoxItems.DrawMode = DrawMode.OwnerDrawFixed;
 			this.listBoxItems.Font = new System.Drawing.Font("Courier New", 8.25F);
 			this.listBoxItems.HorizontalScrollbar = true;
 			this.listBoxItems.IntegralHeight = false;
