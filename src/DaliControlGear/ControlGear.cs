@@ -644,6 +644,12 @@ namespace DaliControlGear
 					sequence.AddTwoByteCommand(hb, 0xC0, null, parName);
 					sequence.AddTwoByteCommand(hb, 0xC1, null, parName);
 					return true;
+				// The device search's names for the data its statistics show: the version number
+				// and the GTIN (memory bank 0), and the identification number.
+				case "xGtin":
+					return AddScanCommands("version", sequence) | AddScanCommands("gtin", sequence);
+				case "xSerialNumber":
+					return AddScanCommands("serialNumber", sequence);
 				case "writeChangeData":
 				case "writeChangeDataMulti":
 					bool any = false;
@@ -728,6 +734,13 @@ namespace DaliControlGear
 					group8_15.ClearSetReplay(sequence.GetReplyType(index + 1), sequence.GetReplyValue(index + 1), errorContainer);
 					index += 2;
 					UpdateGroupFlags();
+					return;
+				case "xGtin":
+					SetScanResult("version", sequence, ref index, errorContainer);
+					SetScanResult("gtin", sequence, ref index, errorContainer);
+					return;
+				case "xSerialNumber":
+					SetScanResult("serialNumber", sequence, ref index, errorContainer);
 					return;
 			}
 			if (parName.StartsWith("group_"))
