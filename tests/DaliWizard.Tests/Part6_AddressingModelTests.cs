@@ -11,7 +11,8 @@ namespace DaliWizard.Tests
 {
 	/// <summary>
 	/// The gear model after the Addressing panel's swap, delete and analysis on the bus stand-in:
-	/// the short addresses the project holds are those the gear answer to.
+	/// the short addresses the project holds are those the gear answer to; and the device search's
+	/// statistics of the gear.
 	/// </summary>
 	[Collection("Bus stand-in")]
 	public class Part6_AddressingModelTests
@@ -141,6 +142,27 @@ namespace DaliWizard.Tests
 			Assert.Null(unit.controlGearContainer.GetDevice(0, 2));
 			AssertModelIsTheBus(unit);
 			StartAddressing(wizard, unit, false);
+		}
+
+		[Fact]
+		public void SearchStatistics_ShowWhatTheSearchReadFromTheGear()
+		{
+			DaliUnit_BaseExtended unit = Part6_ControlGearTests.Connect();
+			ControlGearContainer container = unit.controlGearContainer;
+			Part6_ControlGearTests.Search(unit);
+			// The device data the device search reads after addressing, by its names.
+			DataItemDiscriptorList list = new DataItemDiscriptorList();
+			foreach (string name in new string[] { "xGtin", "xSerialNumber", "firmwareVersion" })
+				list.AddItem(name);
+			Assert.True(container.Scan(1, list, null));
+			Assert.True(Part8_MainWindowTests.WaitFor(() => container.Progress.IsFree(), 60000));
+
+			DeviceDataStatisticContainer statistic = DeviceDataStatistic_Gear.CalculateStatistic(container, false);
+			Assert.Equal(1, statistic.Count);
+			Assert.Equal(4, statistic.GetItemByIndex(0).Count);
+			Assert.NotEqual(TypeDeviceDataState.MissingData, statistic.GetItemByIndex(0).State);
+			Assert.Equal(container.GetDevice(0, 0).GetDataItemString("version"), statistic.GetItemByIndex(0).DaliVersion);
+			Assert.True(container.GetDevice(0, 0).XGtin.Valid);
 		}
 	}
 }
