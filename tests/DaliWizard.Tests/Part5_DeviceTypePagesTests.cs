@@ -59,6 +59,8 @@ namespace DaliWizard.Tests
 				Click(page, "btn_QueryAll");
 				Assert.True(Shows(() => upSwitchOn.Valid && upSwitchOn.Wert == 1), "the gear's up switch-on threshold");
 
+				// the program hands selections on through its broadcast thread: the page's reads end first
+				Assert.True(Shows(() => unit.controlGearContainer.Progress.IsFree()));
 				upSwitchOn.Wert = 100;
 				Click(page, "btn_Send_p208_UpSwitchOnThreshold");
 				((ControlGearDeviceType)switching.GetDeviceTypeElement(7))["p208_UpSwitchOnThreshold"].Clear();
