@@ -231,8 +231,9 @@ namespace DaliControlGear
 				old = targets;
 				targets = new List<Target>();
 				blinkElement = null;
+				// under the lock, so no tick still running sends its state after this one
+				SendState(old, true);
 			}
-			SendState(old, true);
 			active.ValidWert = false;
 			if (raiseStop)
 				ControlGearContainer.RaiseBlinkLedChange(Blinkstate.stop);
@@ -299,8 +300,8 @@ namespace DaliControlGear
 				stateOn = !stateOn;
 				on = stateOn;
 				list = targets;
+				SendState(list, on);
 			}
-			SendState(list, on);
 			ControlGearContainer.RaiseBlinkLedChange(on ? Blinkstate.on : Blinkstate.off);
 		}
 	}
