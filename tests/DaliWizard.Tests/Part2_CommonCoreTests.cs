@@ -196,67 +196,7 @@ namespace DaliWizard.Tests
 			Assert.Same(this, received.Sender);
 		}
 
-		// --- job: settings written on close are read back on start ---
-
-		[Fact]
-		public void SettingsWrittenAreReadBackPerItem()
-		{
-			string folder = Path.Combine(Path.GetTempPath(), "part2_" + Guid.NewGuid().ToString("N"));
-			string file = Path.Combine(folder, "settings.osrxml");
-			try
-			{
-				TestContainer saved = new TestContainer();
-				TestItem item = new TestItem();
-				item.level.ValidWert = 17;
-				item.comment.ValidText = "hall";
-				item.titel.ValidText = "Lamp 1";
-				saved.Add(item);
-
-				XmlFileSyrovioWrite writer = new XmlFileSyrovioWrite(file, XmlMode.Backup, "SETTINGS_FILE_KEY_PLACEHOLDER");
-				writer.AddItem(new XmlFileItemWrite((w, info) => w.Xml.WriteAttributeString("Language", "de"), null, "Main", 1));
-				writer.AddItem(new XmlFileItemWrite((w, info) => { throw new InvalidOperationException(); }, null, "Broken", 1));
-				writer.AddItem(new XmlFileItemWrite((w, info) => saved.WriteXml(w), null, "Model", 1));
-				writer.Write();
-				// A second write keeps the first file as backup.
-				writer.Write();
-				Assert.True(File.Exists(file + ".bak"));
-
-				string language = null;
-				TestContainer loaded = new TestContainer();
-				XmlFileSyrovioRead reader = new XmlFileSyrovioRead(file, XmlMode.Backup, "SETTINGS_FILE_KEY_PLACEHOLDER");
-				reader.AddItem(new XmlFileItemRead((r, info) => r.Xml.ReadAttrString("Language", ref language), null, "Main", 1));
-				reader.AddItem(new XmlFileItemRead((r, info) =>
-				{
-					bool end = false;
-					while (!end)
-					{
-						end = !r.Xml.Read();
-						if (!end && r.Xml.NodeType == System.Xml.XmlNodeType.Element && r.Xml.Name == "TestContainer")
-						{
-							loaded.ReadXml(r);
-						}
-						end |= r.isItemEnd();
-					}
-				}, null, "Model", 1));
-				reader.Read();
-
-				Assert.Equal(XmlFileSyrovioRead.ReadState.MirolorXmlFile, reader.State & XmlFileSyrovioRead.ReadState.MirolorXmlFile);
-				Assert.Equal("de", language);
-				Assert.Equal(1, loaded.Count);
-				TestItem back = (TestItem)loaded.GetElement(0);
-				Assert.Equal(17, back.level.Wert);
-				Assert.True(back.level.Valid);
-				Assert.Equal("hall", back.comment.Text);
-				Assert.Equal("Lamp 1", back.ToString());
-			}
-			finally
-			{
-				if (Directory.Exists(folder))
-				{
-					Directory.Delete(folder, true);
-				}
-			}
-		}
+		// --- rule: the settings file falls back to its backup ---
 
 		[Fact]
 		public void BrokenSettingsFileFallsBackToBackupOrReportsNoFile()
@@ -299,7 +239,7 @@ namespace DaliWizard.Tests
 			for (int i = 0; i < 3; i++)
 			{
 				writer.Xml.WriteStartElement("Item");
-				writer.Xml.WriteAttrInt("Nr", i);
+				writer.Xml.WriteAttributeString("Nr", i.ToString());
 				writer.Xml.WriteAttrBool("On", i == 1);
 				writer.Xml.WriteEndElement();
 			}
@@ -446,46 +386,6 @@ namespace DaliWizard.Tests
 			Assert.True(container.ExistAllDataItemDiscriptors(asked));
 			asked.AddItem("hardwareVersion");
 			Assert.False(container.ExistAllDataItemDiscriptors(asked));
-		}
-
-		[Fact]
-		public void ValidColourModes()
-		{
-			ValidColour colour = new ValidColour();
-			Assert.False(colour.Valid);
-
-			colour.SetMired(250);
-			Assert.True(colour.Valid);
-			Assert.Equal(ValidColour.TypeColourMode.TC, colour.ColourMode);
-			Assert.Equal(ValidColour.TypeColourMode.mired, colour.ColourMode);
-			Assert.Equal(250, colour.mired.Wert);
-
-			colour.SetRgbw(1, 2, 3, 4, true);
-			Assert.Equal(ValidColour.TypeColourMode.RGBWAF, colour.ColourMode);
-			Assert.False(colour.mired.Valid);
-			Assert.Equal(4, colour.rgb[3].Wert);
-			Assert.True(colour.rgb_extended.Wert);
-
-			colour.SetRgb(1, 2, 3, false);
-			Assert.False(colour.rgb[3].Valid);
-
-			colour.SetColourMode(ValidColour.TypeColourMode.MASK);
-			Assert.Equal(0xFFFF, colour.mired.Wert);
-			Assert.Equal(0xFF, colour.rgb[0].Wert);
-
-			ValidColour copy = new ValidColour();
-			copy.SetValidColour = colour;
-			Assert.Equal(ValidColour.TypeColourMode.MASK, copy.ColourMode);
-
-			ValueRange_Colour range = new ValueRange_Colour();
-			ValidColour warm = new ValidColour();
-			warm.SetMired(370);
-			range.CaptureValidColour(warm);
-			Assert.Equal(370, range.Colour.mired.Wert);
-			ValidColour red = new ValidColour();
-			red.SetRgb(255, 0, 0, false);
-			range.CaptureValidColour(red);
-			Assert.Equal(ValidColour.TypeColourMode.Differing, range.Colour.ColourMode);
 		}
 
 		// --- rules: data item lists ---

@@ -1,45 +1,39 @@
-using System;
-using System.Threading;
+using System.Linq;
 using System.Windows.Forms;
+using Common;
 using Common.Controls;
 using Common.Forms;
-using DaliCommunication;
-using DaliCommunication.Adapter;
-using DaliUnit.Magic;
 using Xunit;
+using Window = DaliWizard.Tests.Part8_MainWindowTests.Window;
 
 namespace DaliWizard.Tests
 {
 	/// <summary>
-	/// The About box of the connected interface (on the bus stand-in, so it shares its collection).
+	/// The About box of the main window with the connected interface (on the bus stand-in, so it
+	/// shares its collection).
 	/// </summary>
 	[Collection("Bus stand-in")]
 	public class Part3_AboutUnitTests
 	{
 		[Fact]
-		public void TheAboutBoxShowsTheFirmwareOfTheConnectedUnit()
+		public void AboutShowsTheFirmwareOfTheConnectedUnitAndTheAccessLevel()
 		{
-			DaliUnitCenter.ReadDevices(AdapterDevice.Magic);
-			DaliUnit_MagicLight unit = null;
-			for (int i = 0; i < DaliUnitCenter.daliUnitContainer.Count && unit == null; i++)
-				unit = DaliUnitCenter.daliUnitContainer.GetElement(i) as DaliUnit_MagicLight;
-			Assert.NotNull(unit);
-			if (!unit.IsOnline())
-				Assert.True(unit.adapter.Open());
-			for (int i = 0; i < 200 && !unit.daliUnitProperties.versionMajor.Valid; i++)
-				Thread.Sleep(20);
-			Assert.True(unit.daliUnitProperties.versionMajor.Valid);
-
-			using (AboutForm about = new AboutForm())
+			using (Window window = new Window(GlobalAccessValue.Access))
 			{
-				AboutPage_AboutOnlyDaliUnit page = new AboutPage_AboutOnlyDaliUnit();
-				page.DaliUnitAboutDaliUnit = unit;
-				about.AddPage(page);
-				page.RefreshAboutDaliUnitData();
-
-				Control firmware = page.Controls.Find("label_AboutDaliUnitFirmwareVersion", true)[0];
-				Assert.Equal(unit.daliUnitProperties.Version, firmware.Text);
-				Assert.Equal(unit.daliUnitProperties.serialNumber.Text, page.Controls.Find("label_AboutDaliUnitSerial", true)[0].Text);
+				string firmware = null, level = null;
+				using (Part8_MainWindowTests.Drive<AboutForm>(about =>
+				{
+					firmware = Part8_MainWindowTests.Find<Control>(about, "label_AboutDaliUnitFirmwareVersion").Text;
+					// the service page only shows the level of this session
+					level = Part8_MainWindowTests.All(Part8_MainWindowTests.All(about).OfType<AboutPage_ServiceMode>().Single()).Last().Text;
+					about.Close();
+					return true;
+				}))
+				{
+					Part8_MainWindowTests.Click(window.Form, "toolStripButton_Help_About_Click");
+				}
+				Assert.Equal(window.Unit.daliUnitProperties.Version, firmware);
+				Assert.Equal(GlobalAccessValue.Access.ToString(), level);
 			}
 		}
 	}

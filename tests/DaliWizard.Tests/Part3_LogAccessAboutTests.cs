@@ -76,25 +76,6 @@ namespace DaliWizard.Tests
 		}
 
 		[Fact]
-		public void AboutFormHoldsItsPagesAndTheServicePageOnlyShowsTheLevel()
-		{
-			AccessRight before = GlobalAccessValue.Access;
-			using (AboutForm about = new AboutForm())
-			{
-				AboutPage_ServiceMode service = new AboutPage_ServiceMode();
-				about.AddPage(new AboutPage_Document_rtf("Impressum.rtf", "Impressum"));
-				about.AddPage(service);
-
-				Assert.Equal(2, about.Pages.Count);
-				Assert.Equal(2, about.TabControl.TabPages.Count);
-				Assert.Equal("Impressum", about.TabControl.TabPages[0].Text);
-				Assert.Same(service, about.TabControl.TabPages[1].Controls[0]);
-				Assert.Equal(GlobalAccessValue.Access.ToString(), service.AccessLevelText);
-			}
-			Assert.Equal(before, GlobalAccessValue.Access);
-		}
-
-		[Fact]
 		public void AnExpiredTestVersionCannotBeConfirmed()
 		{
 			using (frmVersionBeta running = new frmVersionBeta())

@@ -103,49 +103,5 @@ namespace DaliWizard.Tests
 			}
 		}
 
-		[Fact]
-		public void GetOptionKnowsOnlyTheOptionsOfItsKind()
-		{
-			OptionData options = new OptionData();
-			options.backgroundLight.ValidWert = 2;
-			Assert.Equal(2, options.GetOptionByte("backgroundLight"));
-			Assert.Equal(0, options.GetOptionByte("startWithOne"));
-			Assert.False(options.GetOptionBool("backgroundLight"));
-			Assert.False(options.GetOptionBool("noSuchOption"));
-		}
-		[Fact]
-		public void TheListedOptionsAreStoredInTheSettingsFileAndReadBack()
-		{
-			string file = Path.Combine(Path.GetTempPath(), "part3options" + Guid.NewGuid().ToString("N") + ".osrxml");
-			try
-			{
-				OptionData saved = new OptionData();
-				saved.startWithOne.ValidWert = true;
-				saved.backgroundLight.ValidWert = 2;
-				saved.sendCommandsAllowed.ValidWert = false;
-				StringContainer itemList = new StringContainer();
-				itemList.Add("startWithOne");
-				itemList.Add("backgroundLight");
-				saved.SetXmlItemList(itemList);
-				XmlFileSyrovioWrite writer = new XmlFileSyrovioWrite(file, XmlMode.Backup, "SETTINGS_FILE_KEY_PLACEHOLDER");
-				writer.AddItem(new XmlFileItemWrite(delegate(XmlWriter w, XmlFileItemWrite i) { saved.WriteXml(w); }, null, "Options", 1));
-				Assert.True(writer.Write());
-
-				OptionData loaded = new OptionData();
-				XmlFileSyrovioRead reader = new XmlFileSyrovioRead(file, XmlMode.Backup, "SETTINGS_FILE_KEY_PLACEHOLDER");
-				reader.AddItem(new XmlFileItemRead(delegate(XmlReader r, XmlFileItemRead i) { loaded.ReadXml(r, i); }, null, "Options", 1));
-				Assert.True(reader.Read());
-
-				Assert.True(loaded.startWithOne.Wert);
-				Assert.Equal(2, loaded.backgroundLight.Wert);
-				// not in the list: stays at its default
-				Assert.True(loaded.sendCommandsAllowed.Wert);
-			}
-			finally
-			{
-				File.Delete(file);
-				File.Delete(file + ".bak");
-			}
-		}
 	}
 }

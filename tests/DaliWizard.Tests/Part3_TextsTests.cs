@@ -66,30 +66,6 @@ namespace DaliWizard.Tests
 		}
 
 		[Fact]
-		public void TheChosenLanguageIsUsedAfterTheRestart()
-		{
-			StartTexts();
-			LanguageSelectorGui selector = new LanguageSelectorGui();
-			selector.AddLanguage(Common.Languages.Language.English);
-			selector.AddLanguage(Common.Languages.Language.German);
-			LanguageEntry picked = null;
-			ToolStripDropDownButton button = new ToolStripDropDownButton();
-			selector.ButtonSetMenu(button, "en-US", delegate(LanguageEntry e) { picked = e; });
-
-			Assert.Equal(2, button.DropDownItems.Count);
-			button.DropDownItems[1].PerformClick();
-
-			Assert.Same(Common.Languages.Language.German, picked);
-			Assert.Equal("de-DE", selector.CurrentLanguage);
-			Assert.True(((ToolStripMenuItem)button.DropDownItems[1]).Checked);
-			Assert.True(selector.Contains("de"));
-			Assert.False(selector.Contains("fr"));
-
-			// MainForm sets ResourceManager.Language to the stored choice at the next start
-			Assert.Equal("Gerätetyp 0", Resource.GetString("DeviceType0_", new CultureInfo(selector.CurrentLanguage)));
-		}
-
-		[Fact]
 		public void ALanguageOfNoAddedEntryLeavesTheChoiceUnchanged()
 		{
 			LanguageSelectorGui selector = new LanguageSelectorGui();

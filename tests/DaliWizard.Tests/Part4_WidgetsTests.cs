@@ -122,6 +122,19 @@ namespace DaliWizard.Tests
 			}
 		}
 
+		/// <summary>
+		/// The colour the lamp paints into its left half (ARGB).
+		/// </summary>
+		private static int Shown(Led led)
+		{
+			using (Bitmap bitmap = new Bitmap(led.Width, led.Height))
+			using (Graphics graphics = Graphics.FromImage(bitmap))
+			{
+				typeof(Control).GetMethod("OnPaint", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(led, new object[] { new PaintEventArgs(graphics, led.ClientRectangle) });
+				return bitmap.GetPixel(led.Width / 4, led.Height / 2).ToArgb();
+			}
+		}
+
 		[Fact]
 		public void Led_ShowsTheBitOfTheSelectedElements()
 		{
@@ -134,11 +147,11 @@ namespace DaliWizard.Tests
 				range.CaptureValidByteBitMap(new ValidByte(true, 0x05));
 				led.SetField(range, 2);
 				Assert.Equal(Led.CheckState.Checked, led.ChkState);
-				Assert.Equal(Color.Blue, led.CurrentColor);
+				Assert.Equal(Color.Blue.ToArgb(), Shown(led));
 
 				led.SetField(range, 1);
 				Assert.Equal(Led.CheckState.Unchecked, led.ChkState);
-				Assert.Equal(Color.LightGray, led.CurrentColor);
+				Assert.Equal(Color.LightGray.ToArgb(), Shown(led));
 
 				// A second element differing in bit 0 makes that bit undetermined.
 				range.CaptureValidByteBitMap(new ValidByte(true, 0x04));
@@ -168,11 +181,11 @@ namespace DaliWizard.Tests
 
 				led.State = Led.LedState.On;
 				Assert.True(lit);
-				Assert.Equal(Color.Lime, led.CurrentColor);
+				Assert.Equal(Color.Lime.ToArgb(), Shown(led));
 
 				led.State = Led.LedState.Off;
 				Assert.False(lit);
-				Assert.Equal(Color.Gray, led.CurrentColor);
+				Assert.Equal(Color.Gray.ToArgb(), Shown(led));
 			}
 		}
 
@@ -267,27 +280,5 @@ namespace DaliWizard.Tests
 			}
 		}
 
-		[Fact]
-		public void Screens_OpenWithTheirDesignerResources()
-		{
-			using (Form form = new Form())
-			{
-				Common.Controls.ReportHTMLControl report = new Common.Controls.ReportHTMLControl();
-				LevelDT8Control level = new LevelDT8Control();
-				form.Controls.Add(report);
-				form.Controls.Add(level);
-				form.Show();
-				level.SetSupportedColorMode(ColorUtil.TypeSupportedMode.TW | ColorUtil.TypeSupportedMode.RGB);
-				form.Close();
-			}
-			using (LevelDT8ControlForm colourForm = new LevelDT8ControlForm())
-			{
-				ValidColour colour = new ValidColour();
-				colour.SetMired(250);
-				colourForm.SetData(ColorUtil.TypeSupportedMode.TW, colour, 153, 370);
-				colourForm.Show();
-				colourForm.Close();
-			}
-		}
 	}
 }

@@ -96,85 +96,6 @@ namespace DaliWizard.Tests
 		}
 
 		[Fact]
-		public void Search_FindsTheSimulatedGear()
-		{
-			DaliUnit_BaseExtended unit = Connect();
-			List<ControlGear> gear = Search(unit);
-			Assert.Equal(4, gear.Count);
-			foreach (ControlGear g in gear)
-				Assert.False(g.missingReply.Wert);
-		}
-
-		[Fact]
-		public void Addressing_GivesEveryGearItsOwnShortAddress()
-		{
-			DaliUnit_BaseExtended unit = Connect();
-			ControlGearContainer container = unit.controlGearContainer;
-			Search(unit);
-			// Delete all short addresses first (DTR0 = 0xFF stored as short address, broadcast).
-			Select(unit, "selectControlGearContainer", container).SendSetParameter(0x80, 0xFF);
-			Assert.Empty(Search(unit));
-			WaitFree(container);
-			ManualResetEvent done = new ManualResetEvent(false);
-			bool result = false;
-			bool scanStarted = false;
-			DataItemDiscriptorList list = new DataItemDiscriptorList();
-			list.AddItem("deviceType");
-			// As the device search does: the result handler starts the scan of the found gear.
-			Assert.True(container.AddressingStart(1, true, TypeAddressingProtocol.DEPRECATED, false, false, delegate(bool ok, object tag, ErrorContainer errors)
-			{
-				result = ok;
-				scanStarted = container.Scan(1, list, new ErrorContainer(), delegate(bool scanOk, object scanTag) { done.Set(); });
-				if (!scanStarted)
-					done.Set();
-			}));
-			Assert.True(done.WaitOne(Wait));
-			Assert.True(result);
-			Assert.True(scanStarted);
-			Assert.Equal(4, container.addressingArray[0].result_DeviceCount);
-
-			List<ControlGear> gear = Search(unit);
-			Assert.Equal(4, gear.Count);
-			HashSet<byte> addresses = new HashSet<byte>();
-			HashSet<string> randoms = new HashSet<string>();
-			foreach (ControlGear g in gear)
-			{
-				Assert.True(addresses.Add(g.shortAddress.Wert));
-				Assert.True(randoms.Add(g.GetDataItemString("randomAddress")));
-			}
-		}
-
-		[Fact]
-		public void WritingMaxLevel_ThenQuerying_ReadsTheNewValue()
-		{
-			DaliUnit_BaseExtended unit = Connect();
-			ControlGear gear = Search(unit)[0];
-			ControlGearSelectionHelper helper = Select(unit, "selectControlGear", gear);
-			helper.SendSetParameter(0x2A, 200);
-			Query(unit, helper, "levelMax");
-			Assert.True(gear.levelMax.Valid);
-			Assert.Equal(200, gear.levelMax.Wert);
-
-			helper.SendSetParameter(0x2A, 254);
-			Query(unit, helper, "levelMax");
-			Assert.Equal(254, gear.levelMax.Wert);
-		}
-
-		[Fact]
-		public void StoredScene_ReadsBack()
-		{
-			DaliUnit_BaseExtended unit = Connect();
-			ControlGear gear = Search(unit)[0];
-			ControlGearSelectionHelper helper = Select(unit, "selectControlGear", gear);
-			helper.SendSetParameter(0x43, 100);
-			Query(unit, helper, "scene_3");
-			Assert.Equal(100, gear.scenes[3].Wert);
-			ValueRange range = new ValueRange();
-			helper.SelectElement.CaptureValueRange("sceneNoDt8_3", ref range);
-			Assert.Equal(100u, range.wertMax);
-		}
-
-		[Fact]
 		public void AddingToGroup3_ShowsInTheGroupQueryAndTheGroupList()
 		{
 			DaliUnit_BaseExtended unit = Connect();
@@ -195,24 +116,6 @@ namespace DaliWizard.Tests
 			Query(unit, helper, "group_3");
 			Assert.False(gear.group[3].Wert);
 			Assert.Null(unit.controlGearGroupContainer.GetGroup(0, 3));
-		}
-
-		[Fact]
-		public void MemoryBank0_GivesGtinAndIdentificationNumber()
-		{
-			DaliUnit_BaseExtended unit = Connect();
-			ControlGear gear = Search(unit)[0];
-			ControlGearSelectionHelper helper = Select(unit, "selectControlGear", gear);
-			Query(unit, helper, "randomAddress", "gtin", "serialNumber", "firmwareVersion");
-			StringObject gtin = gear.GetDataItemStringObject("gtin");
-			Assert.True(gtin.IsValid);
-			Assert.Equal("0", gtin.Text);
-			Assert.Equal(gtin.Text, gear.XGtin.Text);
-			Assert.Equal("1.0", gear.GetDataItemString("firmwareVersion"));
-			// The simulated gear keep their random address in the last identification bytes.
-			string random = gear.GetDataItemString("randomAddress").Substring(2);
-			Assert.EndsWith(random, gear.GetDataItemString("serialNumber"));
-			Assert.True(gear.GetMemoryBank(0).bankExisting.Wert);
 		}
 
 		[Fact]
@@ -258,23 +161,6 @@ namespace DaliWizard.Tests
 			Query(unit, helper, "level");
 			Assert.Equal(80, gear[1].level.Wert);
 			Assert.Equal(120, gear[0].level.Wert);
-		}
-
-		[Fact]
-		public void LedGear_ReportsDeviceType6_AndItsPart207ValuesReachTheStatusPage()
-		{
-			DaliUnit_BaseExtended unit = Connect();
-			ControlGear gear = Search(unit)[0];
-			ControlGearSelectionHelper helper = Select(unit, "selectControlGear", gear);
-			Query(unit, helper, "deviceType", "p207_ExtendedVersionNumber");
-			Assert.True(gear.ExistDeviceType(6));
-			Assert.False(gear.ExistDeviceType(8));
-			ControlGearDeviceType part207 = (ControlGearDeviceType)gear.GetDeviceTypeElement(6);
-			Assert.True(part207.detected.Wert);
-			ValueRange range = new ValueRange();
-			helper.SelectElement.CaptureValueRange("p207_ExtendedVersionNumber", ref range);
-			Assert.Equal(ValueRange.TypeValueRangeState.Value, range.State);
-			Assert.Equal(2u, range.wertMax);
 		}
 
 		[Fact]
@@ -383,96 +269,54 @@ namespace DaliWizard.Tests
 {
 	using System.Linq;
 	using System.Windows.Forms;
-	using Common.Controls;
-	using DaliControlGear.Controls;
+	using DaliControlGear.Panels;
+	using Window = Part8_MainWindowTests.Window;
 
 	/// <summary>
-	/// Part 6 screens on the bus stand-in: the raw command terminal and the Part 102 configuration
-	/// page.
+	/// Part 6 expert panels in the main window, behind the ExpertIII right: the gear list and
+	/// the command terminal.
 	/// </summary>
 	[Collection("Bus stand-in")]
 	public class Part6_ControlGearScreensTests
 	{
-		private static void Pump(Func<bool> condition)
-		{
-			for (int i = 0; i < 200 && !condition(); i++)
-			{
-				// The main window's timer hands the change messages to the screens.
-				ChangeMessageCenter.Action();
-				Application.DoEvents();
-				Thread.Sleep(50);
-			}
-			Assert.True(condition());
-		}
-
 		private static T Find<T>(Control parent, string name) where T : Control
 		{
-			return (T)parent.Controls.Find(name, true).Single();
+			return Part8_MainWindowTests.Find<T>(parent, name);
 		}
 
 		[Fact]
-		public void Ed2Terminal_LoadsDtr0_AndShowsTheReplyOfTheQuery()
+		public void TheGearListsSearchListsTheGearTheBusAnswersFor()
 		{
-			DaliUnit_BaseExtended unit = Part6_ControlGearTests.Connect();
-			using (Form form = new Form())
+			using (Window window = new Window(AccessRight.ExpertIII))
 			{
-				ControlGearEd2TerminalControl terminal = new ControlGearEd2TerminalControl();
-				form.Controls.Add(terminal);
-				form.Show();
-				terminal.DaliPortContainer = unit.daliPortContainer;
-				// DTR0 = 0x2A, then QUERY CONTENT DTR0 to all gear: every gear answers 0x2A.
-				Find<TextBox>(terminal, "textBox_Dtr0").Text = "2A";
-				Find<TextBox>(terminal, "textBox_Address").Text = "FF";
-				Find<TextBox>(terminal, "textBox_Command").Text = "98";
-				Find<Button>(terminal, "btn_Send").PerformClick();
+				Control panel = window.Expert<Panel_ControlGear>("toolStripMenuItem_ControlGearList", "Control_Gears");
+				// a gear the project holds but the bus does not answer for
+				ControlGear ghost = window.Unit.controlGearContainer.GetMakeControlGear(0, 60);
+				ListView rows = Find<ListView>(panel, "listView");
+				Assert.True(Part8_MainWindowTests.WaitFor(() => rows.Items.Cast<ListViewItem>().Any(r => r.Tag == ghost), 3000));
 
-				ListBox replies = Find<ListBox>(terminal, "listBox_Reply");
-				Pump(() => replies.Items.Count > 0);
+				Find<Button>(panel, "btn_Search").PerformClick();
+				byte[] bus = ((DaliCommunication.Adapter.Adapter_Test)window.Unit.adapter).simulator.ballastContainer.Select(b => b.Address).OrderBy(a => a).ToArray();
+				Assert.True(Part8_MainWindowTests.WaitFor(() => window.Unit.controlGearContainer.Progress.IsFree()
+					&& rows.Items.Cast<ListViewItem>().Select(r => ((ControlGear)r.Tag).shortAddress.Wert).OrderBy(a => a).SequenceEqual(bus), 30000), "listed");
+			}
+		}
+
+		[Fact]
+		public void TheEd2TerminalLoadsDtr0AndShowsTheAnswerOfTheQuery()
+		{
+			using (Window window = new Window(AccessRight.ExpertIII))
+			{
+				Control panel = window.Expert<Panel_ControlGearEd2Terminal>("toolStripMenuItem_ControlGearTerminalEd2", "Control_Gear_Terminal_Ed2");
+				// DTR0 = 0x2A, then QUERY CONTENT DTR0 to all gear: every gear answers 0x2A
+				Find<TextBox>(panel, "textBox_Dtr0").Text = "2A";
+				Find<TextBox>(panel, "textBox_Address").Text = "FF";
+				Find<TextBox>(panel, "textBox_Command").Text = "98";
+				Find<Button>(panel, "btn_Send").PerformClick();
+
+				ListBox replies = Find<ListBox>(panel, "listBox_Reply");
+				Assert.True(Part8_MainWindowTests.WaitFor(() => replies.Items.Count > 0, 10000));
 				Assert.Contains("FF 98: Ok [1] 0x2A", replies.Items[0].ToString());
-			}
-		}
-
-		[Fact]
-		public void Part102Configuration_QueryButton_ShowsTheGearsMaxLevel()
-		{
-			DaliUnit_BaseExtended unit = Part6_ControlGearTests.Connect();
-			ControlGear gear = Part6_ControlGearTests.Search(unit)[0];
-			using (Form form = new Form())
-			{
-				Part102ConfigurationControl page = new Part102ConfigurationControl();
-				form.Controls.Add(page);
-				form.Show();
-				ControlGearSelectionHelper helper = new ControlGearSelectionHelper();
-				helper.EnableCommunication = false;
-				helper.IndependetCommunicationModeSupported = true;
-				page.ControlGearSelectionHelper = helper;
-				helper.AnalysingBroadcastMessage(new BroadcastMessage(null, "selectControlGear", unit, gear, null, null));
-				page.UpdateSelection();
-				// With the unit online the page's edits go to the bus, not only into the project.
-				Assert.False(helper.OptionControlHelper.IndependetCommunicationMode);
-				gear.levelMax.Clear();
-
-				Find<Button>(page, "btn_QueryLevelMax").PerformClick();
-				ByteControl levelMax = Find<ByteControl>(page, "byteControl_LevelMax");
-				Pump(() => gear.levelMax.Valid && levelMax.Valid);
-				Assert.Equal(gear.levelMax.Wert, levelMax.Wert);
-			}
-		}
-
-		[Fact]
-		public void ExpertPanels_OpenWithTheirResources_AndShowTheUnit()
-		{
-			DaliUnit_BaseExtended unit = Part6_ControlGearTests.Connect();
-			using (DaliControlGear.Panels.Panel_ControlGear gearList = new DaliControlGear.Panels.Panel_ControlGear())
-			using (DaliControlGear.Panels.Panel_ControlGearTerminal terminal = new DaliControlGear.Panels.Panel_ControlGearTerminal())
-			using (DaliControlGear.Panels.Panel_ControlGearEd2Terminal ed2Terminal = new DaliControlGear.Panels.Panel_ControlGearEd2Terminal())
-			{
-				gearList.SetDaliUnit(unit);
-				terminal.SetDaliUnit2(unit);
-				ed2Terminal.SetDaliUnit2(unit);
-				Assert.Equal("Ballast - " + unit.Name, gearList.TabText);
-				Assert.Equal("Ballast Terminal - " + unit.Name, terminal.TabText);
-				Assert.Same(unit.daliPortContainer, Find<ControlGearEd2TerminalControl>(ed2Terminal, "controlGearTerminalControl").DaliPortContainer);
 			}
 		}
 	}

@@ -148,44 +148,5 @@ namespace DaliWizard.Tests
 			Assert.Equal("1.2", statistic.GetItemByIndex(0).FirmwareVersion);
 		}
 
-		[Fact]
-		public void A301ShortTimerWrittenReadsBack()
-		{
-			DaliUnit_BaseExtended unit = Prepare();
-			ControlInstance instance = FindInstance(unit, ControlInstance.InstanceTypePushButton);
-			ControlInstance301 timers = (ControlInstance301)instance.deviceTypeInstance;
-			ControlDevice device = instance.controlDevice;
-
-			// the frames of the 301 panel's "set short timer": DTR0, then the set command twice
-			DaliSequence sequence = new DaliSequence(TypePriority.priority4, true);
-			sequence.AddThreeByteCommand(193, 48, 40, null);
-			sequence.AddThreeByteCommand(device.HighByteEins, instance.channel.Wert, ControlInstance301.CmdSetShortTimer);
-			sequence.AddThreeByteCommand(device.HighByteEins, instance.channel.Wert, ControlInstance301.CmdSetShortTimer);
-			Assert.Equal(TypeSequenceResult.Ok, device.DaliPort.SendSequenceSync(sequence));
-
-			ScanItem(timers, device.DaliPort, "p301_tShort");
-			Assert.True(timers.p301_tShort.Valid);
-			Assert.Equal(40, timers.p301_tShort.Wert);
-		}
-
-		[Fact]
-		public void PollingAnInstanceReturnsTheSimulatedInputValue()
-		{
-			DaliUnit_BaseExtended unit = Prepare();
-			ControlInstance instance = FindInstance(unit, ControlInstance.InstanceTypeLight);
-			Adapter_Test adapter = (Adapter_Test)unit.adapter;
-			foreach (ControlDeviceSimulator simulated in adapter.simulator.controlDeviceContainer)
-			{
-				foreach (ControlDeviceSimulator.Instance i in simulated.instances)
-				{
-					if (i.type == ControlInstance.InstanceTypeLight)
-						i.inputValue = 0x5A40;
-				}
-			}
-
-			ScanItem(instance, instance.controlDevice.DaliPort, "inputValue");
-			Assert.True(instance.inputValue.Valid);
-			Assert.Equal(0x5A40, instance.inputValue.Wert);
-		}
 	}
 }

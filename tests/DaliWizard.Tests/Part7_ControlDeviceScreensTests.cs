@@ -3,39 +3,69 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Common;
+using Common.Controls;
 using DaliCommunication;
+using DaliControlDevice;
 using DaliControlDevice.Controls;
 using DaliControlDevice.Panels;
 using Xunit;
+using Window = DaliWizard.Tests.Part8_MainWindowTests.Window;
 
 namespace DaliWizard.Tests
 {
 	/// <summary>
-	/// Part 7 (control devices): the expert panels on the bus stand-in's unit.
+	/// Part 7 (control devices): the expert panels in the main window, behind the ExpertIII
+	/// right, and the instance screen, on the bus stand-in's unit.
 	/// </summary>
 	[Collection("Bus stand-in")]
 	public class Part7_ControlDeviceScreensTests
 	{
-		[Fact]
-		public void PanelsShowTheUnit()
+		private static T Find<T>(Control parent, string name) where T : Control
 		{
-			DaliUnit_BaseExtended unit = Part7_ControlDeviceBusTests.Connect();
-			using (Panel_ControlDevice devices = new Panel_ControlDevice())
-			using (Panel_ControlDeviceInstances instances = new Panel_ControlDeviceInstances())
-			using (Panel_ControlDeviceTerminal terminal = new Panel_ControlDeviceTerminal())
-			{
-				Assert.Equal("Control Device - No Connection", devices.TabText);
-				devices.SetDaliUnit(unit);
-				instances.SetDaliUnit(unit);
-				terminal.SetDaliUnit(unit);
-				Assert.Equal("Control Device - " + unit.Name, devices.TabText);
-				Assert.Equal("Control Instances - " + unit.Name, instances.TabText);
-				Assert.Equal("Control Device Terminal - " + unit.Name, terminal.TabText);
+			return Part8_MainWindowTests.Find<T>(parent, name);
+		}
 
-				// let go of the unit, so no screen of this test listens to the bus any more
-				devices.SetDaliUnit(null);
-				instances.SetDaliUnit(null);
-				terminal.SetDaliUnit(null);
+		[Fact]
+		public void TheDeviceListAddressesAndScansTheControlDevices()
+		{
+			using (Window window = new Window(AccessRight.ExpertIII))
+			{
+				Control panel = window.Expert<Panel_ControlDevice>("toolStripMenuItem_ControlDeviceListDevices", "Control_Device");
+				ControlDeviceContainer devices = window.Unit.controlDeviceContainer;
+				Find<Button>(panel, "btn_Addressing").PerformClick();
+				Assert.True(Part8_MainWindowTests.WaitFor(() => devices.Progress.IsFree() && devices.Count == 2, 60000), "addressed");
+
+				// the scan reads the instance count of each device into its row
+				foreach (ControlDevice device in devices.GetDevices(1)) device.instanceSize.Clear();
+				Find<Button>(panel, "btn_Scan").PerformClick();
+				ListView rows = Find<ListView>(panel, "listView");
+				Assert.True(Part8_MainWindowTests.WaitFor(() => devices.Progress.IsFree()
+					&& rows.Items.Cast<ListViewItem>().Select(r => r.SubItems[3].Text).OrderBy(t => t).SequenceEqual(new[] { "2", "4" }), 60000), "scanned");
+			}
+		}
+
+		[Fact]
+		public void AShortTimerWrittenFromTheInstanceListReadsBack()
+		{
+			Part7_ControlDeviceBusTests.Prepare();
+			using (Window window = new Window(AccessRight.ExpertIII))
+			{
+				Control panel = window.Expert<Panel_ControlDeviceInstances>("toolStripMenuItem_ControlDeviceListInstances", "Control_Device_Instances");
+				ControlInstance instance = Part7_ControlDeviceBusTests.FindInstance(window.Unit, ControlInstance.InstanceTypePushButton);
+				ListView rows = Find<ListView>(panel, "listView");
+				ListViewItem row = null;
+				Assert.True(Part8_MainWindowTests.WaitFor(() => (row = rows.Items.Cast<ListViewItem>().FirstOrDefault(r => r.Tag == instance)) != null, 3000));
+				row.Selected = true;
+				Find<TabControl>(panel, "tabControl").SelectedTab = Find<TabPage>(panel, "tabPage_Configuration");
+
+				ByteControl shortTimer = Find<ByteControl>(panel, "byteControl_ShortTimer");
+				shortTimer.Text = "40";
+				Assert.True(shortTimer.ParseText());
+				Find<Button>(panel, "btn_SetShortTimer").PerformClick();
+				((ControlInstance301)instance.deviceTypeInstance).p301_tShort.Clear();
+				Find<Button>(panel, "btn_QueryShortTimer").PerformClick();
+				// 40 steps of 20 ms
+				Assert.True(Part8_MainWindowTests.WaitFor(() => Find<Control>(panel, "label_ShortTimer").Text == "800 ms", 10000), "read back");
 			}
 		}
 
@@ -87,15 +117,11 @@ namespace DaliWizard.Tests
 		}
 
 		[Fact]
-		public void TerminalSendsAFrameAndShowsTheReply()
+		public void TheDeviceTerminalSendsAFrameAndShowsTheReply()
 		{
-			DaliUnit_BaseExtended unit = Part7_ControlDeviceBusTests.Connect();
-			using (Form form = new Form())
+			using (Window window = new Window(AccessRight.ExpertIII))
 			{
-				ControlDeviceTerminalControl terminal = new ControlDeviceTerminalControl();
-				form.Controls.Add(terminal);
-				form.Show();
-				terminal.DaliPortContainer = unit.daliPortContainer;
+				Control terminal = Find<ControlDeviceTerminalControl>(window.Expert<Panel_ControlDeviceTerminal>("toolStripMenuItem_ControlDeviceTerminal", "Control_Device_Terminal"), "controlDeviceTerminalControl");
 
 				// QUERY VERSION NUMBER to all control devices: both answer 2.0 (0x08)
 				TextBox[] boxes = terminal.Controls.OfType<TextBox>().ToArray();
@@ -105,11 +131,7 @@ namespace DaliWizard.Tests
 				terminal.Controls.OfType<Button>().First(b => b.Text == "Send").PerformClick();
 
 				ListBox history = terminal.Controls.OfType<ListBox>().First();
-				for (int i = 0; i < 200 && history.Items.Count == 0; i++)
-				{
-					Application.DoEvents();
-					Thread.Sleep(50);
-				}
+				Assert.True(Part8_MainWindowTests.WaitFor(() => history.Items.Count > 0, 10000));
 				Assert.Equal(1, history.Items.Count);
 				Assert.Contains("FF FE 34 : 0x08", history.Items[0].ToString());
 			}

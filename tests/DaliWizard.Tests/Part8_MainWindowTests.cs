@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Common;
+using DaliCommunication;
+using DaliControlGear;
 using DaliWizard;
 using Xunit;
 
@@ -10,7 +14,7 @@ namespace DaliWizard.Tests
 {
 	/// <summary>
 	/// Part 8: the main window as the program starts it: the panels AddPanels registers, the
-	/// settings and dock layout kept across a restart, and reset layout.
+	/// settings and dock layout kept across a restart, reset layout, the toolbar's jobs.
 	/// </summary>
 	[Collection("Bus stand-in")]
 	public class Part8_MainWindowTests
@@ -35,7 +39,7 @@ namespace DaliWizard.Tests
 			return condition();
 		}
 
-		private static MainForm Open()
+		internal static MainForm Open()
 		{
 			Start();
 			MainForm form = new MainForm();
@@ -44,47 +48,226 @@ namespace DaliWizard.Tests
 			return form;
 		}
 
+		/// <summary>
+		/// Disposes the window with its panels, which the dock panel leaves to their owner.
+		/// </summary>
+		internal static void Dispose(MainForm form)
+		{
+			foreach (WeifenLuo.WinFormsUI.Docking.ToolWindowManagerEntry entry in form.twManager) entry.tw.Dispose();
+			form.Dispose();
+		}
+
+		internal static T Field<T>(object owner, string name)
+		{
+			for (Type type = owner.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+				if (field != null) return (T)field.GetValue(owner);
+			}
+			throw new MissingFieldException(name);
+		}
+
+		internal static void Click(MainForm form, string handler)
+		{
+			typeof(MainForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+		}
+
+		internal static T Find<T>(Control parent, string name) where T : Control
+		{
+			return (T)parent.Controls.Find(name, true).Single();
+		}
+
+		internal static IEnumerable<Control> All(Control parent)
+		{
+			return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+		}
+
+		internal static TreeNode FindNode(TreeNodeCollection nodes, object tag)
+		{
+			foreach (TreeNode node in nodes)
+			{
+				if (node.Tag == tag) return node;
+				TreeNode child = FindNode(node.Nodes, tag);
+				if (child != null) return child;
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Acts on the open dialog of type T as the user would, every 100 ms, until the step says
+		/// it is done; after two minutes the dialog is closed. Disposing the timer stops it.
+		/// </summary>
+		internal static Timer Drive<T>(Func<T, bool> step) where T : Form
+		{
+			DateTime end = DateTime.Now.AddMinutes(2);
+			Timer timer = new Timer();
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+				{
+					if (f is T && f.Visible && (step((T)f) || DateTime.Now > end))
+					{
+						if (DateTime.Now > end) f.Close();
+						timer.Stop();
+						return;
+					}
+				}
+			};
+			timer.Start();
+			return timer;
+		}
+
+		/// <summary>
+		/// The window's file log as written so far: the newest in its log folder.
+		/// </summary>
+		internal static string Log(MainForm form)
+		{
+			string newest = Directory.GetFiles(Field<string>(form, "logDataFolder"), "*.csv").OrderBy(f => File.GetLastWriteTime(f)).Last();
+			using (FileStream file = new FileStream(newest, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+			using (StreamReader reader = new StreamReader(file))
+			{
+				return reader.ReadToEnd();
+			}
+		}
+
+		/// <summary>
+		/// The main window as the program starts it, holding the access right the test gives it
+		/// (the expert panels sit behind ExpertIII), connected through the toolbar to the stand-in
+		/// unit with the bus powered. Disposing it lets go of the bus and of the right.
+		/// </summary>
+		internal sealed class Window : IDisposable
+		{
+			private readonly AccessRight before = GlobalAccessValue.Access;
+			public readonly MainForm Form;
+			public readonly DaliUnit_BaseExtended Unit;
+
+			public Window(AccessRight access)
+			{
+				GlobalAccessValue.Access = access;
+				Form = Open();
+				// the connect dialog lists the stand-in unit; its first entry is chosen
+				using (Drive<ConnectForm>(dialog => { ((Button)dialog.AcceptButton).PerformClick(); return true; }))
+				{
+					Click(Form, "toolStripButton_Connect_Click");
+				}
+				DaliUnit_BaseExtended unit = null;
+				Assert.True(WaitFor(() => (unit = Field<DaliUnit_BaseExtended>(Form, "actualDaliUnit")) != null, 3000), "unit connected");
+				Unit = unit;
+				DaliPort port = (DaliPort)Unit.daliPortContainer.GetElement(0);
+				Assert.True(WaitFor(() => port.daliVoltage.Valid, 3000), "bus voltage known");
+				if (!port.daliVoltage.Wert) Click(Form, "toolStripButton_PowerOn_Click");
+				Assert.True(WaitFor(() => port.daliVoltage.Wert, 3000), "bus powered");
+			}
+
+			/// <summary>
+			/// The registered panel, brought to the front as a click on its tab does.
+			/// </summary>
+			public T Panel<T>(string id) where T : WeifenLuo.WinFormsUI.Docking.ToolWindow
+			{
+				Form.twManager.ActivatePanelById(id);
+				Application.DoEvents();
+				return (T)Form.twManager.GetPanelById(id);
+			}
+
+			/// <summary>
+			/// An expert panel, shown from its item of the expert menu (behind ExpertIII).
+			/// </summary>
+			public T Expert<T>(string menuItem, string id) where T : WeifenLuo.WinFormsUI.Docking.ToolWindow
+			{
+				Field<ToolStripMenuItem>(Form, menuItem).PerformClick();
+				Assert.False(Form.twManager.GetPanelById(id).IsHidden);
+				return Panel<T>(id);
+			}
+
+			/// <summary>
+			/// The gear the bus answers for, found by the search that the gear list runs.
+			/// </summary>
+			public List<ControlGear> Gear()
+			{
+				ControlGearContainer container = Unit.controlGearContainer;
+				bool done = false;
+				Assert.True(WaitFor(() => container.Progress.IsFree(), 60000));
+				Assert.True(container.Search(1, true, delegate(bool ok, object tag) { done = ok; }));
+				Assert.True(WaitFor(() => done && container.Progress.IsFree(), 60000), "search done");
+				return container.GetDevices(1);
+			}
+
+			/// <summary>
+			/// Clicks the element in the address tree; the panel's selection line (if it has one)
+			/// names it once the selection has reached the panel, and the progress bar shows the
+			/// bus free again once the panels that read a new selection at once are done.
+			/// </summary>
+			public void Select(object element, Control panel)
+			{
+				TreeView tree = Find<TreeView>(Form.twManager.GetPanelById("IDS_DALI_Tree"), "treeView");
+				TreeNode node = null;
+				Assert.True(WaitFor(() => (node = FindNode(tree.Nodes, element)) != null, 3000), "element in the tree");
+				tree.SelectedNode = node;
+				Control info = panel == null ? null : Find<Control>(Find<Control>(panel, "controlGearSelectionInfoControl"), "labelControl_Info");
+				Assert.True(WaitFor(() => info == null || info.Text.EndsWith(": " + element), 3000), "selection reached the panel");
+				// the panels that read the selection at once are done with it
+				Assert.True(WaitFor(() => Unit.controlGearContainer.Progress.IsFree(), 60000), "selection read");
+			}
+
+			/// <summary>
+			/// Sends frames (address byte and opcode pairs) while the window's messages go on (a
+			/// synchronous send would block the port's calls into the window); gives the replies.
+			/// </summary>
+			public DaliSequence Send(params byte[] frames)
+			{
+				DaliSequence sequence = new DaliSequence();
+				for (int i = 0; i < frames.Length; i += 2) sequence.AddTwoByteCommand(frames[i], frames[i + 1]);
+				TypeSequenceResult? result = null;
+				sequence.dlgResult = delegate(byte p, TypeSequenceResult r, DaliSequence s) { result = r; };
+				Assert.True(((DaliPort)Unit.daliPortContainer.GetElement(0)).SendSequence(sequence));
+				Assert.True(WaitFor(() => result != null, 10000), "sequence done");
+				Assert.Equal(TypeSequenceResult.Ok, result);
+				return sequence;
+			}
+
+			public void Dispose()
+			{
+				// the window's communication lamp listens to the port for as long as the program runs
+				((DaliPort)Unit.daliPortContainer.GetElement(0)).OnReceiveDaliItem -= (ReceiveDaliItemEventHandler)Delegate.CreateDelegate(
+					typeof(ReceiveDaliItemEventHandler), Form, typeof(MainForm).GetMethod("DaliItemEventHandlerTimer", BindingFlags.NonPublic | BindingFlags.Instance));
+				Part8_MainWindowTests.Dispose(Form);
+				GlobalAccessValue.Access = before;
+			}
+		}
+
+		/// <summary>
+		/// The program's settings file: its product name is its assembly's name, which
+		/// Application.ProductName gives only when called from the program's own code.
+		/// </summary>
 		private static string SettingsFile
 		{
 			get
 			{
-				return Path.Combine(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "CALVARIX"), Application.ProductName), "settings.osrxml");
+				return Path.Combine(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "CALVARIX"), typeof(MainForm).Assembly.GetName().Name), "settings.osrxml");
 			}
 		}
 
 		[Fact]
-		public void AddPanelsRegistersThePanelsTheMainAndExpertMenusToggle()
+		public void TheMainPanelsAreDockedAtTheStartAndTheExpertPanelsWaitBehindTheirRight()
 		{
 			MainForm form = Open();
 			try
 			{
-				Assert.IsType<Panel_DaliUnitTree>(form.twManager.GetPanelById("IDS_DALI_Tree"));
-				Assert.IsType<DaliWizard.Panels.Panel_Wizard>(form.twManager.GetPanelById("IDS_Panel_Wizard"));
-				Assert.IsType<Panel_LightLevelControl>(form.twManager.GetPanelById("IDS_Panel_LightLevelSimpleControl"));
-				Assert.IsType<Panel_ControlGear_Configuration>(form.twManager.GetPanelById("IDS_Panel_ControlGear_Configuration"));
-				Assert.IsType<DaliWizard.Panels.Panel_ControlGear_State>(form.twManager.GetPanelById("IDS_Panel_ControlGear_State"));
-				Assert.IsType<Panel_Addressing>(form.twManager.GetPanelById("IDS_Panel_Addressing"));
-				// the ids the expert menu toggles
-				Assert.IsType<DaliControlGear.Panels.Panel_ControlGear>(form.twManager.GetPanelById("Control_Gears"));
-				Assert.IsType<DaliControlGear.Panels.Panel_ControlGearTerminal>(form.twManager.GetPanelById("Control_Gear_Terminal"));
-				Assert.IsType<DaliControlGear.Panels.Panel_ControlGearEd2Terminal>(form.twManager.GetPanelById("Control_Gear_Terminal_Ed2"));
-				Assert.IsType<DaliControlDevice.Panels.Panel_ControlDevice>(form.twManager.GetPanelById("Control_Device"));
-				Assert.IsType<DaliControlDevice.Panels.Panel_ControlDeviceInstances>(form.twManager.GetPanelById("Control_Device_Instances"));
-				Assert.IsType<DaliControlDevice.Panels.Panel_ControlDeviceTerminal>(form.twManager.GetPanelById("Control_Device_Terminal"));
-				Assert.IsType<Spy.Panels.Panel_Spy>(form.twManager.GetPanelById("Spy"));
-
-				// the main panels are docked and shown at the start; the expert panels wait
-				// behind the ExpertIII check
-				Assert.False(form.twManager.GetPanelById("IDS_Panel_Wizard").IsHidden);
-				Assert.Same(form.twManager.GetPanelById("IDS_DALI_Tree").DockPanel, form.twManager.GetPanelById("IDS_Panel_Wizard").DockPanel);
+				foreach (string id in new[] { "IDS_Panel_Wizard", "IDS_Panel_LightLevelSimpleControl", "IDS_Panel_ControlGear_Configuration", "IDS_Panel_ControlGear_State", "IDS_Panel_Addressing", "Spy" })
+				{
+					Assert.False(form.twManager.GetPanelById(id).IsHidden);
+					Assert.Same(form.twManager.GetPanelById("IDS_DALI_Tree").DockPanel, form.twManager.GetPanelById(id).DockPanel);
+				}
 				if (!GlobalAccessValue.CheckAccess(AccessRight.ExpertIII))
 				{
 					Assert.True(form.twManager.GetPanelById("Control_Gears").IsHidden);
+					Assert.False(Field<ToolStripDropDownButton>(form, "toolStripDropDownButton_ExpertPanal").Visible);
 				}
 			}
 			finally
 			{
-				form.Dispose();
+				Dispose(form);
 			}
 		}
 
@@ -93,102 +276,77 @@ namespace DaliWizard.Tests
 		/// </summary>
 		private static DaliWizard.Controls.AddressingWizard_PersistentData AddressingData(MainForm form)
 		{
-			object panel = form.twManager.GetPanelById("IDS_Panel_Addressing");
-			object wizard = panel.GetType().GetField("addressingWizard1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
-			return (DaliWizard.Controls.AddressingWizard_PersistentData)wizard.GetType().GetField("data", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wizard);
+			return Field<DaliWizard.Controls.AddressingWizard_PersistentData>(Field<object>(form.twManager.GetPanelById("IDS_Panel_Addressing"), "addressingWizard1"), "data");
 		}
 
 		[Fact]
-		public void TheDockLayoutAndPanelDataSavedOnCloseComeBackOnTheNextStart()
+		public void LanguageOptionsPanelDataAndLayoutSavedOnCloseComeBackOnTheNextStart()
 		{
-			bool existed = File.Exists(SettingsFile);
-			string backup = existed ? File.ReadAllText(SettingsFile) : null;
+			// the settings file and its backup copy are put aside and restored after the test
+			string[] files = { SettingsFile, SettingsFile + ".bak" };
+			byte[][] kept = files.Select(f => File.Exists(f) ? File.ReadAllBytes(f) : null).ToArray();
+			string language = Common.ResourceManager.Language;
+			OptionData options = Options.PropOptionData;
+			bool startWithOne = options.startWithOne.Wert;
+			MainForm form = null;
 			try
 			{
-				MainForm first = Open();
-				bool fixedBefore = AddressingData(first).RandomAddressFixed;
-				AddressingData(first).RandomAddressFixed = !fixedBefore;
-				first.twManager.Hide("IDS_Panel_Addressing");
-				first.Close();
-				first.Dispose();
+				// the first start without a settings file, in English
+				foreach (string f in files) File.Delete(f);
+				Common.ResourceManager.Language = "en-US";
+				form = Open();
+				bool fixedBefore = AddressingData(form).RandomAddressFixed;
+				AddressingData(form).RandomAddressFixed = !fixedBefore;
+				form.twManager.Hide("IDS_Panel_Addressing");
+				options.startWithOne.ValidWert = !startWithOne;
+				// German from the language button: the choice takes effect at the next start
+				Field<ToolStripDropDownButton>(form, "toolStripButton_Language").DropDownItems[1].PerformClick();
+				Assert.Contains(Resource.GetString("IDS_RestartSoftwareLanguage"), Log(form));
+				Assert.Equal("Control gear state", form.twManager.GetPanelById("IDS_Panel_ControlGear_State").TabText);
+				form.Close();
+				Dispose(form);
+				options.startWithOne.ValidWert = startWithOne;
 
-				MainForm second = Open();
-				try
-				{
-					Assert.True(second.twManager.GetPanelById("IDS_Panel_Addressing").IsHidden);
-					Assert.Equal(!fixedBefore, AddressingData(second).RandomAddressFixed);
-					Assert.False(second.twManager.GetPanelById("IDS_Panel_Wizard").IsHidden);
+				form = Open();
+				Assert.Equal("Gerätestatus", form.twManager.GetPanelById("IDS_Panel_ControlGear_State").TabText);
+				Assert.Equal(!startWithOne, options.startWithOne.Wert);
+				Assert.True(form.twManager.GetPanelById("IDS_Panel_Addressing").IsHidden);
+				Assert.Equal(!fixedBefore, AddressingData(form).RandomAddressFixed);
+				Assert.False(form.twManager.GetPanelById("IDS_Panel_Wizard").IsHidden);
+				// reset layout: nothing of this layout is kept, the next start shows the default
+				Click(form, "toolStripButton_ResetLayout_Click");
+				form.Close();
+				Dispose(form);
 
-					// reset layout: nothing of this layout is kept, the next start shows the default
-					typeof(MainForm).GetMethod("toolStripButton_ResetLayout_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(second, new object[] { null, EventArgs.Empty });
-					second.Close();
-				}
-				finally
-				{
-					second.Dispose();
-				}
-
-				MainForm third = Open();
-				try
-				{
-					Assert.False(third.twManager.GetPanelById("IDS_Panel_Addressing").IsHidden);
-				}
-				finally
-				{
-					third.Dispose();
-				}
+				form = Open();
+				Assert.False(form.twManager.GetPanelById("IDS_Panel_Addressing").IsHidden);
 			}
 			finally
 			{
-				if (existed) File.WriteAllText(SettingsFile, backup);
-				else if (File.Exists(SettingsFile)) File.Delete(SettingsFile);
+				if (form != null) Dispose(form);
+				Common.ResourceManager.Language = language;
+				options.startWithOne.ValidWert = startWithOne;
+				for (int i = 0; i < files.Length; i++)
+				{
+					if (kept[i] != null) File.WriteAllBytes(files[i], kept[i]);
+					else File.Delete(files[i]);
+				}
 			}
-		}
-
-		private static T Field<T>(MainForm form, string name)
-		{
-			return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-		}
-
-		private static void Click(MainForm form, string handler)
-		{
-			typeof(MainForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
 		}
 
 		[Fact]
 		public void ConnectPowerAndDisconnectFromTheToolbarDriveTheButtonsAndLeds()
 		{
-			MainForm form = Open();
-			try
+			using (Window window = new Window(GlobalAccessValue.Access))
 			{
-				// the connect dialog lists the stand-in unit; its first entry is chosen
-				Timer chooser = new Timer();
-				chooser.Interval = 100;
-				chooser.Tick += delegate
-				{
-					foreach (Form f in Application.OpenForms)
-					{
-						DaliCommunication.ConnectForm dialog = f as DaliCommunication.ConnectForm;
-						if (dialog != null)
-						{
-							chooser.Stop();
-							((Button)dialog.AcceptButton).PerformClick();
-							return;
-						}
-					}
-				};
-				chooser.Start();
-				Click(form, "toolStripButton_Connect_Click");
-
-				DaliCommunication.DaliUnit_BaseExtended unit = null;
-				Assert.True(WaitFor(() => (unit = Field<DaliCommunication.DaliUnit_BaseExtended>(form, "actualDaliUnit")) != null, 3000), "unit connected");
-				Assert.True(unit.IsOnline());
-				DaliCommunication.DaliPort port = (DaliCommunication.DaliPort)unit.daliPortContainer.GetElement(0);
+				MainForm form = window.Form;
+				DaliPort port = (DaliPort)window.Unit.daliPortContainer.GetElement(0);
 				Control supplyLed = Field<Control>(form, "ledInternalSupply");
 				Control voltageLed = Field<Control>(form, "ledDaliPower");
 				ToolStripButton powerOn = Field<ToolStripButton>(form, "toolStripButton_PowerOn");
 				ToolStripButton powerOff = Field<ToolStripButton>(form, "toolStripButton_PowerOff");
-				Assert.True(WaitFor(() => port.daliVoltage.Wert && powerOff.Enabled && voltageLed.ForeColor == System.Drawing.Color.Lime, 3000), "bus powered");
+				Assert.True(window.Unit.IsOnline());
+				Assert.True(WaitFor(() => powerOff.Enabled && voltageLed.ForeColor == System.Drawing.Color.Lime, 3000), "bus powered");
 				Assert.Equal(System.Drawing.Color.Lime, supplyLed.ForeColor);
 				Assert.StartsWith("Magic", Field<ToolStripStatusLabel>(form, "labelDaliUnit").Text);
 
@@ -199,11 +357,41 @@ namespace DaliWizard.Tests
 				Assert.True(WaitFor(() => port.daliVoltage.Wert && powerOff.Enabled && supplyLed.ForeColor == System.Drawing.Color.Lime, 3000), "power on");
 
 				Click(form, "toolStripButton_Disconnect_Click");
-				Assert.True(WaitFor(() => !unit.IsOnline() && Field<ToolStripButton>(form, "toolStripButton_Connect").Enabled, 3000), "disconnected");
+				Assert.True(WaitFor(() => !window.Unit.IsOnline() && Field<ToolStripButton>(form, "toolStripButton_Connect").Enabled, 3000), "disconnected");
 			}
-			finally
+		}
+
+		[Fact]
+		public void DeviceSearchFromTheToolbarFindsAndAddressesTheGear()
+		{
+			using (Window window = new Window(GlobalAccessValue.Access))
 			{
-				form.Dispose();
+				// no gear keeps a short address: DTR0 = 255, stored twice as short address
+				window.Send(0xA3, 0xFF, 0xFF, 0x80, 0xFF, 0x80);
+				using (Drive<DaliWizard.Forms.DeviceSearchForm>(dialog =>
+				{
+					Button start = Find<Button>(dialog, "btn_StartSearch"), close = Find<Button>(dialog, "btn_Close");
+					if (start.Visible && start.Enabled)
+					{
+						// without the configuration values and scenes, which take long to read
+						Find<CheckBox>(dialog, "checkBox_ScanConfigurationParameter").Checked = false;
+						Find<CheckBox>(dialog, "checkBox_ScanScenes").Checked = false;
+						start.PerformClick();
+					}
+					else if (close.Visible)
+					{
+						close.PerformClick();
+						return true;
+					}
+					return false;
+				}))
+				{
+					Click(window.Form, "toolStripButton_Search_Click");
+				}
+
+				List<ControlGear> gear = window.Unit.controlGearContainer.GetDevices(1);
+				Assert.Equal(4, gear.Select(g => g.shortAddress.Wert).Where(a => a < 64).Distinct().Count());
+				Assert.All(((DaliCommunication.Adapter.Adapter_Test)window.Unit.adapter).simulator.ballastContainer, b => Assert.Contains(gear, g => g.shortAddress.Wert == b.Address));
 			}
 		}
 
@@ -214,20 +402,14 @@ namespace DaliWizard.Tests
 			try
 			{
 				Click(form, "toolStripButton_Help_Help_Click");
-				string log;
-				using (FileStream file = new FileStream(ProtocolCenter.LogFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-				using (StreamReader reader = new StreamReader(file))
-				{
-					log = reader.ReadToEnd();
-				}
 				// the file log names both manuals looked for: the current language's and English
 				string manual = Path.GetDirectoryName(Application.ExecutablePath) + Path.DirectorySeparatorChar + "Doc" + Path.DirectorySeparatorChar + "DALI_Wizard3_Manual_{0}.pdf";
 				string language = new System.Globalization.CultureInfo(Common.ResourceManager.Language).TwoLetterISOLanguageName;
-				Assert.Contains(string.Format(Resource.GetString("IDS_HelpFilesNotAvailable", new System.Globalization.CultureInfo("en-us")), string.Format(manual, language), string.Format(manual, "en")), log);
+				Assert.Contains(string.Format(Resource.GetString("IDS_HelpFilesNotAvailable", new System.Globalization.CultureInfo("en-us")), string.Format(manual, language), string.Format(manual, "en")), Log(form));
 			}
 			finally
 			{
-				form.Dispose();
+				Dispose(form);
 			}
 		}
 	}

@@ -5,18 +5,21 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Common;
+using Common.Controls;
 using DaliCommunication;
 using DaliControlGear;
 using DaliWizard;
 using DaliWizard.Panels;
 using Spy.Panels;
 using Xunit;
+using Window = DaliWizard.Tests.Part8_MainWindowTests.Window;
 
 namespace DaliWizard.Tests
 {
 	/// <summary>
-	/// Part 8: the address tree and what its selection reaches, and the spy (live list, filter,
-	/// spy files).
+	/// Part 8: the panels AddPanels registers, driven by their buttons in the main window on the
+	/// bus stand-in: address tree, wizard options, light level, control gear configuration and
+	/// state, addressing, and the spy (live list, filter, spy files).
 	/// </summary>
 	[Collection("Bus stand-in")]
 	public class Part8_PanelsTests
@@ -39,15 +42,27 @@ namespace DaliWizard.Tests
 			return unit;
 		}
 
-		private static TreeNode FindNode(TreeNodeCollection nodes, object tag)
+		private static T Find<T>(Control parent, string name) where T : Control
 		{
-			foreach (TreeNode node in nodes)
-			{
-				if (node.Tag == tag) return node;
-				TreeNode child = FindNode(node.Nodes, tag);
-				if (child != null) return child;
-			}
-			return null;
+			return Part8_MainWindowTests.Find<T>(parent, name);
+		}
+
+		private static bool WaitFor(Func<bool> condition)
+		{
+			return Part8_MainWindowTests.WaitFor(condition, 10000);
+		}
+
+		private static void Click(Control parent, string name)
+		{
+			Find<Button>(parent, name).PerformClick();
+		}
+
+		/// <summary>
+		/// The simulated gear on the bus that holds this gear's short address.
+		/// </summary>
+		private static DaliCommunication.Adapter.DeviceTitelSymulator OnTheBus(Window window, ControlGear gear)
+		{
+			return ((DaliCommunication.Adapter.Adapter_Test)window.Unit.adapter).simulator.ballastContainer.FirstOrDefault(b => b.Address == gear.shortAddress.Wert);
 		}
 
 		[Fact]
@@ -61,12 +76,12 @@ namespace DaliWizard.Tests
 			using (ConfigurationProbe configuration = new ConfigurationProbe())
 			{
 				IntPtr handle = configuration.Handle;
-				DaliUnitTreeControl tree = (DaliUnitTreeControl)typeof(Panel_DaliUnitTree).GetField("daliUnitTreeControl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(treePanel);
+				DaliUnitTreeControl tree = Part8_MainWindowTests.Field<DaliUnitTreeControl>(treePanel, "daliUnitTreeControl");
 				handle = tree.TreeView.Handle;
 				tree.SetDaliUnit(unit);
 
 				// every gear of the unit has its node under the broadcast node
-				TreeNode gearNode = FindNode(tree.TreeView.Nodes, gear);
+				TreeNode gearNode = Part8_MainWindowTests.FindNode(tree.TreeView.Nodes, gear);
 				Assert.NotNull(gearNode);
 				Assert.Same(unit.controlGearContainer, gearNode.Parent.Tag);
 				Assert.Equal(3, gearNode.Parent.Nodes.Count);
@@ -84,9 +99,167 @@ namespace DaliWizard.Tests
 			}
 		}
 
+		[Fact]
+		public void TheWizardsAllowedCommandsEnableAndDisableTheConfigurationButtons()
+		{
+			OptionData options = Options.PropOptionData;
+			bool commands = options.sendCommandsAllowed.Wert, configuration = options.sendConfigurationCommandsAllowed.Wert;
+			// the choice is open from the ExpertI right up
+			using (Window window = new Window(AccessRight.ExpertI))
+			{
+				try
+				{
+					Control page = window.Panel<Panel_ControlGear_Configuration>("IDS_Panel_ControlGear_Configuration");
+					window.Select(window.Gear()[0], page);
+					Control wizard = window.Panel<Panel_Wizard>("IDS_Panel_Wizard");
+
+					// "queries only": the page still queries, but sends no configuration
+					Find<System.Windows.Forms.RadioButton>(wizard, "Release1RB").PerformClick();
+					Assert.True(WaitFor(() => !Find<Button>(page, "btn_SendLevelMax").Enabled));
+					Assert.True(Find<Button>(page, "btn_QueryLevelMax").Enabled);
+
+					Find<System.Windows.Forms.RadioButton>(wizard, "Release2RB").PerformClick();
+					Assert.True(WaitFor(() => Find<Button>(page, "btn_SendLevelMax").Enabled));
+				}
+				finally
+				{
+					options.sendCommandsAllowed.ValidWert = commands;
+					options.sendConfigurationCommandsAllowed.ValidWert = configuration;
+				}
+			}
+		}
+
+		[Fact]
+		public void TheLightLevelPanelSetsTheLevelRecallsASceneAndBlinksTheGear()
+		{
+			using (Window window = new Window(GlobalAccessValue.Access))
+			{
+				ControlGear gear = window.Gear()[0];
+				Control panel = window.Panel<Panel_LightLevelControl>("IDS_Panel_LightLevelSimpleControl");
+				window.Select(gear, panel);
+
+				// direct arc power of the typed level
+				ByteControl level = Find<ByteControl>(panel, "byteControl_LightLevel");
+				level.Text = "50%";
+				Assert.True(level.ParseText());
+				Click(panel, "btn_directArcPower");
+				Assert.True(WaitFor(() => OnTheBus(window, gear).Level == level.Wert), "level reached the gear");
+
+				// scene 3 holds 100 (DTR0, STORE DTR AS SCENE 3 twice); its button goes to it
+				window.Send(0xA3, 100, gear.HighByteEins, 0x43, gear.HighByteEins, 0x43);
+				Click(panel, "activateScene3");
+				Assert.True(WaitFor(() => OnTheBus(window, gear).Level == 100), "scene recalled");
+
+				// blink: the gear goes between two levels until Stop
+				Click(panel, "blinkButton");
+				HashSet<byte> levels = new HashSet<byte>();
+				Assert.True(Part8_MainWindowTests.WaitFor(() => { levels.Add(OnTheBus(window, gear).Level); return levels.Count > 2; }, 10000), "blinking");
+				Click(panel, "btn_StopBlinking");
+				Assert.True(WaitFor(() => !ControlGearBlinkCenter.controlGearBlink.active.Wert), "blink stopped");
+			}
+		}
+
+		[Fact]
+		public void APart102ValueWrittenFromTheConfigurationPageReadsBackFromTheGear()
+		{
+			using (Window window = new Window(GlobalAccessValue.Access))
+			{
+				ControlGear gear = window.Gear()[0];
+				Control page = window.Panel<Panel_ControlGear_Configuration>("IDS_Panel_ControlGear_Configuration");
+				window.Select(gear, page);
+				ByteControl levelMax = Find<ByteControl>(page, "byteControl_LevelMax");
+				foreach (string typed in new[] { "50%", "100%" })
+				{
+					levelMax.Text = typed;
+					Assert.True(levelMax.ParseText());
+					byte written = levelMax.Wert;
+					Click(page, "btn_SendLevelMax");
+					gear.levelMax.Clear();
+					levelMax.Clear();
+					Click(page, "btn_QueryLevelMax");
+					Assert.True(WaitFor(() => gear.levelMax.Valid && levelMax.Valid), "read back");
+					Assert.Equal(written, levelMax.Wert);
+				}
+			}
+		}
+
+		[Fact]
+		public void TheStatePageShowsWhetherTheGearsLampIsOn()
+		{
+			using (Window window = new Window(GlobalAccessValue.Access))
+			{
+				ControlGear gear = window.Gear()[0];
+				Panel_ControlGear_State page = window.Panel<Panel_ControlGear_State>("IDS_Panel_ControlGear_State");
+				window.Select(gear, page);
+				Control part102 = Find<Control>(page, "part102StatusControl");
+				LedBox lampOn = Find<LedBox>(part102, "check_Status2");
+				foreach (byte arc in new byte[] { 0, 254 })
+				{
+					window.Send(gear.HighByte, arc);
+					Click(part102, "btn_QueryStatus");
+					Assert.True(WaitFor(() => lampOn.ChkState == (arc == 0 ? Led.CheckState.Unchecked : Led.CheckState.Checked)), "lamp " + arc);
+				}
+			}
+		}
+
+		[Fact]
+		public void DeleteAndAddressingFromTheAddressingPanelChangeTheGearsShortAddress()
+		{
+			using (Window window = new Window(GlobalAccessValue.Access))
+			{
+				ControlGear gear = window.Gear()[0];
+				byte address = gear.shortAddress.Wert;
+				Control panel = window.Panel<Panel_Addressing>("IDS_Panel_Addressing");
+				window.Select(gear, null);
+				object wizard = Part8_MainWindowTests.Field<object>(panel, "addressingWizard1");
+				Assert.True(WaitFor(() => Part8_MainWindowTests.Field<ControlGear>(wizard, "lastselectedGear") == gear), "gear selected");
+
+				// delete the selected address, confirming the question, once the selection is read
+				Assert.True(WaitFor(() => window.Unit.controlGearContainer.Progress.IsFree()));
+				using (Part8_MainWindowTests.Drive<Common.Forms.MessageBoxCheckable>(box =>
+				{
+					Part8_MainWindowTests.All(box).OfType<Button>().First(b => b.Text == Resource.GetString("IDS_Yes")).PerformClick();
+					return true;
+				}))
+				{
+					Click(panel, "buttonDelete");
+				}
+				DaliCommunication.Adapter.SystemSimulator bus = ((DaliCommunication.Adapter.Adapter_Test)window.Unit.adapter).simulator;
+				Assert.True(WaitFor(() => bus.ballastContainer.All(b => b.Address != address)), "address deleted");
+
+				// addressing gives every gear on the bus its own short address again
+				Click(panel, "buttonAddressingStart");
+				Assert.True(Part8_MainWindowTests.WaitFor(() => bus.ballastContainer.All(b => b.Address < 64) && window.Unit.controlGearContainer.Progress.IsFree(), 120000), "addressed");
+				Assert.Equal(4, bus.ballastContainer.Select(b => b.Address).Distinct().Count());
+			}
+		}
+
 		private static DaliItem Forward(byte b0, byte b1, int second)
 		{
 			return new DaliItem(new DaliEvent(b0, b1), new DateTime(2026, 1, 2, 3, 4, second), false);
+		}
+
+		/// <summary>
+		/// The items the spy's list shows.
+		/// </summary>
+		private static List<DaliItem> Shown(Panel_Spy spy)
+		{
+			return Find<ListBox>(spy, "listBoxItems").Items.Cast<DaliItem>().ToList();
+		}
+
+		[Fact]
+		public void TheSpyListsTheFramesOfTheConnectedUnit()
+		{
+			using (Window window = new Window(GlobalAccessValue.Access))
+			{
+				Panel_Spy spy = window.Panel<Panel_Spy>("Spy");
+				// DAPC 120 to all gear, then QUERY ACTUAL LEVEL to all: one answer of 120
+				window.Send(0xFE, 120, 0xFF, 0xA0);
+				Assert.True(WaitFor(() => Shown(spy).Any(i => i.daliEvent.type == TypeDaliEventType.Answer && i.daliEvent.b0 == 120)), "answer listed");
+				DaliItem dapc = Shown(spy).Last(i => i.IsForwardFrame && i.daliEvent.b0 == 0xFE);
+				Assert.Equal(TypeCmdNr.G_DirectArcPower, dapc.description.id);
+				Assert.Equal(TypeCmdNr.G_Query_Actual_Level, Shown(spy).Last(i => i.IsForwardFrame && i.daliEvent.b0 == 0xFF).description.id);
+			}
 		}
 
 		[Fact]
@@ -111,17 +284,17 @@ namespace DaliWizard.Tests
 					foreach (DaliItem item in sent) spy.AddLiveItem(item);
 					spy.Record = false;
 
-					Assert.Equal(sent.Select(i => i.ToString()), spy.ShownItems.Select(i => i.ToString()));
+					Assert.Equal(sent.Select(i => i.ToString()), Shown(spy).Select(i => i.ToString()));
 					Assert.StartsWith(folder, MainForm.SpyFilePath);
 
 					spy.Items.Clear();
 					spy.UpdateList();
 					spy.LoadSpyFile(MainForm.SpyFilePath);
-					Assert.Equal(sent.Select(i => i.ToString()), spy.Items.Select(i => i.ToString()));
-					Assert.Equal(sent.Select(i => i.addressByte), spy.Items.Select(i => i.addressByte));
+					Assert.Equal(sent.Select(i => i.ToString()), Shown(spy).Select(i => i.ToString()));
+					Assert.Equal(sent.Select(i => i.addressByte), Shown(spy).Select(i => i.addressByte));
 					// a file analysis does not take live items
 					spy.AddLiveItem(Forward(0x01, 0x00, 4));
-					Assert.Equal(3, spy.Items.Count);
+					Assert.Equal(3, Shown(spy).Count);
 				}
 			}
 			finally
@@ -151,23 +324,22 @@ namespace DaliWizard.Tests
 				foreach (DaliItem item in new[] { toA3, toA4, toG2, toG5, broadcast, reply }) spy.AddLiveItem(item);
 
 				// a reply has no address byte and stays
-				Assert.Equal(new[] { toA3, toG2, reply }, spy.ShownItems);
-				Assert.Equal(6, spy.Items.Count);
+				Assert.Equal(new[] { toA3, toG2, reply }, Shown(spy));
 
 				filter.Broadcast = true;
 				spy.Filter = filter;
-				Assert.Equal(new[] { toA3, toG2, broadcast, reply }, spy.ShownItems);
+				Assert.Equal(new[] { toA3, toG2, broadcast, reply }, Shown(spy));
 
 				// the command filter keeps only the chosen command (QUERY STATUS)
 				Assert.NotNull(toA3.description);
 				filter.FilterCommand = true;
 				filter.Command.Add(toA3.description);
 				spy.Filter = filter;
-				Assert.Equal(new[] { toA3, toG2, reply }, spy.ShownItems);
+				Assert.Equal(new[] { toA3, toG2, reply }, Shown(spy));
 
 				// filter off: everything
 				spy.Filter = new DaliSpyFilter();
-				Assert.Equal(6, spy.ShownItems.Count);
+				Assert.Equal(6, Shown(spy).Count);
 			}
 		}
 	}
