@@ -22,15 +22,6 @@ namespace Common
 
 		private static readonly object sync = new object();
 		private static StreamWriter logFile;
-		private static string logFileName;
-
-		/// <summary>
-		/// The log file entries are written to; null before Init and after Terminate.
-		/// </summary>
-		public static string LogFileName
-		{
-			get { return logFileName; }
-		}
 
 		/// <summary>
 		/// Opens (or continues) the CSV log file fileName; its folder is made when missing. A file
@@ -51,7 +42,6 @@ namespace Common
 					bool isNew = !File.Exists(fileName);
 					logFile = new StreamWriter(fileName, true, Encoding.UTF8);
 					logFile.AutoFlush = true;
-					logFileName = fileName;
 					if (isNew)
 					{
 						logFile.WriteLine("Time;Category;Logging;Message;Display");
@@ -129,7 +119,6 @@ namespace Common
 				}
 			}
 			logFile = null;
-			logFileName = null;
 		}
 
 		/// <summary>

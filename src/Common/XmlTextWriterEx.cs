@@ -28,11 +28,6 @@ namespace Common
             this.WriteAttributeString(name, value ? "True" : "False");
         }
 
-        public void WriteAttrInt(string name, int value)
-        {
-            this.WriteAttributeString(name, value.ToString(System.Globalization.CultureInfo.InvariantCulture));
-        }
-
         public void WriteAttrEnum(string name, System.Enum value)
         {
             this.WriteAttributeString(name, value.ToString());

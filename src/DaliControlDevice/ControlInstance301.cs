@@ -11,9 +11,6 @@ namespace DaliControlDevice
 	/// </summary>
 	public class ControlInstance301 : ElementDataItems, IScanElement
 	{
-		public const byte CmdSetShortTimer = 0x00;
-		public const byte CmdSetDoubleTimer = 0x01;
-		public const byte CmdSetRepeatTimer = 0x02;
 		public const byte CmdSetStuckTimer = 0x03;
 
 		public ValidByte p301_tShort;

@@ -110,19 +110,6 @@ namespace Spy.Panels
 		}
 
 		/// <summary>
-		/// The items the filter lets pass, in the order shown.
-		/// </summary>
-		public List<DaliItem> ShownItems
-		{
-			get
-			{
-				List<DaliItem> shown = new List<DaliItem>();
-				foreach (object o in this.listBoxItems.Items) shown.Add((DaliItem)o);
-				return shown;
-			}
-		}
-
-		/// <summary>
 		/// Live items are listed only while this is on.
 		/// </summary>
 		public bool Live

@@ -25,11 +25,6 @@ namespace Common.Controls
 			RefreshAccessLevel();
 		}
 
-		public string AccessLevelText
-		{
-			get { return label_AccessLevel.Text; }
-		}
-
 		protected override void OnLoad(EventArgs e)
 		{
 			base.OnLoad(e);

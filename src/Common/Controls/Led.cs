@@ -183,20 +183,6 @@ namespace Common.Controls
 				Redraw();
 			}
 		}
-
-		/// <summary>
-		/// The colours the lamp shows now, left and right half (right Empty: one colour).
-		/// </summary>
-		[Browsable(false)]
-		public Color CurrentColor
-		{
-			get
-			{
-				Color left, right;
-				GetColors(out left, out right);
-				return left;
-			}
-		}
 		#endregion
 
 		#region Methods

@@ -13,7 +13,6 @@ namespace Common.Forms
 	{
 		private readonly TabControl tabControl = new TabControl();
 		private readonly Button button_Close = new Button();
-		private readonly List<AboutPage_Base> pages = new List<AboutPage_Base>();
 
 		public AboutForm()
 		{
@@ -39,19 +38,6 @@ namespace Common.Forms
 			CancelButton = button_Close;
 		}
 
-		/// <summary>
-		/// The pages added, in order (a page that removed its tab stays listed).
-		/// </summary>
-		public IList<AboutPage_Base> Pages
-		{
-			get { return pages.AsReadOnly(); }
-		}
-
-		public TabControl TabControl
-		{
-			get { return tabControl; }
-		}
-
 		public void AddPage(AboutPage_Base page)
 		{
 			if (page == null)
@@ -64,7 +50,6 @@ namespace Common.Forms
 			page.TextChanged += delegate { if (page.Text.Length != 0) tabPage.Text = page.Text; };
 			tabPage.Controls.Add(page);
 			tabControl.TabPages.Add(tabPage);
-			pages.Add(page);
 		}
 	}
 }

@@ -111,20 +111,5 @@ namespace DaliCommunication.Adapter
                 return answer;
             return new SimulatorAnswer(Common.TypeReply.Invalid);
         }
-
-        /// <summary>
-        /// Simulated control gear on the given short address, or null.
-        /// </summary>
-        public DeviceTitelSymulator GetBallast(byte shortAddress)
-        {
-            if (ballastContainer == null)
-                return null;
-            foreach (DeviceTitelSymulator device in ballastContainer)
-            {
-                if (device.Address == shortAddress)
-                    return device;
-            }
-            return null;
-        }
     }
 }
