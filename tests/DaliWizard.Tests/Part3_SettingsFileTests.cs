@@ -31,7 +31,7 @@ namespace DaliWizard.Tests
 			finally
 			{
 				GlobalAccessValue.Access = before;
-				form.Dispose();
+				Part8_MainWindowTests.Dispose(form);
 				File.Delete(file);
 			}
 		}
