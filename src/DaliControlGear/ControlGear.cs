@@ -267,7 +267,7 @@ namespace DaliControlGear
 
 		public override string ToString()
 		{
-			string position = (port.Valid ? ((char)('A' + port.Wert)).ToString() : "?") + "-" + shortAddress.Wert.ToString();
+			string position = (port.Valid ? ((char)('A' + port.Wert)).ToString() : "?") + "-" + (Options.GetOptionBool("startWithOne") ? shortAddress.Wert + 1 : shortAddress.Wert).ToString();
 			ValidString t = Titel;
 			if (t != null && t.Valid && !string.IsNullOrEmpty(t.Text))
 				return t.Text + " (" + position + ")";
@@ -531,7 +531,13 @@ namespace DaliControlGear
 		private void UpdateGroupFlags()
 		{
 			if (!group0_7.Valid || !group8_15.Valid)
+			{
+				TypeValidState state = group0_7.Valid ? group8_15.ValidState : group0_7.ValidState;
+				groups.ValidState = state;
+				for (int i = 0; i < 16; i++)
+					group[i].ValidState = state;
 				return;
+			}
 			ushort mask = (ushort)(group0_7.Wert | (group8_15.Wert << 8));
 			groups.ValidWert = mask;
 			for (int i = 0; i < 16; i++)
@@ -677,7 +683,7 @@ namespace DaliControlGear
 			int dt = ControlGearDeviceType.GetDeviceTypeOfItem(parName);
 			if (dt >= 0)
 			{
-				ControlGearDeviceType element = GetDeviceTypeElement(dt) as ControlGearDeviceType;
+				ControlGearDeviceType element = GetItemOwner(parName) as ControlGearDeviceType;
 				return element != null && element.AddScanCommands(parName, sequence);
 			}
 			MemoryBank_ControlGear bank = FindMemoryBankOfItem(parName);

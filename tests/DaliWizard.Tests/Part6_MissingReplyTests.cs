@@ -1,13 +1,17 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
 using Common;
 using DaliCommunication;
 using DaliControlGear;
+using DaliControlGear.Panels;
 using Xunit;
+using Window = DaliWizard.Tests.Part8_MainWindowTests.Window;
 
 namespace DaliWizard.Tests
 {
 	/// <summary>
 	/// Part 6: the Wizard option "Show communication problems permanent" (autoResetReplayAnalyse
-	/// off) keeps a gear's missing-reply mark until Reset.
+	/// off) keeps a gear's missing-reply mark until Reset; a gear that answers gets no mark.
 	/// </summary>
 	[Collection("Bus stand-in")]
 	public class Part6_MissingReplyTests
@@ -23,6 +27,27 @@ namespace DaliWizard.Tests
 			sequence.AddTwoByteCommand(highByte, ControlGear.CmdDtr0AsShortAddress);
 			sequence.AddTwoByteCommand(highByte, ControlGear.CmdDtr0AsShortAddress);
 			Assert.Equal(TypeSequenceResult.Ok, port.SendSequenceSync(sequence));
+		}
+
+		[Fact]
+		public void TheGearListsScan_LeavesTheGearThatAnswerUnmarked()
+		{
+			using (Window window = new Window(AccessRight.ExpertIII))
+			{
+				Control panel = window.Expert<Panel_ControlGear>("toolStripMenuItem_ControlGearList", "Control_Gears");
+				ControlGearContainer container = window.Unit.controlGearContainer;
+				List<ControlGear> gear = window.Gear();
+				// the device types each gear reports, as the device search reads them
+				DataItemDiscriptorList types = new DataItemDiscriptorList();
+				types.AddItem("deviceType");
+				Assert.True(container.Scan(1, types, null));
+				Assert.True(Part8_MainWindowTests.WaitFor(() => container.Progress.IsFree() && gear.TrueForAll(g => g.deviceType.Valid), 60000), "device types read");
+				gear.ForEach(g => g.levelMin.Clear());
+				// the list's Scan asks also for the parts of device types 50-52, which these gear lack
+				Part8_MainWindowTests.Find<Button>(panel, "btn_Scan").PerformClick();
+				Assert.True(Part8_MainWindowTests.WaitFor(() => container.Progress.IsFree() && gear.TrueForAll(g => g.levelMin.Valid), 60000), "scanned");
+				Assert.DoesNotContain(gear, g => g.missingReply.Wert);
+			}
 		}
 
 		[Fact]
