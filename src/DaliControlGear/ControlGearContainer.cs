@@ -405,7 +405,8 @@ namespace DaliControlGear
 		}
 
 		/// <summary>
-		/// Reads the listed items of the gear one after the other on the worker thread.
+		/// Reads the listed items of the gear one after the other on the worker thread. A gear
+		/// with a failed read is named in errorContainer.
 		/// </summary>
 		public bool ScanDevices(List<ControlGear> devices, DataItemDiscriptorList list, ErrorContainer errorContainer, ScanResultEventHandler dlgResult)
 		{
@@ -419,6 +420,7 @@ namespace DaliControlGear
 				uint step = 0;
 				foreach (ControlGear gear in devices)
 				{
+					bool gearOk = true;
 					foreach (DataItemDiscriptor item in items)
 					{
 						if (IsAborted())
@@ -431,10 +433,12 @@ namespace DaliControlGear
 						if (!(item.ScanOnlyIfInvalid && IsValid(gear, item.Name)))
 						{
 							if (gear.ScanSync(item.Name, errorContainer) != TypeSequenceResult.Ok)
-								ok = false;
+								ok = gearOk = false;
 						}
 						progress.SetStep(0, ++step);
 					}
+					if (!gearOk && errorContainer != null)
+						errorContainer.AddError(Resource.GetString("IDS_ReadParametersFailed"), gear);
 				}
 				progress.SetStepFinished(0);
 				return delegate()

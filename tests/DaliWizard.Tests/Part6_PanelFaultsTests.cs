@@ -90,6 +90,34 @@ namespace DaliWizard.Tests
 		}
 
 		[Fact]
+		public void AScanWhileTheBusIsPoweredOffPutsItsFailureWithTheGearIntoTheErrorContainer()
+		{
+			DaliUnit_BaseExtended unit = Part6_ControlGearTests.Connect();
+			ControlGear gear = Part6_ControlGearTests.Search(unit)[0];
+			DaliPort port = (DaliPort)unit.daliPortContainer.GetElement(0);
+			port.SupplyOff();
+			try
+			{
+				Assert.True(Part8_MainWindowTests.WaitFor(() => port.daliVoltage.Valid && !port.daliVoltage.Wert, 3000), "power off");
+				// as the gear list's Scan button does
+				ErrorContainer errors = new ErrorContainer(true);
+				DataItemDiscriptorList list = new DataItemDiscriptorList();
+				list.AddItem(new DataItemDiscriptor("levelMin"));
+				bool done = false, result = true;
+				Assert.True(unit.controlGearContainer.Scan(1, list, errors, delegate(bool ok, object tag) { result = ok; done = true; }));
+				Assert.True(Part8_MainWindowTests.WaitFor(() => done, 20000), "scanned");
+				Assert.False(result);
+				ErrorContainer.ErrorItem error = Assert.Single(errors.Items, e => e.source == gear);
+				Assert.Equal(Resource.GetString("IDS_ReadParametersFailed"), error.text);
+			}
+			finally
+			{
+				port.SupplyOn();
+				Part8_MainWindowTests.WaitFor(() => port.daliVoltage.Wert, 3000);
+			}
+		}
+
+		[Fact]
 		public void CancelInTheFilterDialogLeavesTheSpyFilterAsItWas()
 		{
 			using (Panel_Spy spy = new Panel_Spy())
