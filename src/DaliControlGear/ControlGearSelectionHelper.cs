@@ -203,7 +203,7 @@ namespace DaliControlGear
 					}
 					selectElement = message.Data2 as Element;
 					selectType = selectElement == null ? string.Empty : message.Type;
-					if (enableCommunication && selectElement is ControlGear)
+					if (enableCommunication && optionControlHelper.CommandsAllowed && selectElement is ControlGear)
 						ScanProperty("level");
 					return true;
 			}

@@ -297,9 +297,12 @@ namespace Spy.Panels
 		{
 			this.listBoxItems.BeginUpdate();
 			this.listBoxItems.Items.Clear();
+			this.listBoxItems.HorizontalExtent = 0;
 			foreach (DaliItem daliItem in this.items)
 			{
-				if (FilterPass(this.filter, daliItem)) this.listBoxItems.Items.Add(daliItem);
+				if (!FilterPass(this.filter, daliItem)) continue;
+				this.listBoxItems.Items.Add(daliItem);
+				this.listBoxItems.HorizontalExtent = Math.Max(this.listBoxItems.HorizontalExtent, TextRenderer.MeasureText(this.listBoxItems.GetItemText(daliItem), this.listBoxItems.Font).Width);
 			}
 			this.listBoxItems.EndUpdate();
 			this.labelNoMatches.Visible = this.items.Count > 0 && this.listBoxItems.Items.Count == 0;
