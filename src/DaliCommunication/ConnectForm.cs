@@ -28,11 +28,11 @@ namespace DaliCommunication
 			listBox.SetBounds(10, 10, 340, 140);
 			listBox.DoubleClick += delegate { Choose(); };
 			buttonOk = new Button();
-			buttonOk.Text = "OK";
+			buttonOk.Text = Common.Resource.GetString("IDS_OK");
 			buttonOk.SetBounds(190, 160, 75, 28);
 			buttonOk.Click += delegate { Choose(); };
 			buttonCancel = new Button();
-			buttonCancel.Text = "Cancel";
+			buttonCancel.Text = Common.Resource.GetString("IDS_Cancel");
 			buttonCancel.SetBounds(275, 160, 75, 28);
 			buttonCancel.DialogResult = DialogResult.Cancel;
 			Controls.Add(listBox);

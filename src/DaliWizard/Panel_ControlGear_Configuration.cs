@@ -30,6 +30,7 @@ namespace DaliWizard
             this.tabPage_DeviceType6.Text = Resource.GetString("IDS_Led");
             this.tabPage_DeviceType7.Text = Resource.GetString("IDS_Switch");
             this.tabPage_DeviceType8.Text = Resource.GetString("IDS_ColorControl");
+            this.devType0Info.Text = Resource.GetString("IDS_DevType0Info");
 
             // Must be set before Init, which may read it; it is set again just after.
             this.controlGearSelectionHelper.IndependetCommunicationModeSupported = true;

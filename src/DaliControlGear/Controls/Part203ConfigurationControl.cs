@@ -22,6 +22,9 @@ namespace DaliControlGear.Controls
         {
             InitializeComponent();
 
+            // The designer text is a text id; the tables hold its text.
+            this.Label_StartIdentification.Text = Resource.GetString("IDS_StartIdentification");
+
             this.UpdateElement(null);
         }
 

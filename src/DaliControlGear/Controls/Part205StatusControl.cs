@@ -129,6 +129,7 @@ namespace DaliControlGear.Controls
             labelRequestAllValues.Text = Resource.GetString("IDS_RequestAllValues");
             label_ExtendedVersionNumber.Text = Resource.GetString("IDS_ExtendedVersionNumber");
 
+            groupBox_Features.Text = Resource.GetString("IDS_Features");
             check_Features0.Text = Resource.GetString("IDS_LoadOverCurrentShutdownCanBeQueried");
             check_Features1.Text = Resource.GetString("IDS_OpenCircuitDetectionCanBeQueried");
             check_Features2.Text = Resource.GetString("IDS_DetectionOfLoadDecreaseCanBeQueried");
