@@ -377,8 +377,8 @@ namespace DaliControlGear
 			Add(t, 4, "RmsLoadCurrent", 246, -1, TypeQuery.UInt16);
 			Add(t, 4, "RealLoadPower", 247, -1, TypeQuery.UInt16);
 			Add(t, 4, "LoadRating", 248, -1, TypeQuery.Byte);
-			Add(t, 4, "ReferenceRunning", 249, -1, TypeQuery.Bool);
-			Add(t, 4, "ReferenceMeasurementFailed", 250, -1, TypeQuery.Bool);
+			Add(t, 4, "ReferenceRunning", 249, -1, TypeQuery.Byte);
+			Add(t, 4, "ReferenceMeasurementFailed", 250, -1, TypeQuery.Byte);
 			// Part 206, conversion to D.C. voltage (device type 5)
 			Add(t, 5, "PhysicalMinimum", 237, -1, TypeQuery.Byte);
 			Add(t, 5, "DimmingCurve", 238, -1, TypeQuery.Byte);
@@ -412,8 +412,8 @@ namespace DaliControlGear
 			Add(t, 7, "DownSwitchOnThreshold", 244, -1, TypeQuery.Byte);
 			Add(t, 7, "DownSwitchOffThreshold", 245, -1, TypeQuery.Byte);
 			Add(t, 7, "ErrorHoldOffTime", 246, -1, TypeQuery.Byte);
-			Add(t, 7, "ReferenceRunning", 249, -1, TypeQuery.Bool);
-			Add(t, 7, "ReferenceMeasurementFailed", 250, -1, TypeQuery.Bool);
+			Add(t, 7, "ReferenceRunning", 249, -1, TypeQuery.Byte);
+			Add(t, 7, "ReferenceMeasurementFailed", 250, -1, TypeQuery.Byte);
 			Add(t, 7, "Version", 255, -1, TypeQuery.Byte);
 			// Part 209, colour control (device type 8)
 			Add(t, 8, "ColourTypeFeature", 249, -1, TypeQuery.Byte);

@@ -213,15 +213,15 @@ namespace DaliControlGear.Controls
             }
 
             // Max and min are compared as text. Unequal means the selected elements disagree. Only
-            // a common value of 1 (a yes/no item that answered yes) reads as yes; any other common
-            // value shows the same text as no value.
+            // a common value of 255 reads as yes; any other common value shows the same text as no
+            // value.
             string maxText = Convert.ToString(valueRange.wertMax);
             string minText = Convert.ToString(valueRange.wertMin);
             if (maxText != minText)
             {
                 box.Text = Resource.GetString("IDS_Different");
             }
-            else if (maxText == "1")
+            else if (maxText == "255")
             {
                 box.Text = Resource.GetString("IDS_Yes");
             }

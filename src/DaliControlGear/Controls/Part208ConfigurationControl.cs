@@ -337,12 +337,11 @@ namespace DaliControlGear.Controls
                                 }
                                 else
                                 {
-                                    // Only 1 (the yes/no item answered yes) counts as "yes".
-                                    // Any other single value, including 0, shows the same text as
-                                    // an unanswered query.
+                                    // Only raw 255 counts as "yes". Any other single value,
+                                    // including 0, shows the same text as an unanswered query.
                                     switch (maxWert)
                                     {
-                                        case "1":
+                                        case "255":
                                             Box_P208_ReferenceRunning.Text = Resource.GetString("IDS_Yes");
                                             break;
 
@@ -377,11 +376,11 @@ namespace DaliControlGear.Controls
                                 }
                                 else
                                 {
-                                    // Same rule as the running flag: 1 shows "yes", and every
+                                    // Same rule as the running flag: 255 shows "yes", and every
                                     // other agreed value shows no value.
                                     switch (maxWert)
                                     {
-                                        case "1":
+                                        case "255":
                                             Box_P208_ReferenceMeasurementFailed.Text = Resource.GetString("IDS_Yes");
                                             break;
 
