@@ -18,6 +18,7 @@ namespace DaliWizard
 		private Timer timerRefresh;
 		private DaliUnit_BaseExtended daliUnit;
 		private MessageListenerHelper messageListenerHelper;
+		private OptionControlHelper optionControlHelper;
 		/// <summary>
 		/// Set while the tree is rebuilt or selected from code, so no selection is reported.
 		/// </summary>
@@ -46,6 +47,8 @@ namespace DaliWizard
 			this.ResumeLayout(false);
 
 			this.messageListenerHelper = new MessageListenerHelper(this, new ChangeMessageEventHandler(this.DoChangeMessage), false);
+			// "Start at 1" changes the gear positions the nodes show.
+			this.optionControlHelper = new OptionControlHelper(this, delegate { this.DoChangeMessage(null); });
 		}
 
 		/// <summary>
@@ -90,6 +93,7 @@ namespace DaliWizard
 				{
 					this.messageListenerHelper.SingleConnect(this.daliUnit);
 				}
+				this.optionControlHelper.SetOptionData(this.daliUnit != null ? this.daliUnit.optionData : null);
 			}
 			this.Rebuild();
 		}
