@@ -7,7 +7,7 @@ using System.Text;
 namespace Common
 {
     /// <summary>
-    /// Writes a settings file as plain XML: root element "MirolorXmlFile", one child element per
+    /// Writes a settings file: XML with the root element "MirolorXmlFile", one child element per
     /// item, named after the item, written by the item's method (attributes first, then child
     /// elements). An item whose method fails is left out; the others are still written. The file
     /// is written to a temporary file first and then put in place; in XmlMode.Backup the previous

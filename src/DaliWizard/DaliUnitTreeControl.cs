@@ -56,11 +56,6 @@ namespace DaliWizard
 			get { return this.daliUnit; }
 		}
 
-		public TreeView TreeView
-		{
-			get { return this.treeView; }
-		}
-
 		/// <summary>
 		/// The element of the selected node (unit, container, group, gear or device). Setting it
 		/// selects the node holding that element without reporting the selection.

@@ -116,14 +116,6 @@ namespace Spy.Panels
 		}
 
 		/// <summary>
-		/// All items held, filtered or not.
-		/// </summary>
-		public List<DaliItem> Items
-		{
-			get { return this.items; }
-		}
-
-		/// <summary>
 		/// Live items are listed only while this is on.
 		/// </summary>
 		public bool Live
@@ -159,11 +151,6 @@ namespace Spy.Panels
 				}
 				this.buttonRecord.Checked = this.spyFileManager.Open;
 			}
-		}
-
-		public SpyFileManager SpyFileManager
-		{
-			get { return this.spyFileManager; }
 		}
 
 		#endregion properties

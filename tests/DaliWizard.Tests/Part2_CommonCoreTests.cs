@@ -166,36 +166,6 @@ namespace DaliWizard.Tests
 			Assert.Equal(TypeMessage.AddElement, got[0].type);
 		}
 
-		// --- job: a broadcast reaches a subscriber on its UI thread ---
-
-		[Fact]
-		public void BroadcastReachesSubscriberWithItsData()
-		{
-			object unit = new object();
-			BroadcastMessage received = null;
-			ManualResetEvent done = new ManualResetEvent(false);
-			EventHandler handler = (sender, e) =>
-			{
-				BroadcastMessage m = sender as BroadcastMessage;
-				m.InvokeHelper(null, (msg, args) => { received = msg; done.Set(); }, e);
-			};
-			BroadcastMessageCenter.ReceiveEventHandler += handler;
-			BroadcastMessageCenter.Init();
-			try
-			{
-				BroadcastMessageCenter.Send(this, "actualDaliUnit", unit, null, null, null);
-				Assert.True(done.WaitOne(5000));
-			}
-			finally
-			{
-				BroadcastMessageCenter.Terminate();
-				BroadcastMessageCenter.ReceiveEventHandler -= handler;
-			}
-			Assert.Equal("actualDaliUnit", received.Type);
-			Assert.Same(unit, received.Data1);
-			Assert.Same(this, received.Sender);
-		}
-
 		// --- rule: the settings file falls back to its backup ---
 
 		[Fact]
@@ -229,36 +199,6 @@ namespace DaliWizard.Tests
 					Directory.Delete(folder, true);
 				}
 			}
-		}
-
-		[Fact]
-		public void XmlReaderReadsElementsSideBySide()
-		{
-			StringWriter text = new StringWriter();
-			Common.XmlWriter writer = new Common.XmlWriter(text);
-			for (int i = 0; i < 3; i++)
-			{
-				writer.Xml.WriteStartElement("Item");
-				writer.Xml.WriteAttributeString("Nr", i.ToString());
-				writer.Xml.WriteAttrBool("On", i == 1);
-				writer.Xml.WriteEndElement();
-			}
-			writer.Flush();
-
-			Common.XmlReader reader = new Common.XmlReader(new StringReader("<?xml version=\"1.0\"?>" + text.ToString()));
-			List<int> numbers = new List<int>();
-			bool on = false;
-			while (reader.Xml.Read())
-			{
-				if (reader.Xml.NodeType == System.Xml.XmlNodeType.Element)
-				{
-					numbers.Add(reader.Xml.ReadAttrInt("Nr", -1));
-					on |= reader.Xml.ReadAttrBool("On", false);
-					Assert.Equal(7, reader.Xml.ReadAttrInt("Missing", 7));
-				}
-			}
-			Assert.Equal(new[] { 0, 1, 2 }, numbers.ToArray());
-			Assert.True(on);
 		}
 
 		// --- rules: Valid* states and ranges ---

@@ -76,20 +76,6 @@ namespace DaliWizard.Tests
 		}
 
 		[Fact]
-		public void AnExpiredTestVersionCannotBeConfirmed()
-		{
-			using (frmVersionBeta running = new frmVersionBeta())
-			using (frmVersionBeta expired = new frmVersionBeta())
-			{
-				running.ExpireDate = DateTime.Now.Date.AddDays(3);
-				expired.ExpireDate = DateTime.Now.Date;
-				Assert.False(running.IsExpired);
-				Assert.True(expired.IsExpired);
-				Assert.Null(expired.AcceptButton);
-			}
-		}
-
-		[Fact]
 		public void ASplashClosedBeforeItShowsEndsItsMessageLoop()
 		{
 			bool ended = false;

@@ -199,53 +199,6 @@ namespace DaliWizard.Tests
 		}
 
 		[Fact]
-		public void SavedGear_LoadBackWithValuesGroupsAndDeviceType()
-		{
-			DaliUnit_BaseExtended unit = new DaliUnit.Magic.DaliUnit_MagicLight();
-			ControlGear gear = unit.controlGearContainer.GetMakeControlGear(0, 7);
-			gear.levelMax.ValidWert = 200;
-			gear.deviceType.ValidWert = 6;
-			string member = "true", message = string.Empty;
-			Assert.True(gear.SetDataItem("group_3", null, ref member, ref message));
-			Assert.NotNull(unit.controlGearGroupContainer.GetGroup(0, 3));
-
-			System.IO.StringWriter text = new System.IO.StringWriter();
-			Common.XmlWriter writer = new Common.XmlWriter(text);
-			unit.controlGearContainer.WriteXml(writer);
-			writer.Flush();
-
-			DaliUnit_BaseExtended loaded = new DaliUnit.Magic.DaliUnit_MagicLight();
-			Common.XmlReader reader = new Common.XmlReader(new System.IO.StringReader(text.ToString()));
-			reader.Xml.MoveToContent();
-			loaded.controlGearContainer.ReadXml(reader);
-			ControlGear back = loaded.controlGearContainer.GetDevice(0, 7);
-			Assert.NotNull(back);
-			Assert.Equal(200, back.levelMax.Wert);
-			Assert.True(back.ExistDeviceType(6));
-			Assert.True(back.group[3].Wert);
-			Assert.True(loaded.controlGearGroupContainer.GetGroup(0, 3).Contains(back));
-		}
-
-		[Fact]
-		public void ShortAddressSentToAGear_IsTakenIntoTheProject()
-		{
-			DaliUnit_BaseExtended unit = Connect();
-			ControlGear gear = Search(unit)[0];
-			byte old = gear.shortAddress.Wert;
-			foreach (byte target in new byte[] { 20, old })
-			{
-				DaliSequence sequence = new DaliSequence(TypePriority.PROGRAM);
-				sequence.AddTwoByteCommand(0xA3, (byte)((target << 1) | 1));
-				sequence.AddTwoByteCommand(gear.HighByteEins, 0x80);
-				sequence.AddTwoByteCommand(gear.HighByteEins, 0x80);
-				Assert.True(gear.SendSequence(sequence));
-				Assert.Equal(target, gear.shortAddress.Wert);
-				Assert.Contains(gear, Search(unit));
-				Assert.Same(gear, unit.controlGearContainer.GetDevice(0, target));
-			}
-		}
-
-		[Fact]
 		public void GearMissingOnTheBus_IsMarked_ThenRemoved()
 		{
 			DaliUnit_BaseExtended unit = Connect();

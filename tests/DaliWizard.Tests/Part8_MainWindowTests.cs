@@ -248,26 +248,62 @@ namespace DaliWizard.Tests
 			}
 		}
 
-		[Fact]
-		public void TheMainPanelsAreDockedAtTheStartAndTheExpertPanelsWaitBehindTheirRight()
+		/// <summary>
+		/// Runs the job without the settings file and its backup copy (the file can hold rights and
+		/// a layout), which are put back after it.
+		/// </summary>
+		private static void WithoutSettingsFile(Action job)
 		{
-			MainForm form = Open();
+			string[] files = { SettingsFile, SettingsFile + ".bak" };
+			byte[][] kept = files.Select(f => File.Exists(f) ? File.ReadAllBytes(f) : null).ToArray();
 			try
 			{
-				foreach (string id in new[] { "IDS_Panel_Wizard", "IDS_Panel_LightLevelSimpleControl", "IDS_Panel_ControlGear_Configuration", "IDS_Panel_ControlGear_State", "IDS_Panel_Addressing", "Spy" })
-				{
-					Assert.False(form.twManager.GetPanelById(id).IsHidden);
-					Assert.Same(form.twManager.GetPanelById("IDS_DALI_Tree").DockPanel, form.twManager.GetPanelById(id).DockPanel);
-				}
-				if (!GlobalAccessValue.CheckAccess(AccessRight.ExpertIII))
-				{
-					Assert.True(form.twManager.GetPanelById("Control_Gears").IsHidden);
-					Assert.False(Field<ToolStripDropDownButton>(form, "toolStripDropDownButton_ExpertPanal").Visible);
-				}
+				foreach (string f in files) File.Delete(f);
+				job();
 			}
 			finally
 			{
-				Dispose(form);
+				for (int i = 0; i < files.Length; i++)
+				{
+					if (kept[i] != null) File.WriteAllBytes(files[i], kept[i]);
+					else File.Delete(files[i]);
+				}
+			}
+		}
+
+		[Fact]
+		public void TheMainPanelsAreDockedAtTheStartAndTheExpertPanelsWaitBehindTheirRight()
+		{
+			AccessRight before = GlobalAccessValue.Access;
+			try
+			{
+				WithoutSettingsFile(delegate
+				{
+					foreach (AccessRight access in new[] { AccessRight.None, AccessRight.ExpertIII })
+					{
+						GlobalAccessValue.Access = access;
+						MainForm form = Open();
+						try
+						{
+							foreach (string id in new[] { "IDS_Panel_Wizard", "IDS_Panel_LightLevelSimpleControl", "IDS_Panel_ControlGear_Configuration", "IDS_Panel_ControlGear_State", "IDS_Panel_Addressing", "Spy" })
+							{
+								Assert.False(form.twManager.GetPanelById(id).IsHidden);
+								Assert.Same(form.twManager.GetPanelById("IDS_DALI_Tree").DockPanel, form.twManager.GetPanelById(id).DockPanel);
+							}
+							// the expert menu shows with the right only; the expert panels start hidden
+							Assert.Equal(access == AccessRight.ExpertIII, Field<ToolStripDropDownButton>(form, "toolStripDropDownButton_ExpertPanal").Visible);
+							Assert.True(form.twManager.GetPanelById("Control_Gears").IsHidden);
+						}
+						finally
+						{
+							Dispose(form);
+						}
+					}
+				});
+			}
+			finally
+			{
+				GlobalAccessValue.Access = before;
 			}
 		}
 
@@ -282,56 +318,50 @@ namespace DaliWizard.Tests
 		[Fact]
 		public void LanguageOptionsPanelDataAndLayoutSavedOnCloseComeBackOnTheNextStart()
 		{
-			// the settings file and its backup copy are put aside and restored after the test
-			string[] files = { SettingsFile, SettingsFile + ".bak" };
-			byte[][] kept = files.Select(f => File.Exists(f) ? File.ReadAllBytes(f) : null).ToArray();
-			string language = Common.ResourceManager.Language;
-			OptionData options = Options.PropOptionData;
-			bool startWithOne = options.startWithOne.Wert;
-			MainForm form = null;
-			try
+			WithoutSettingsFile(delegate
 			{
-				// the first start without a settings file, in English
-				foreach (string f in files) File.Delete(f);
-				Common.ResourceManager.Language = "en-US";
-				form = Open();
-				bool fixedBefore = AddressingData(form).RandomAddressFixed;
-				AddressingData(form).RandomAddressFixed = !fixedBefore;
-				form.twManager.Hide("IDS_Panel_Addressing");
-				options.startWithOne.ValidWert = !startWithOne;
-				// German from the language button: the choice takes effect at the next start
-				Field<ToolStripDropDownButton>(form, "toolStripButton_Language").DropDownItems[1].PerformClick();
-				Assert.Contains(Resource.GetString("IDS_RestartSoftwareLanguage"), Log(form));
-				Assert.Equal("Control gear state", form.twManager.GetPanelById("IDS_Panel_ControlGear_State").TabText);
-				form.Close();
-				Dispose(form);
-				options.startWithOne.ValidWert = startWithOne;
-
-				form = Open();
-				Assert.Equal("Gerätestatus", form.twManager.GetPanelById("IDS_Panel_ControlGear_State").TabText);
-				Assert.Equal(!startWithOne, options.startWithOne.Wert);
-				Assert.True(form.twManager.GetPanelById("IDS_Panel_Addressing").IsHidden);
-				Assert.Equal(!fixedBefore, AddressingData(form).RandomAddressFixed);
-				Assert.False(form.twManager.GetPanelById("IDS_Panel_Wizard").IsHidden);
-				// reset layout: nothing of this layout is kept, the next start shows the default
-				Click(form, "toolStripButton_ResetLayout_Click");
-				form.Close();
-				Dispose(form);
-
-				form = Open();
-				Assert.False(form.twManager.GetPanelById("IDS_Panel_Addressing").IsHidden);
-			}
-			finally
-			{
-				if (form != null) Dispose(form);
-				Common.ResourceManager.Language = language;
-				options.startWithOne.ValidWert = startWithOne;
-				for (int i = 0; i < files.Length; i++)
+				string language = Common.ResourceManager.Language;
+				OptionData options = Options.PropOptionData;
+				bool startWithOne = options.startWithOne.Wert;
+				MainForm form = null;
+				try
 				{
-					if (kept[i] != null) File.WriteAllBytes(files[i], kept[i]);
-					else File.Delete(files[i]);
+					// the first start without a settings file, in English
+					Common.ResourceManager.Language = "en-US";
+					form = Open();
+					bool fixedBefore = AddressingData(form).RandomAddressFixed;
+					AddressingData(form).RandomAddressFixed = !fixedBefore;
+					form.twManager.Hide("IDS_Panel_Addressing");
+					options.startWithOne.ValidWert = !startWithOne;
+					// German from the language button: the choice takes effect at the next start
+					Field<ToolStripDropDownButton>(form, "toolStripButton_Language").DropDownItems[1].PerformClick();
+					Assert.Contains(Resource.GetString("IDS_RestartSoftwareLanguage"), Log(form));
+					Assert.Equal("Control gear state", form.twManager.GetPanelById("IDS_Panel_ControlGear_State").TabText);
+					form.Close();
+					Dispose(form);
+					options.startWithOne.ValidWert = startWithOne;
+
+					form = Open();
+					Assert.Equal("Gerätestatus", form.twManager.GetPanelById("IDS_Panel_ControlGear_State").TabText);
+					Assert.Equal(!startWithOne, options.startWithOne.Wert);
+					Assert.True(form.twManager.GetPanelById("IDS_Panel_Addressing").IsHidden);
+					Assert.Equal(!fixedBefore, AddressingData(form).RandomAddressFixed);
+					Assert.False(form.twManager.GetPanelById("IDS_Panel_Wizard").IsHidden);
+					// reset layout: nothing of this layout is kept, the next start shows the default
+					Click(form, "toolStripButton_ResetLayout_Click");
+					form.Close();
+					Dispose(form);
+
+					form = Open();
+					Assert.False(form.twManager.GetPanelById("IDS_Panel_Addressing").IsHidden);
 				}
-			}
+				finally
+				{
+					if (form != null) Dispose(form);
+					Common.ResourceManager.Language = language;
+					options.startWithOne.ValidWert = startWithOne;
+				}
+			});
 		}
 
 		[Fact]

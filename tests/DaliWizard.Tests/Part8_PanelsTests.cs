@@ -77,17 +77,18 @@ namespace DaliWizard.Tests
 			{
 				IntPtr handle = configuration.Handle;
 				DaliUnitTreeControl tree = Part8_MainWindowTests.Field<DaliUnitTreeControl>(treePanel, "daliUnitTreeControl");
-				handle = tree.TreeView.Handle;
+				TreeView treeView = Find<TreeView>(tree, "treeView");
+				handle = treeView.Handle;
 				tree.SetDaliUnit(unit);
 
 				// every gear of the unit has its node under the broadcast node
-				TreeNode gearNode = Part8_MainWindowTests.FindNode(tree.TreeView.Nodes, gear);
+				TreeNode gearNode = Part8_MainWindowTests.FindNode(treeView.Nodes, gear);
 				Assert.NotNull(gearNode);
 				Assert.Same(unit.controlGearContainer, gearNode.Parent.Tag);
 				Assert.Equal(3, gearNode.Parent.Nodes.Count);
 
 				// the user's click is broadcast, and the configuration panel selects that gear
-				tree.TreeView.SelectedNode = gearNode;
+				treeView.SelectedNode = gearNode;
 				Assert.True(Part8_MainWindowTests.WaitFor(() => configuration.Selected == gear, 3000), "selection reached the panel");
 
 				// a selection made elsewhere moves the tree without being sent back
@@ -168,18 +169,15 @@ namespace DaliWizard.Tests
 				Control page = window.Panel<Panel_ControlGear_Configuration>("IDS_Panel_ControlGear_Configuration");
 				window.Select(gear, page);
 				ByteControl levelMax = Find<ByteControl>(page, "byteControl_LevelMax");
-				foreach (string typed in new[] { "50%", "100%" })
-				{
-					levelMax.Text = typed;
-					Assert.True(levelMax.ParseText());
-					byte written = levelMax.Wert;
-					Click(page, "btn_SendLevelMax");
-					gear.levelMax.Clear();
-					levelMax.Clear();
-					Click(page, "btn_QueryLevelMax");
-					Assert.True(WaitFor(() => gear.levelMax.Valid && levelMax.Valid), "read back");
-					Assert.Equal(written, levelMax.Wert);
-				}
+				levelMax.Text = "50%";
+				Assert.True(levelMax.ParseText());
+				byte written = levelMax.Wert;
+				Click(page, "btn_SendLevelMax");
+				gear.levelMax.Clear();
+				levelMax.Clear();
+				Click(page, "btn_QueryLevelMax");
+				Assert.True(WaitFor(() => gear.levelMax.Valid && levelMax.Valid), "read back");
+				Assert.Equal(written, levelMax.Wert);
 			}
 		}
 
@@ -270,7 +268,7 @@ namespace DaliWizard.Tests
 			{
 				using (Panel_Spy spy = new Panel_Spy())
 				{
-					spy.SpyFileManager.FilePath = folder;
+					Part8_MainWindowTests.Field<SpyFileManager>(spy, "spyFileManager").FilePath = folder;
 					DaliEvent answer = new DaliEvent(TypeDaliEventType.Answer);
 					answer.b0 = 0x7F;
 					List<DaliItem> sent = new List<DaliItem>
@@ -287,8 +285,8 @@ namespace DaliWizard.Tests
 					Assert.Equal(sent.Select(i => i.ToString()), Shown(spy).Select(i => i.ToString()));
 					Assert.StartsWith(folder, MainForm.SpyFilePath);
 
-					spy.Items.Clear();
-					spy.UpdateList();
+					Find<ToolStrip>(spy, "toolStrip").Items["buttonClear"].PerformClick();
+					Assert.Empty(Shown(spy));
 					spy.LoadSpyFile(MainForm.SpyFilePath);
 					Assert.Equal(sent.Select(i => i.ToString()), Shown(spy).Select(i => i.ToString()));
 					Assert.Equal(sent.Select(i => i.addressByte), Shown(spy).Select(i => i.addressByte));

@@ -121,15 +121,6 @@ namespace Common.Controls
 				bar.Invalidate();
 			}
 		}
-
-		/// <summary>
-		/// The percentage shown now.
-		/// </summary>
-		[Browsable(false)]
-		public int Percent
-		{
-			get { return percent; }
-		}
 		#endregion
 
 		#region Methods

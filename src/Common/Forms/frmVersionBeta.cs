@@ -56,11 +56,6 @@ namespace Common.Forms
 			get { return expireDate != null && DateTime.Now.Date >= expireDate.Value.Date; }
 		}
 
-		public string Message
-		{
-			get { return label_Message.Text; }
-		}
-
 		private void UpdateMessage()
 		{
 			string text = "This is a test version and not released for productive use.";
