@@ -1,14 +1,9 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using Common;
 using Common.Controls;
-using DaliControlGear;
-using DaliWizard.Panels;
-using Spy.Panels;
 using Xunit;
-using Window = DaliWizard.Tests.Part8_MainWindowTests.Window;
 
 namespace DaliWizard.Tests
 {
@@ -108,30 +103,5 @@ namespace DaliWizard.Tests
 			}
 		}
 
-		[Fact]
-		public void WithNoCommandsAllowedSelectingAGearSendsNoQuery()
-		{
-			OptionData options = Options.PropOptionData;
-			bool commands = options.sendCommandsAllowed.Wert, configuration = options.sendConfigurationCommandsAllowed.Wert;
-			using (Window window = new Window(AccessRight.ExpertI))
-			{
-				try
-				{
-					ControlGear gear = window.Gear()[0];
-					Control panel = window.Panel<Panel_LightLevelControl>("IDS_Panel_LightLevelSimpleControl");
-					Part8_MainWindowTests.Find<System.Windows.Forms.RadioButton>(window.Panel<Panel_Wizard>("IDS_Panel_Wizard"), "Release0RB").PerformClick();
-					ListBox spy = Part8_MainWindowTests.Find<ListBox>(window.Panel<Panel_Spy>("Spy"), "listBoxItems");
-					int listed = spy.Items.Count;
-
-					window.Select(gear, panel);
-					Assert.False(Part8_MainWindowTests.WaitFor(() => spy.Items.Count > listed, 2000), "a frame went out");
-				}
-				finally
-				{
-					options.sendCommandsAllowed.ValidWert = commands;
-					options.sendConfigurationCommandsAllowed.ValidWert = configuration;
-				}
-			}
-		}
 	}
 }

@@ -101,7 +101,7 @@ namespace DaliWizard.Tests
 		}
 
 		[Fact]
-		public void TheWizardsAllowedCommandsEnableAndDisableTheConfigurationButtons()
+		public void TheWizardsAllowedCommandsEnableAndDisableTheConfigurationButtonsAndSelectionQueries()
 		{
 			OptionData options = Options.PropOptionData;
 			bool commands = options.sendCommandsAllowed.Wert, configuration = options.sendConfigurationCommandsAllowed.Wert;
@@ -110,9 +110,17 @@ namespace DaliWizard.Tests
 			{
 				try
 				{
+					List<ControlGear> gear = window.Gear();
+					Control wizard = window.Panel<Panel_Wizard>("IDS_Panel_Wizard");
+					// "none": a selection sends no query
+					Find<System.Windows.Forms.RadioButton>(wizard, "Release0RB").PerformClick();
+					ListBox spy = Find<ListBox>(window.Panel<Panel_Spy>("Spy"), "listBoxItems");
+					int listed = spy.Items.Count;
+					window.Select(gear[1], window.Panel<Panel_LightLevelControl>("IDS_Panel_LightLevelSimpleControl"));
+					Assert.False(Part8_MainWindowTests.WaitFor(() => spy.Items.Count > listed, 2000), "a frame went out");
+
 					Control page = window.Panel<Panel_ControlGear_Configuration>("IDS_Panel_ControlGear_Configuration");
 					window.Select(window.Gear()[0], page);
-					Control wizard = window.Panel<Panel_Wizard>("IDS_Panel_Wizard");
 
 					// "queries only": the page still queries, but sends no configuration
 					Find<System.Windows.Forms.RadioButton>(wizard, "Release1RB").PerformClick();
