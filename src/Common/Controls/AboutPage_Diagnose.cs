@@ -229,6 +229,7 @@ namespace Common.Controls
                         progressDiagnose.Value = progressDiagnose.Maximum = 0;
 
                         this.buttonExplorePath.Enabled = true;
+                        this.button_DiagnoseFileCreate.Enabled = true;
                     }
                     else
                     {
@@ -316,6 +317,7 @@ namespace Common.Controls
                     }
 
                     this.buttonExplorePath.Enabled = false;
+                    this.button_DiagnoseFileCreate.Enabled = false;
                     diagnoseFilePath.Enabled = true;
                     diagnoseFilePath.Text = String.Empty;
                     listBoxInfo.Enabled = true;
