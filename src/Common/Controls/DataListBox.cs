@@ -144,6 +144,7 @@ namespace Common.Controls
 			set
 			{
 				actData.name = value;
+				OnDataListBoxEntryChanged();
 			}
 		}
 
@@ -168,6 +169,7 @@ namespace Common.Controls
 			set
 			{
 				actData.data = value;
+				OnDataListBoxEntryChanged();
 			}
 		}
 
@@ -360,9 +362,9 @@ namespace Common.Controls
 
 			List.Insert(index, value);
 
-			if (einfuegenMitStandardDatumsErhoehen && ((DataListBoxEntry)(List[index + 1])).Data != neuDatum)
+			if (einfuegenMitStandardDatumsErhoehen && ((DataListBoxEntry)(List[index])).Data != neuDatum)
 			{
-				((DataListBoxEntry)(List[index + 1])).Data = neuDatum;
+				((DataListBoxEntry)(List[index])).Data = neuDatum;
 			}
 		}
 
@@ -570,7 +572,7 @@ namespace Common.Controls
 		/// <param name="newValue">newValue</param>
 		protected override void OnSetComplete(int index, Object oldValue, Object newValue)
 		{
-			// Reassigning the same instance raises no event. The change is reported as ItemAdded
+			// Reassigning the same instance raises no event. The change is reported as ItemChanged
 			// at that index.
 			if (oldValue != newValue)
 			{
@@ -578,7 +580,7 @@ namespace Common.Controls
 				DataListBoxEntry newEntry = (DataListBoxEntry)newValue;
 				oldEntry.Parent = null;
 				newEntry.Parent = this;
-				this.OnListChanged(new ListChangedEventArgs(ListChangedType.ItemAdded, index));
+				this.OnListChanged(new ListChangedEventArgs(ListChangedType.ItemChanged, index));
 			}
 		}
 		#endregion
