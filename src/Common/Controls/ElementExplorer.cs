@@ -39,7 +39,7 @@ namespace Common.Controls
 			label_ToString.Text = "";
 			listView_User.Items.Clear();
 			listView_DataItem.Items.Clear();
-			listView_Container.Items.Clear();
+			ContainerClear();
 			btn_ContainerClear.Enabled = false;
 			// The listener is disconnected from the old element before it is connected to the new
 			// one, so messages from the previous element no longer reach this panel.
@@ -87,7 +87,7 @@ namespace Common.Controls
 				switch(message.type)
 				{
 					case TypeMessage.ClearContainer:
-						listView_Container.Items.Clear();
+						ContainerClear();
 						break;
 					case TypeMessage.RemoveElement:
 						// actualElement is now not existent
@@ -288,6 +288,20 @@ namespace Common.Controls
 				item.SubItems.Add(element.ToString());
 				listView_Container.Items.Add(item);
 			}
+		}
+		//# ContainerClear
+		private
+		void	ContainerClear()
+		{
+			foreach(ListViewItem item in listView_Container.Items)
+			{
+			ContainerItem containerItem = item.Tag as ContainerItem;
+				if(containerItem != null)
+				{
+					containerItem.element.changeMessageListener.OnChangeMessage -= containerItem.on_ChangeMessage;
+				}
+			}
+			listView_Container.Items.Clear();
 		}
 		//# ContainerRemoveElement
 		private
