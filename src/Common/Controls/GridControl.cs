@@ -115,7 +115,9 @@ namespace Common.Controls
       // Failures such as an out-of-range index are ignored.
       try
       {
+        Control ctrlRemove = this.Controls[parIndex];
         this.Controls.RemoveAt(parIndex);
+        ctrlRemove.Dispose();
       }
       catch { }
     }
