@@ -232,17 +232,24 @@ namespace Common.Controls
 							{
 								// Resetting the attributes lets a read-only file be deleted.
 								// Failures here are ignored, and CreateText below then overwrites
-								// the file or fails into the outer catch.
+								// the file or fails and the error is shown to the user.
 								File.SetAttributes(fileName, FileAttributes.Normal);
 								File.Delete(fileName);
 							}
 						}
 						catch{}
 
-						using(TextWriter tw = File.CreateText(fileName))
+						try
 						{
-							// WriteLine adds a line terminator after the document text.
-							tw.WriteLine(this.webBrowser1.DocumentText);
+							using(TextWriter tw = File.CreateText(fileName))
+							{
+								// WriteLine adds a line terminator after the document text.
+								tw.WriteLine(this.webBrowser1.DocumentText);
+							}
+						}
+						catch(Exception ex)
+						{
+							MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 						}
 					}
 				}
