@@ -21,7 +21,7 @@ namespace Common.Controls
         private delegate void TypDlgUpdateColorValue(double parValue);
 
         /// <summary>
-        /// Set while SetValue runs without events. Writing numericValue.Value raises the box's
+        /// Set while SetValue writes the box. Writing numericValue.Value raises the box's
         /// ValueChanged, and this flag stops that from re-running SetValue and raising
         /// OnValueChange.
         /// </summary>
@@ -422,7 +422,7 @@ namespace Common.Controls
 
                 // Calculate new values
                 double ratio = (val - Minimum) / (Maximum - Minimum);
-                this.ignoreChange = !callEvent;
+                this.ignoreChange = true;
                 this.dataDouble = val;
 
                 // Keeps the blend between the two end colours even when val lies outside
@@ -500,7 +500,7 @@ namespace Common.Controls
                 if (!ignoreChange)
                 {
                     // Handles a value typed into the box and is skipped while SetValue writes the
-                    // box without events.
+                    // box.
                     parValue = this.GetValidValue(parValue);
 
                     this.SetValue(parValue, true, true);
