@@ -13,6 +13,7 @@ namespace Common.Controls
     protected override void OnLeave(EventArgs e)
     {
       CallValueChanged();
+      base.OnLeave(e);
     }
 
     protected override bool ProcessCmdKey(ref Message m, Keys k)
