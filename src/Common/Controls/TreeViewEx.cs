@@ -234,6 +234,7 @@ namespace Common.Controls
                     {
                         tNode = NextNode(this.tnCurrent);
                         this.SelectByKey(tNode, false, e.Modifiers);
+                        if (e.Modifiers == Keys.None) this.SelectByKey(tNode, true, Keys.None);
                         // Updated after SelectByKey, so the cursor follows the key even when Ctrl
                         // toggles the node off.
                         this.tnCurrent = tNode;
@@ -246,6 +247,7 @@ namespace Common.Controls
                     {
                         tNode = PrevNode(this.tnCurrent);
                         this.SelectByKey(tNode, false, e.Modifiers);
+                        if (e.Modifiers == Keys.None) this.SelectByKey(tNode, true, Keys.None);
                         this.tnCurrent = tNode;
                     }
                     break;
