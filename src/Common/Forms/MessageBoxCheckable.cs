@@ -209,7 +209,8 @@ namespace Common.Forms
 					}
 					else if (defaultButton == MessageBoxDefaultButton.Button2)
 					{
-						cancelB1.TabIndex = 1;
+						cancelB1.TabIndex = 0;
+						okB1.TabIndex = 1;
 					}
 					break;
 				case MessageBoxButtons.YesNo:
@@ -244,7 +245,8 @@ namespace Common.Forms
 					}
 					else if (defaultButton == MessageBoxDefaultButton.Button2)
 					{
-						noB.TabIndex = 1;
+						noB.TabIndex = 0;
+						yesB.TabIndex = 1;
 					}
 					break;
 				case MessageBoxButtons.YesNoCancel:
@@ -288,11 +290,14 @@ namespace Common.Forms
 					}
 					else if (defaultButton == MessageBoxDefaultButton.Button2)
 					{
-						noB1.TabIndex = 1;
+						noB1.TabIndex = 0;
+						yesB1.TabIndex = 1;
 					}
 					else if (defaultButton == MessageBoxDefaultButton.Button3)
 					{
-						cancelB2.TabIndex = 1;
+						cancelB2.TabIndex = 0;
+						yesB1.TabIndex = 1;
+						noB1.TabIndex = 2;
 					}
 					break;
 				case MessageBoxButtons.RetryCancel:
@@ -327,7 +332,8 @@ namespace Common.Forms
 					}
 					else if (defaultButton == MessageBoxDefaultButton.Button2)
 					{
-						cancelB3.TabIndex = 1;
+						cancelB3.TabIndex = 0;
+						retryB.TabIndex = 1;
 					}
 					break;
 				case MessageBoxButtons.AbortRetryIgnore:
@@ -369,11 +375,14 @@ namespace Common.Forms
 					}
 					else if (defaultButton == MessageBoxDefaultButton.Button2)
 					{
-						retryB1.TabIndex = 1;
+						retryB1.TabIndex = 0;
+						abortB.TabIndex = 1;
 					}
 					else if (defaultButton == MessageBoxDefaultButton.Button3)
 					{
-						ignoreB.TabIndex = 1;
+						ignoreB.TabIndex = 0;
+						abortB.TabIndex = 1;
+						retryB1.TabIndex = 2;
 					}
 					break;
 			}
@@ -385,6 +394,7 @@ namespace Common.Forms
 				C.Text = checkBoxText;
 				C.AutoSize = true;
 				C.Checked = checkBoxDefault;
+				M.isChecked = checkBoxDefault;
 				// The checkbox goes in row 3, above the buttons in row 5. Row 4 is given a fixed
 				// 14 px so it stays a gap between them.
 				M.tableLayoutPanel1.Controls.Add(C, 1, 3);
@@ -397,7 +407,8 @@ namespace Common.Forms
 
 			// The checkbox state rides in bit 4096 on top of the DialogResult value, so one result
 			// carries both. For example, Yes (6) with the box ticked gives 6 | 4096 = 4102, and
-			// unticked gives 6. The bit is taken from isChecked, which only check_changed writes.
+			// unticked gives 6. The bit is taken from isChecked, which starts at the checkbox default
+			// and is then updated by check_changed.
 			return (DialogResultEx)((int)(target == null ? M.ShowDialog() : M.ShowDialog(target)) | (M.isChecked ? 4096 : 0));
 		}
 
