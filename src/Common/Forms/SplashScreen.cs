@@ -129,6 +129,7 @@ namespace Common.Forms
 					if (worker != null)
 					{
 						worker.DoWork += new DoWorkEventHandler(backgroundWorker2_DoWork);
+						worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorker2_RunWorkerCompleted);
 						worker.WorkerSupportsCancellation = true;
 					}
 
@@ -164,6 +165,15 @@ namespace Common.Forms
 			}
 			catch
 			{
+			}
+		}
+
+		private static void backgroundWorker2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			// Runs on the dialog's thread inside the modal loop, so the splash closes however the process ended.
+			if (splashForm != null)
+			{
+				splashForm.DialogResult = DialogResult.OK;
 			}
 		}
 
