@@ -432,16 +432,15 @@ namespace Common
 					{
 						if (Options.PropOptionData.startWithOne.Wert)
 						{
-							// Value.ToString is called on every row's address cell, so each row is
-							// expected to hold an address value here.
-							if (DALIReport.Rows[i].Cells["shortAddress"].Value.ToString() == (shortAdress + 1).ToString())
+							// Rows whose address cell holds no value do not match any address.
+							if (DALIReport.Rows[i].Cells["shortAddress"].Value?.ToString() == (shortAdress + 1).ToString())
 							{
 								DALIReport.Rows[i].HeaderCell.Value = deviceTitel.Titel.Text;
 							}
 						}
 						else
 						{
-						    if (DALIReport.Rows[i].Cells["shortAddress"].Value.ToString() == shortAdress.ToString())
+						    if (DALIReport.Rows[i].Cells["shortAddress"].Value?.ToString() == shortAdress.ToString())
 							{
 								DALIReport.Rows[i].HeaderCell.Value = deviceTitel.Titel.Text;
 							}
@@ -465,14 +464,14 @@ namespace Common
 						
 						if (Options.PropOptionData.startWithOne.Wert)
 						{
-							if (DALIReport.Rows[i].Cells["shortAddress"].Value.ToString() == (shortAdress + 1).ToString())
+							if (DALIReport.Rows[i].Cells["shortAddress"].Value?.ToString() == (shortAdress + 1).ToString())
 							{
 								DALIReport.Rows[i].HeaderCell.Value = controlGearConfig.Titel.Text;
 							}
 						}
 						else
 						{
-							if (DALIReport.Rows[i].Cells["shortAddress"].Value.ToString() == shortAdress.ToString())
+							if (DALIReport.Rows[i].Cells["shortAddress"].Value?.ToString() == shortAdress.ToString())
 							{
 								DALIReport.Rows[i].HeaderCell.Value = controlGearConfig.Titel.Text;
 							}
@@ -690,7 +689,7 @@ namespace Common
 								{
 									DataItemDiscriptor dataIDescriptor = (DataItemDiscriptor)dataItem;
 									StringObject stringObject = controlGear.GetDataItemStringObject(dataIDescriptor);
-									if ((stringObject != null) && dataItemDescriptorListSelected.Contains(dataIDescriptor.ToString()))
+									if ((stringObject != null) && dataItemDescriptorListSelected.Contains(dataIDescriptor.ToString()) && dataIDescriptor.ToString() != "shortAddress")
 									{
 										this.DALIReport.Rows[row].Cells[dataIDescriptor.ToString()].Value = stringObject.text; 
 									}
@@ -719,7 +718,7 @@ namespace Common
 								{
 									DataItemDiscriptor dataIDescriptor = (DataItemDiscriptor)dataItem;
 									StringObject stringObject = controlGear.GetDataItemStringObject(dataIDescriptor);
-									if ((stringObject != null) && dataItemDescriptorListFull.Contains(dataIDescriptor.ToString()))
+									if ((stringObject != null) && dataItemDescriptorListFull.Contains(dataIDescriptor.ToString()) && dataIDescriptor.ToString() != "shortAddress")
 									{
 										this.DALIReport.Rows[row].Cells[dataIDescriptor.ToString()].Value = stringObject.text;
 									}
