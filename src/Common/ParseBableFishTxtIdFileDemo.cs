@@ -35,13 +35,13 @@ namespace Common
           // The emitted ContainsKey guard lets the generated Factory run more than once without
           // Add throwing on a duplicate key.
           file.WriteLine( "          if( !self.texts[\"eng\"].ContainsKey( \"" + textId + "\" ) )" );
-          file.WriteLine( "            self.texts[\"eng\"].Add( \"" + textId + "\", \"" + textEng + "\" );" );
+          file.WriteLine( "            self.texts[\"eng\"].Add( \"" + textId + "\", \"" + textEng.Replace( "\\", "\\\\" ).Replace( "\"", "\\\"" ) + "\" );" );
         }
 
         if( textDe != null && textDe != "" )
         {
           file.WriteLine( "          if( !self.texts[\"deu\"].ContainsKey( \"" + textId + "\" ) )" );
-          file.WriteLine( "            self.texts[\"deu\"].Add( \"" + textId + "\", \"" + textDe + "\" );" );
+          file.WriteLine( "            self.texts[\"deu\"].Add( \"" + textId + "\", \"" + textDe.Replace( "\\", "\\\\" ).Replace( "\"", "\\\"" ) + "\" );" );
         }
       }
     }
@@ -60,9 +60,9 @@ namespace Common
           {
             file.WriteLine( "            case TxtId." + textId + ":" );
           }
-          // Texts go into a verbatim literal, so a double quote inside a translation would end the
-          // string in the generated code.
-          file.WriteLine( "            result = @\"" + textDe + "\";" );
+          // Texts go into a verbatim literal, so a double quote inside a translation is doubled
+          // in the generated code.
+          file.WriteLine( "            result = @\"" + textDe.Replace( "\"", "\"\"" ) + "\";" );
           file.WriteLine( "            break;" );
         }
       }
@@ -72,9 +72,8 @@ namespace Common
     {
       if( file != null )
       {
-        // The English case is emitted only when a German text exists, so items with English alone
-        // get no English case.
-        if( textDe != null && textDe != "" )
+        // The English case is emitted only when an English text exists.
+        if( textEng != null && textEng != "" )
         {
           if( textNameSpace != null && textNameSpace != string.Empty )
           {
@@ -85,7 +84,7 @@ namespace Common
             file.WriteLine( "            case TxtId." + textId + ":" );
           }
 
-          file.WriteLine( "            result = @\"" + textEng + "\";" );
+          file.WriteLine( "            result = @\"" + textEng.Replace( "\"", "\"\"" ) + "\";" );
           file.WriteLine( "            break;" );
         }
       }
@@ -161,9 +160,8 @@ namespace Common
       temp = line.Split( new string[] { "//" }, StringSplitOptions.RemoveEmptyEntries );
       if( temp == null || temp.Length < 2 )
         return true;
-      // RemoveEmptyEntries drops empty fields, so "A||C" fills German with C instead of leaving it
-      // empty.
-      temp = temp[1].Split( new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries );
+      // Empty fields are kept, so "A||C" leaves German empty and fills context with C.
+      temp = temp[1].Split( new char[] { '|' }, StringSplitOptions.None );
       if( temp == null )
         return true;
       if( temp.Length >= 1 )
@@ -310,6 +308,9 @@ namespace Common
       {
         bfItem.WriteToFile2_de( file );
       }
+      file.WriteLine( "            default:" );
+      file.WriteLine( "              resolved = false;" );
+      file.WriteLine( "              break;" );
 
       file.WriteLine( "          }" );
       file.WriteLine( "          break;" );
@@ -406,14 +407,14 @@ namespace Common
         switch( parTypeFile )
         {
           case Common.ParseBableFishTxtIdFile.TypeFile.context:
-            // Values are written unescaped; a missing text gives an empty value element.
-            xmlLine = "    <value>" + bfItem.textKontext + "</value>";
+            // Values are XML-escaped; a missing text gives an empty value element.
+            xmlLine = "    <value>" + System.Security.SecurityElement.Escape( bfItem.textKontext ) + "</value>";
             break;
           case Common.ParseBableFishTxtIdFile.TypeFile.eng:
-            xmlLine = "    <value>" + bfItem.textEng + "</value>";
+            xmlLine = "    <value>" + System.Security.SecurityElement.Escape( bfItem.textEng ) + "</value>";
             break;
           case Common.ParseBableFishTxtIdFile.TypeFile.deu:
-            xmlLine = "    <value>" + bfItem.textDe + "</value>";
+            xmlLine = "    <value>" + System.Security.SecurityElement.Escape( bfItem.textDe ) + "</value>";
             break;
           default:
             break;
