@@ -96,12 +96,12 @@ namespace Common
             // into a real CRLF.
             result = texts[culture.ThreeLetterISOLanguageName][name].Replace( "\\r\\n", "\r\n" );
           }
-          else if( texts[defaultLanguage].ContainsKey( name ) )
+          else if( texts.ContainsKey( defaultLanguage ) && texts[defaultLanguage].ContainsKey( name ) )
           {
             result = texts[defaultLanguage][name].Replace( "\\r\\n", "\r\n" );
           }
         }
-        else if( texts[defaultLanguage].ContainsKey( name ) )
+        else if( texts.ContainsKey( defaultLanguage ) && texts[defaultLanguage].ContainsKey( name ) )
         {
           result = texts[defaultLanguage][name].Replace( "\\r\\n", "\r\n" );
         }
