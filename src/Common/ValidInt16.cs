@@ -143,6 +143,7 @@ namespace Common
                         break;
                     }
                 case TypeReply.Invalid:
+                case TypeReply.Nothing:
                     {
                         this.validState = TypeValidState.Invalid;
                         this.wert = 0;
