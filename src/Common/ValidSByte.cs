@@ -243,7 +243,8 @@ namespace Common
 
         /// <summary>
         /// The check below compares against the state just set to Clear, so a Value reply always
-        /// sends a message; Timeout and Invalid send one only when the old value was non-zero.
+        /// sends a message; Timeout and Invalid send one when the old state was Valid or the old
+        /// value was non-zero.
         /// </summary>
         public void ClearSetReplayWithChangeLog(DateTime parAbsoluteTime, UInt32 time, Element triggerElement, TypeReply replyType, SByte replyValue)
         {
@@ -284,7 +285,7 @@ namespace Common
                 case TypeReply.Invalid:
                     {
                         this.validState = TypeValidState.Invalid;
-                        if (this.validState != TypeValidState.Invalid || this.wert != 0)
+                        if (dataChange == TypeDataChange.Nothing || this.wert != 0)
                         {
                             this.validState = TypeValidState.Invalid;
                             this.wert = 0;
