@@ -133,13 +133,21 @@ namespace Common
             // --- copy
             this.wertMin = valueRange.wertMin;
             this.wertMax = valueRange.wertMax;
+            this.wertMinDouble = valueRange.wertMinDouble;
+            this.wertMaxDouble = valueRange.wertMaxDouble;
+            this.text = valueRange.text;
             this.count = valueRange.Count;
 
-            // A derived Value or Range is turned back into Set. This lets the copy derive its
+            // A derived Value or Range is turned back into Set, and a derived ValueDouble or
+            // RangeDouble into SetDouble. This lets the copy derive its
             // shown state again from its own bounds as it captures more values.
             if (valueRange.State == TypeValueRangeState.Range || valueRange.State == TypeValueRangeState.Value)
             {
                 state = TypeValueRangeState.Set;
+            }
+            else if (valueRange.State == TypeValueRangeState.RangeDouble || valueRange.State == TypeValueRangeState.ValueDouble)
+            {
+                state = TypeValueRangeState.SetDouble;
             }
             else
             {
@@ -632,11 +640,11 @@ namespace Common
 
                     // --- indifferent texts
                 case TypeValueRangeState.IndifferentText:
-                    return text;
-
-                    // --- indifferent text
-                case TypeValueRangeState.ValidText:
                     return "Indifferent Text";
+
+                    // --- valid text
+                case TypeValueRangeState.ValidText:
+                    return text;
 
                 default:
                     break;
