@@ -343,9 +343,20 @@ namespace Common
 
 		public void UpdateCacheText(int parIndex, string parCacheText)
 		{
-			// A negative index throws here; only the upper bound is checked.
-			if (parIndex < data.Count)
-				data[parIndex].cacheText = parCacheText;
+			// The index counts enabled entries only, the same way GetItem by index does.
+			int ii = 0;
+			for (int i = 0; i < data.Count; i++)
+			{
+				if (data[i].enable)
+				{
+					if (ii == parIndex)
+					{
+						data[i].cacheText = parCacheText;
+						return;
+					}
+					ii++;
+				}
+			}
 		}
 
 		public void UpdateCacheText(string parId, string parCacheText)
@@ -1038,9 +1049,10 @@ namespace Common
 					i++;
 
 				}
-				// dataArray is passed by value, so the new array stays local and the caller's
-				// array is not filled.
-				dataArray = new byte[tempList.Count];
+				// dataArray is passed by value, so the caller's array is filled in place when it
+				// is large enough; otherwise a new array stays local and the caller's is not filled.
+				if ((dataArray == null) || (dataArray.Length < tempList.Count))
+					dataArray = new byte[tempList.Count];
 				for (i = 0; i < tempList.Count; i++)
 					dataArray[i] = tempList[i];
 				return true;
