@@ -93,6 +93,9 @@ namespace DaliCommunication.Adapter
 
         private byte debugCounter;
 
+        // Sperrobjekt für die Ping-Timer
+        private readonly object pingLock = new object();
+
         #region Steuerung der Kommunikataion
         /// <summary>
         /// Herstellen der Kommunikation zur Barrier
@@ -181,23 +184,28 @@ namespace DaliCommunication.Adapter
         {
             // Stops any running loop and pending timeout first, so repeated opens never leave two
             // ping timers running.
-            PingLoopStop();
-            timerPingLoop = new System.Threading.Timer(DlgPingLoop, null, constPingIntervall, constPingIntervall);
-            
+            lock (pingLock)
+            {
+                PingLoopStop();
+                timerPingLoop = new System.Threading.Timer(DlgPingLoop, null, constPingIntervall, constPingIntervall);
+            }
         }
 
         public void PingLoopStop()
         {
-            if (timerPingLoop != null)
+            lock (pingLock)
             {
-                timerPingLoop.Dispose();
-                timerPingLoop = null;
-            }
+                if (timerPingLoop != null)
+                {
+                    timerPingLoop.Dispose();
+                    timerPingLoop = null;
+                }
 
-            if (timerPingTimeOut != null)
-            {
-                timerPingTimeOut.Dispose();
-                timerPingTimeOut = null;
+                if (timerPingTimeOut != null)
+                {
+                    timerPingTimeOut.Dispose();
+                    timerPingTimeOut = null;
+                }
             }
         }
 
@@ -209,20 +217,38 @@ namespace DaliCommunication.Adapter
         {
             // The byte wraps from 255 to 0, so numbers repeat every 256 pings, about 43 minutes at
             // the 10 s interval.
-            pingNumber++;
-            SendPing(pingNumber, DlgPingLoopResult);
-
-            // A timeout still pending from the previous ping is replaced, so only the newest ping
-            // is watched.
-            if (timerPingTimeOut != null)
+            bool noReply;
+            lock (pingLock)
             {
-                timerPingTimeOut.Dispose();
-                timerPingTimeOut = null;
+                if (timerPingLoop == null)
+                {
+                    return;
+                }
+
+                // A timeout still pending from the previous ping means no reply arrived, so the
+                // connection is closed.
+                noReply = (timerPingTimeOut != null);
+                if (noReply)
+                {
+                    timerPingTimeOut.Dispose();
+                    timerPingTimeOut = null;
+                }
+                else
+                {
+                    pingNumber++;
+                    SendPing(pingNumber, DlgPingLoopResult);
+
+                    // One-shot timer with the same 10 s as the ping interval. If no reply disposes it
+                    // first, it closes the connection just as the next ping would fire.
+                    timerPingTimeOut = new System.Threading.Timer(DlgPingTimeOut, null, constPingIntervall, System.Threading.Timeout.Infinite);
+                }
             }
-            
-            // One-shot timer with the same 10 s as the ping interval. If no reply disposes it
-            // first, it closes the connection just as the next ping would fire.
-            timerPingTimeOut = new System.Threading.Timer(DlgPingTimeOut, null, constPingIntervall, System.Threading.Timeout.Infinite);
+
+            if (noReply)
+            {
+                // Kommunikationsausfall an Verbundunit melden
+                Close();
+            }
         }
 
         /// <summary>
@@ -233,15 +259,20 @@ namespace DaliCommunication.Adapter
         {
             // A reply after the timeout has already closed the connection still lands here; the
             // timer is gone by then, and only a wrong number closes again.
-            if (timerPingTimeOut != null)
+            bool wrongNumber;
+            lock (pingLock)
             {
-                timerPingTimeOut.Dispose();
-                timerPingTimeOut = null;
+                if (timerPingTimeOut != null)
+                {
+                    timerPingTimeOut.Dispose();
+                    timerPingTimeOut = null;
+                }
+                wrongNumber = (number != pingNumber);
             }
             
             // The reply must carry the number of the ping sent last. A late answer to an earlier
             // ping therefore also counts as a failure and closes the connection.
-            if (number != pingNumber)
+            if (wrongNumber)
             {
                 // Kommunikationsausfall an Verbundunit melden
                 Close();
