@@ -459,6 +459,7 @@ namespace DaliCommunication.Adapter.Forms
             // least one was sent.
             if (requestRestart)
             {
+                buffer = new byte[3];
                 buffer[0] = (byte)Adapter_Base.HelperId.StorageAndRestart;
 
                 adapter.OptionSendBuffered(buffer, DlgUpdateResult, null);
