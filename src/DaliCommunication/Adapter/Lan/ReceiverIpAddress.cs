@@ -22,11 +22,10 @@ namespace DaliCommunication.Adapter.Lan
 		private bool stateOpen = false;
 		private IPEndPoint remoteIpEndPoint = null;
 		/// <summary>
-		/// Both members are static, so every instance shares one ThreadEx slot; starting a second
-		/// receiver passes the same slot again.
+		/// Each receiver runs its loop in its own thread slot.
 		/// </summary>
-		public static object eventMsgQueueLocker = new object();
-		public static Common.ThreadEx thread_SndEventMsg = null;
+		private object receiveThreadLocker = new object();
+		private Common.ThreadEx receiveThread = null;
 
 		#endregion
 
@@ -61,7 +60,7 @@ namespace DaliCommunication.Adapter.Lan
 
 			stateOpen = true;
 
-            ThreadEx.StartThread(ref thread_SndEventMsg, new ThreadEx.ThreadStartEx(ReceiveLoop));
+            ThreadEx.StartThread(ref receiveThread, new ThreadEx.ThreadStartEx(ReceiveLoop));
 
 			return true;
 		}
@@ -74,7 +73,7 @@ namespace DaliCommunication.Adapter.Lan
 		{
 			// Cleared before the thread is stopped so a loop pass still running skips the receive.
 			stateOpen = false;
-            ThreadEx.StopThread(ref thread_SndEventMsg, eventMsgQueueLocker);
+            ThreadEx.StopThread(ref receiveThread, receiveThreadLocker);
 
 			// Closing the socket makes a Receive in progress throw ObjectDisposedException, which
 			// goes to the error delegate.
