@@ -21,6 +21,7 @@ public class UdpServer
         private UdpClient outUdpClient;
         private UdpClient inUdpClient;
         private bool flagSync;
+        private readonly object syncLock = new object();
         private UdpReceiveEventHandler em = null;
         private ushort inPort;
         private bool inAktiv;
@@ -232,19 +233,28 @@ public class UdpServer
 
         /// <summary>
         /// Receiver threads call this; flagSync makes them wait so subscribers get one datagram at
-        /// a time, but the check and the set are not atomic.
+        /// a time, and the check and the set happen together under a lock.
         /// </summary>
         private void DlgUdpReceive(String parMyIpAddress, Byte[] parData)
         {
             //Gefahr, dass wenn im Main "parData++" gemacht wird, bereits parData überschrieben wird.
-            while (flagSync)
+            lock (syncLock)
             {
-                Thread.Sleep(1);
+                while (flagSync)
+                {
+                    Thread.Sleep(1);
+                }
+                flagSync = true;
             }
-            flagSync = true;
-            // Subscribers run on the receiver's thread, not the UI thread.
-            if (em != null) em(parMyIpAddress, parData);
-            flagSync = false;
+            try
+            {
+                // Subscribers run on the receiver's thread, not the UI thread.
+                if (em != null) em(parMyIpAddress, parData);
+            }
+            finally
+            {
+                flagSync = false;
+            }
         }
 
         #endregion
