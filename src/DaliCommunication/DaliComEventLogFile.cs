@@ -235,7 +235,7 @@ namespace DaliCommunication
 			
 			if (fbd.ShowDialog() == DialogResult.OK)
 			{
-				path = fbd.SelectedPath;
+				Path = fbd.SelectedPath;
 				res = true;
 			}
 			
