@@ -523,7 +523,7 @@ namespace DaliCommunication
 
                 case "macAddress":
                     // No hardware address is derived for IoT boards; null is returned instead.
-                    if (daliUnit.IotBoard == false)
+                    if (daliUnit != null && daliUnit.IotBoard == false)
                     {
                         StringBuilder sb = new StringBuilder();
 						
