@@ -135,7 +135,7 @@ namespace DaliControlDevice.Controls
         {
             // The null check must come before the daliPortContainer dereference. The online check
             // runs before the dialog, so the user is only asked when the bus unit is online.
-            if (_controlDeviceContainer != null && _controlDeviceContainer.daliPortContainer.daliUnit.IsOnline() && MessageBox.Show("Sollen alle Geräte wirklich in den Auslieferungszustand zurückgesetzt werden?", "Wirklich?", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
+            if (_controlDeviceContainer != null && _controlDeviceContainer.daliPortContainer != null && _controlDeviceContainer.daliPortContainer.daliUnit.IsOnline() && MessageBox.Show("Sollen alle Geräte wirklich in den Auslieferungszustand zurückgesetzt werden?", "Wirklich?", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
             {
                 DaliSequence daliSequence = new DaliSequence();
                 // The same three-byte command is queued twice in one sequence. Both entries go to
