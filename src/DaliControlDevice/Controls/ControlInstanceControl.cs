@@ -151,7 +151,7 @@ namespace DaliControlDevice.Controls {
                 if (name == null) {
                     UpdateTitel();
                     byteControl_DeviceType.SetValidByte = controlInstance.deviceType;
-                    byteControl_DeviceType2.SetValidByte = controlInstance.deviceType;
+                    byteControl_DeviceType2.SetValidByte = controlInstance.plugPlayType;
                     UpdateDeviceTypeTitel();
                     byteControl_Resolution.SetValidByte = controlInstance.resolution;
                     jaNeinControl_Signal.SetValidBool = controlInstance.SignalMode;
@@ -333,6 +333,7 @@ namespace DaliControlDevice.Controls {
         }
 
         private void btn_QueryConfiguration_Click(object sender, EventArgs e) {
+            if (controlInstance == null) return;
             DataItemDiscriptorList lst = new DataItemDiscriptorList();
             lst.list.Add(new DataItemDiscriptor("DeviceType"));
             lst.list.Add(new DataItemDiscriptor("channelSize"));
