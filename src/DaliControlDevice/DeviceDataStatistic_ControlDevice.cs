@@ -19,8 +19,8 @@ namespace DaliControlDevice
 		protected static DeviceDataStatisticContainer CalculateStatistic(DeviceTitelContainer parDeviceTitelContainer, bool parOnlyReal, TypeDeviceTitelClass parTitelClass, string parDeviceXmlName, DeviceDataProviderItem.DeviceClass parDeviceClass)
 		{
 			DeviceDataStatisticContainer result = new DeviceDataStatisticContainer();
-			// These values are declared outside the loop, so a device without its own
-			// ControlDevice reuses the version, GTIN and firmware text of the previous device.
+			// These values are declared outside the loop and are reset for each
+			// control coupler before its own data is read.
 			TypeDeviceDataState deviceState = TypeDeviceDataState.MissingData;
 			string deviceVersion = string.Empty;
 			string deviceArtikelnummer = string.Empty;
@@ -36,6 +36,9 @@ namespace DaliControlDevice
 						if(deviceTitel.deviceTitelClass == parTitelClass)
 						{
 							Common.StringObject firmwareVersion = null;
+							deviceVersion = string.Empty;
+							deviceArtikelnummer = string.Empty;
+							deviceProgramVersion = string.Empty;
 
 							ControlDevice controlDevice = deviceTitel.UserGetElementByXmlName(parDeviceXmlName) as ControlDevice;
 							if(controlDevice != null)
