@@ -270,9 +270,9 @@ namespace DaliControlGear
 
                 for (int n = 0; n < this.selectedGearContainer.Count; n++)
                 {
-                    // The cast is not null-checked, unlike the loop above. A non-ControlGear
-                    // element would throw on xGear.port.
+                    // As in the loop above, a non-ControlGear element is skipped.
                     xGear = this.selectedGearContainer[n] as ControlGear;
+                    if (xGear == null) continue;
                     xData = new byte[6];
                     xData[0] = (byte)0x05; // command
                     xData[1] = this.NextRequestId;
@@ -412,9 +412,9 @@ namespace DaliControlGear
                         ControlGear xGear = parGearList[n] as ControlGear;
                         if (xGear == null)
                         {
-                            // A non-ControlGear element ends the current frame early. n does not
-                            // advance, so a following frame stops at the same element again.
-                            break;
+                            // A non-ControlGear element is skipped and takes no place in the frame.
+                            n++;
+                            continue;
                         }
 
                         // Packs the port into the top two bits and the short address into the low
@@ -585,8 +585,9 @@ namespace DaliControlGear
 
         private void DlgSetLocalizationDataResult(byte[] data, object parTag)
         {
-            // data[2] is read without a length check. Only the first matching entry is called and
+            // A reply shorter than three bytes is ignored. Only the first matching entry is called and
             // removed, so a duplicate id waits for the next reply.
+            if ((data == null) || (data.Length < 3)) return;
             for (int n = 0; n < this.requestDelegationList.Count; n++)
             {
                 if (this.requestDelegationList[n].requestId == data[2])
