@@ -579,8 +579,8 @@ namespace DaliControlGear.Controls
         {
             if (selectionHelper != null) {
                 // The start delay is sent only when a start time was picked. The function test
-                // interval is sent in either case.
-                if (totalMinutes != 0) {//send values only when a date is set
+                // interval is sent whenever one is selected.
+                if (totalMinutes > 0) {//send values only when a date is set
                     // Converts the minutes to the start delay in 15-minute units, rounding up. For
                     // example, 100 minutes gives 100/15 = 6.67, truncated to 6; since 6*15 = 90 is
                     // not 100, it becomes 7. An exact multiple such as 90 stays at 6.
@@ -604,7 +604,8 @@ namespace DaliControlGear.Controls
                     }
                 }
                 // FunctionTestInterval
-                selectionHelper.SendSetParameter(236, 1, (byte)comboBox_p202_FunctionTestInterval.SelectedIndex);
+                if (comboBox_p202_FunctionTestInterval.SelectedIndex >= 0)
+                    selectionHelper.SendSetParameter(236, 1, (byte)comboBox_p202_FunctionTestInterval.SelectedIndex);
             } else
                 ProtocolCenter.Add(RaiseCategory.INFO, Logging.FILE, String.Format(Resource.GetString("IDS_ButtonPressFailed"), (sender as System.Windows.Forms.Button).Name, "0"));
         }
@@ -614,7 +615,7 @@ namespace DaliControlGear.Controls
             if (selectionHelper != null) {
                 // Same start delay encoding as the function test interval send, followed by the
                 // duration interval as parameter 237.
-                if (totalMinutes != 0) {//send values only when a date is set
+                if (totalMinutes > 0) {//send values only when a date is set
                     decimal decimaltotalMinutes = Math.Truncate(Convert.ToDecimal(totalMinutes / 15));
                     if (decimaltotalMinutes * 15 != System.Convert.ToDecimal(totalMinutes))
                         decimaltotalMinutes += 1;
@@ -726,8 +727,9 @@ namespace DaliControlGear.Controls
                 // Emergency Level
                 selectionHelper.SendSetParameter(233, 1, Convert.ToByte(byteControl_p202_EmergencyLevel.Wert));
                 // Sends the whole configuration in one go: level 233, start delay 234/235 when
-                // set, function interval 236, duration interval 237, timeout 238 and prolong 239.
-                if (totalMinutes != 0) {//send values only when a date is set
+                // set, function interval 236 when selected, duration interval 237, timeout 238 and
+                // prolong 239.
+                if (totalMinutes > 0) {//send values only when a date is set
                     decimal decimaltotalMinutes = Math.Truncate(Convert.ToDecimal(totalMinutes / 15));
                     if (decimaltotalMinutes * 15 != System.Convert.ToDecimal(totalMinutes))
                         decimaltotalMinutes += 1;
@@ -742,7 +744,8 @@ namespace DaliControlGear.Controls
                     }
                 }
                 // FunctionTestInterval
-                selectionHelper.SendSetParameter(236, 1, (byte)comboBox_p202_FunctionTestInterval.SelectedIndex);
+                if (comboBox_p202_FunctionTestInterval.SelectedIndex >= 0)
+                    selectionHelper.SendSetParameter(236, 1, (byte)comboBox_p202_FunctionTestInterval.SelectedIndex);
                 // DurationTestInterval
                 selectionHelper.SendSetParameter(237, 1, (byte)comboBox_p202_DurationTestInterval.SelectedIndex);
                 // TestExecutionTimeout
