@@ -121,9 +121,9 @@ namespace DaliControlGear.Controls
         /// Copies the captured value range of the named property into its controls.
         /// </summary>
         public void UpdateElement(string name) {
-            // A null name refreshes six fields but not the extended version number. That box keeps
-            // its text until a ChangeValue for its own name arrives.
+            // A null name refreshes all seven fields, including the extended version number.
             if (name == null) {
+                UpdateElement("p203_ExtendedVersionNumber");
                 UpdateElement("p203_HidFeatures");
                 UpdateElement("p203_ActualHidFailure");
                 UpdateElement("p203_StoredHidFailure");
@@ -264,8 +264,7 @@ namespace DaliControlGear.Controls
         }
 
         /// <summary>
-        /// Asks for all seven values in one request, including the extended version number that the
-        /// null refresh leaves out.
+        /// Asks for all seven values in one request, including the extended version number.
         /// </summary>
         private void btn_QueryAll_Click(object sender, EventArgs e) {
             try {
