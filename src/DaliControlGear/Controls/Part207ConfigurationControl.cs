@@ -283,12 +283,15 @@ namespace DaliControlGear.Controls
         /// <param name="name"></param>
         public void UpdateElement(string name)
         {
-            // The LED values are not refreshed here; they change only through their own names.
+            // A null name refreshes every value shown, the LED values included.
             if (name == null)
             {
                 UpdateElement("p207_FastFadeTime");
                 UpdateElement("p207_MinFastFadeTime");
                 UpdateElement("p207_DimmingCurve");
+                UpdateElement("p207_ReferenceRunning");
+                UpdateElement("p207_ReferenceMeasurementFailed");
+                UpdateElement("p207_CurrentProtectorEnabled");
                 return;
             }
 
@@ -546,8 +549,7 @@ namespace DaliControlGear.Controls
         {
             if (selectionHelper != null)
             {
-                // Reads all six values in one request, including the three LED states that
-                // UpdateElement(null) does not refresh.
+                // Reads all six values in one request, including the three LED states.
                 DataItemDiscriptorList list = new DataItemDiscriptorList();
                 {
                     list.AddItem(new DataItemDiscriptor("p207_FastFadeTime"));
