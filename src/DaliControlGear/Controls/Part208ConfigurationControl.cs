@@ -792,6 +792,10 @@ namespace DaliControlGear.Controls
         /// </summary>
         private void checkBox_p208_ErrorHoldOffTime_Click(object sender, EventArgs e)
         {
+            if (selectionHelper == null || selectionHelper.SelectElement == null)
+            {
+                return;
+            }
             if (checkBox_p208_ErrorHoldOffTime.Checked == true)
             {
                 Byte value = 255;
