@@ -12,9 +12,9 @@ namespace DaliControlGear
         public static DaliCommunication.DeviceDataStatisticContainer CalculateStatistic(ControlGearContainer parGearContainer, bool parCheckEmergencyLight)
         {
             DaliCommunication.DeviceDataStatisticContainer xReturnValue = new DaliCommunication.DeviceDataStatisticContainer();
-            // The state and the strings are declared outside the loop and are not reset per gear.
+            // The state and the strings are declared outside the loop and are reset for each gear.
             // When a gear's version is invalid, or its firmware version or GTIN is invalid, the
-            // previous gear's values are reused.
+            // gear is reported as MissingData with empty strings.
             DaliCommunication.TypeDeviceDataState xDeviceDataState = DaliCommunication.TypeDeviceDataState.MissingData;
             string xDaliVersionString = String.Empty;
             string xGCNString = String.Empty;
@@ -28,6 +28,10 @@ namespace DaliControlGear
                 {
                     xDaliData = false;
                     xEmergencyLightState = false;
+                    xDeviceDataState = DaliCommunication.TypeDeviceDataState.MissingData;
+                    xDaliVersionString = String.Empty;
+                    xGCNString = String.Empty;
+                    xUGCNString = String.Empty;
                     DaliControlGear.ControlGear xGear =
                             parGearContainer.GetElement(n) as DaliControlGear.ControlGear;
                     if (xGear != null)
