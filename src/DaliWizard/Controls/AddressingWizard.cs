@@ -623,6 +623,8 @@ namespace DaliWizard.Controls
 						
                         this.treeSelected = ControlGearBlink.TreeSelected.TControlGearGroupContainer;
 
+                        this.controlGearGroupContainer = broadcastMessage.Data2 as ControlGearGroupContainer;
+
                         RemoveSelectionInGrid();
                         break;
                 }
@@ -1963,7 +1965,7 @@ namespace DaliWizard.Controls
         {
             // Drop positions are taken as one-based here. With 16 columns, posX 6 and posY 3 give
             // 5 + 2 * 16 = 37.
-            return (parPosX - 1 + (parPosY-1)*gridControl1.BlockSizeX);
+            return (parPosX - 1 + ((parPosY-1) % gridControl1.BlockSizeY)*gridControl1.BlockSizeX);
         }
 
         /// <summary>
@@ -2009,7 +2011,7 @@ namespace DaliWizard.Controls
 		private int GetPosY(int parPort, int parAdr)
 		{
 			// For port 0 the row is address / 16, so 37 gives row 2.
-			return (parPort * gridControl1.GridSizeY + (parAdr / gridControl1.GridSizeX));
+			return (parPort * gridControl1.BlockSizeY + (parAdr / gridControl1.GridSizeX));
 		}
 
         /// <summary>
