@@ -79,6 +79,7 @@ namespace DaliWizard.Controls
             this.LevelMinMaxCheckBox.Checked = true;
             this.label3.Text = Common.Resource.GetString("IDS_IntervalTime") + " [s]";
             this.backLightByteControl.Wert = 170;
+            this.BackLightUD.Value = 170;
             this.blinkhighUD.Value = 254;
             this.blinklowUD.Value = 85;
 
@@ -466,7 +467,11 @@ namespace DaliWizard.Controls
 
 		public decimal Blinktime
 		{
-            get { return Convert.ToDecimal(this.comboBoxByteDictionaryControl_BlinkTime.Items[this.comboBoxByteDictionaryControl_BlinkTime.SelectedIndex]); }
+            get
+            {
+                string time = this.comboBoxByteDictionaryControl_BlinkTime.Items[this.comboBoxByteDictionaryControl_BlinkTime.SelectedIndex] as string;
+                return decimal.Parse(time.Substring(0, time.Length - 2));
+            }
 		}
 
 		public decimal BackLevel
