@@ -1108,6 +1108,7 @@ namespace DaliWizard.Controls
                 this.AddHoldTime0LabelAtPoint(holdStartPoint, point2, this.canvas.CoordinateOffset,
                     this.corridorHoldTime0, this.holdTimePicker0.StartValue);
 
+                this.infinite = false;
                 // Phases III/IV are drawn only when hold time 1 is nonzero; the result is true
                 // only when hold time 1 is 255.
                 if (this.corridorHoldTime1 != 0)
@@ -1205,9 +1206,9 @@ namespace DaliWizard.Controls
         {
             // Drawn only when enabled and the level is nonzero. It must run after CalculatePoints
             // because it uses `height` and appends to Paths.
-            if (this.physMinLevel != 0 && showPhysMinLevel)
+            if (this.physMinLevel != 0 && showPhysMinLevel && this.canvas.Paths != null)
             {
-                using (StringFormat format = new StringFormat())
+                StringFormat format = new StringFormat();
                 {
                     format.Alignment = StringAlignment.Far;
                     format.LineAlignment = StringAlignment.Far;
