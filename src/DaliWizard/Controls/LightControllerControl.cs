@@ -187,8 +187,12 @@ namespace DaliWizard.Controls
                 this.DaliUnit.changeMessageListener.OnChangeMessage -= on_ChangeMessage;
             }
 
-            // Only the DaliUnit field is wired here. The argument serves only to skip units that
-            // are still being read in.
+            // The DaliUnit field takes the argument when it is an extended unit; units that are
+            // still being read in were skipped above.
+            if (parDaliUnit is DaliUnit_BaseExtended)
+            {
+                this.DaliUnit = (DaliUnit_BaseExtended)parDaliUnit;
+            }
             blinkControl2.DaliUnit = this.DaliUnit;
             daliCommandControl2.DaliTransfer(this.DaliUnit);
 
@@ -479,15 +483,15 @@ namespace DaliWizard.Controls
                     // With no gear in the container, the listener follows any selected element.
                     // Otherwise it follows only a ballast under a gear selection or a ballast
                     // container under a unit selection.
+                    if (this.messageListenerHelper == null)
+                    {
+                        // The listener is created lazily, once, and is reused for every later
+                        // selection.
+                        this.messageListenerHelper = new MessageListenerHelper(this, new ChangeMessageEventHandler(
+                            this.DlgChangeMessage), "LightLevel");
+                    }
                     if ((this.controlGearContainer == null) || (this.controlGearContainer.Count == 0))
                     {
-                        if (this.messageListenerHelper == null)
-                        {
-                            // The listener is created lazily, once, and is reused for every later
-                            // selection.
-                            this.messageListenerHelper = new MessageListenerHelper(this, new ChangeMessageEventHandler(
-                                this.DlgChangeMessage), "LightLevel");
-                        }
 
                         // The listener is not reconnected during a drag, to keep level updates
                         // from overwriting the slider.
@@ -1476,7 +1480,10 @@ namespace DaliWizard.Controls
                         // is reconnected afterwards because OnTimerStart may have disconnected it
                         // during a drag.
                         DaliAusgabe(adr1Command, wert);
-                        this.messageListenerHelper.SingleConnect(this.controlGearSelectionHelper.SelectElement);
+                        if (this.messageListenerHelper != null)
+                        {
+                            this.messageListenerHelper.SingleConnect(this.controlGearSelectionHelper.SelectElement);
+                        }
                     }
                     break;
                 // Recall is handled elsewhere, so this button sends nothing here. Any unknown
