@@ -670,10 +670,10 @@ namespace DaliWizard.Controls
 
         public void DeviceSelectionChange()
         {
-            if (liveTimer != null)
+            System.Threading.Timer oldTimer = Interlocked.Exchange(ref liveTimer, null);
+            if (oldTimer != null)
             {
-                liveTimer.Dispose();
-                liveTimer = null;
+                oldTimer.Dispose();
             }
             // -1 never matches a slider value in the 0..100 range. The first tick after a device
             // change therefore sends the current slider level to the new selection.
@@ -689,17 +689,17 @@ namespace DaliWizard.Controls
                 timeraktiv = this.timerAktiv;
 
 
-                // Set before SetAnzeige moves the numeric entry. The ValueChanged and Scroll
-                // handlers then skip starting the dim timer for this change, which comes from the
-                // device rather than the user. Both handlers clear the flag again.
-                this.display = true;
                 // While the user is editing the numeric entry, incoming values are applied only in
                 // the branch below.
                 if (timeraktiv)
                 {
                     TimeSpan span = DateTime.Now - this.timeValueSet;
-                    if (span.Milliseconds > 500)
+                    if (span.TotalMilliseconds > 500)
                     {
+                        // Set before SetAnzeige moves the numeric entry. The ValueChanged and
+                        // Scroll handlers then skip starting the dim timer for this change, which
+                        // comes from the device rather than the user. Both handlers clear it again.
+                        this.display = true;
                         switch (range.State)
                         {
                             case ValueRange.TypeValueRangeState.Standard:
@@ -737,6 +737,7 @@ namespace DaliWizard.Controls
                 }
                 else
                 {
+                    this.display = true;
                     switch (range.State)
                     {
                         case ValueRange.TypeValueRangeState.Standard:
@@ -854,10 +855,13 @@ namespace DaliWizard.Controls
                     this.controlGearSelectionHelper.SendLevel(sliderValue, true);
                 }
             }
-            else if (liveTimer != null)
+            else
             {
-                liveTimer.Dispose();
-                liveTimer = null;
+                System.Threading.Timer oldTimer = Interlocked.Exchange(ref liveTimer, null);
+                if (oldTimer != null)
+                {
+                    oldTimer.Dispose();
+                }
             }
         }
 
@@ -910,6 +914,7 @@ namespace DaliWizard.Controls
                 if (!display)
                 {
                     this.TimerStartStop(true, false);
+                    this.timeValueSet = DateTime.Now;
                     this.byteControl_LightLevel.Wert = Convert.ToByte(Numeric_LightLevel.Value);
 
                 }
