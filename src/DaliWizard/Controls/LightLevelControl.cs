@@ -79,7 +79,6 @@ namespace DaliWizard.Controls
         {
             try
             {
-                display = true;
                 if (timeraktiv)
                 {
                     // Timed status updates are held back for 500 ms after the user last changed
@@ -97,6 +96,7 @@ namespace DaliWizard.Controls
                         // untimed path below has no such check.
                         if (this.btn_QueryLevel.Visible)
                         {
+                            display = true;
                             setAnzeige(val, LevelBar);
                             setAnzeige(val, Numeric_LightLevel);
                             byteControl_LightLevel.Wert = value;
@@ -106,6 +106,7 @@ namespace DaliWizard.Controls
                 }
                 else
                 {
+                    display = true;
                     byte val = value;
                     if (val > 254)
                         val = 254;
@@ -155,11 +156,11 @@ namespace DaliWizard.Controls
         {
             try
             {
-                display = true;
                 if (timeraktiv)
                 {
                     if ((DateTime.Now - timeValueSet).TotalMilliseconds > 500)
                     {
+                        display = true;
                         // Range and Value both put the upper bound wertMax on the numeric field
                         // and slider, and the whole range in the byte field.
                         switch (range.State)
@@ -195,6 +196,7 @@ namespace DaliWizard.Controls
                 }
                 else
                 {
+                    display = true;
                     switch (range.State)
                     {
                         case Common.ValueRange.TypeValueRangeState.Range:
