@@ -1455,7 +1455,8 @@ namespace DaliWizard.Controls
         // SetDataItem runs only when validation passes, and a failed validation leaves no log
         // entry.
         string val = checkBoxLampIdentificationLocked.Checked ? Common.DataItemEditor_Bool.ConValueYes : Common.DataItemEditor_Bool.ConValueNo;
-        bool ok = selectionHelper.SelectElement.CheckDataItem((string)"gMB_Mpc7LampIdentification", null, ref val, ref err);
+        bool ok = selectionHelper != null && selectionHelper.SelectElement != null &&
+          selectionHelper.SelectElement.CheckDataItem((string)"gMB_Mpc7LampIdentification", null, ref val, ref err);
         if (ok)
         {
           selectionHelper.SelectElement.SetDataItem((string)"gMB_Mpc7LampIdentification", null, ref val, ref err);
