@@ -95,9 +95,9 @@ namespace DaliWizard.Controls
                 // indexes 64 address and 16 group items, and SetItemChecked throws
                 // ArgumentOutOfRangeException on an empty list.
                 UpdateFilter();
-                // The check marks are matched against the arc power control list. Before
+                // The check marks are matched against the category on display. Before
                 // FilterInit that list is null and the command box is left unchanged.
-                UpdateCmdList(gearArcPwrCtrl);
+                UpdateCmdList(commandList);
             }
             get
             {
