@@ -270,6 +270,11 @@ namespace DaliWizard.Controls
         /// </summary>
         private void StartWithOne_Click(object sender, EventArgs e)
         {
+            if (optionData == null)
+            {
+                return;
+            }
+
             if (Start1RB.Checked == true)
             {
                 optionData.startWithOne.ValidWert = true;
@@ -283,7 +288,10 @@ namespace DaliWizard.Controls
         private void CheckBoxCommProb_Click(object sender, EventArgs e)
         {
             // Same reversal as in UpdateFromOptionData: keeping problems turns the auto reset off.
-            optionData.autoResetReplayAnalyse.ValidWert = !CheckBoxCommProb.Checked;
+            if (optionData != null)
+            {
+                optionData.autoResetReplayAnalyse.ValidWert = !CheckBoxCommProb.Checked;
+            }
         }
 
 
@@ -367,7 +375,10 @@ namespace DaliWizard.Controls
 
         private void TransmitConfigCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            optionData.memoryBankConfigClone.ValidWert = TransmitConfigCheckBox.Checked;
+            if (optionData != null)
+            {
+                optionData.memoryBankConfigClone.ValidWert = TransmitConfigCheckBox.Checked;
+            }
         }
     }
 }
