@@ -369,5 +369,21 @@ namespace DaliWizard.Forms
 			Result=DialogResult.Cancel;
 			Close();
 		}
+
+		/// 
+		/// reset old current column list when closed any way other than Ok
+		/// 
+		protected override void OnFormClosing(FormClosingEventArgs e)
+		{
+			if(Result!=DialogResult.OK && selectedItems!=null)
+			{
+				selectedItems.Clear();
+				foreach(DataItemDiscriptor disc in backupItems.list)
+				{
+					selectedItems.AddItem(disc);
+				}
+			}
+			base.OnFormClosing(e);
+		}
 	}
 }
