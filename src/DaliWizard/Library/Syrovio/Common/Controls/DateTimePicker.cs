@@ -139,6 +139,13 @@ namespace DaliWizard.Library.Syrovio.Common.Controls
             }
         }
 
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            // Formats set before the handle existed could not invalidate; rebuild the date text now.
+            this.Invalidate(false);
+        }
+
         private void timePicker_ValueChanged(object sender, EventArgs e)
         {
             // The text is refreshed before subscribers are notified.
