@@ -634,14 +634,15 @@ namespace DaliWizard
             // most recent timer is reachable from StoreDelayTimer.
             storeDelayTimer = new System.Timers.Timer(200);
             storeDelayTimer.Elapsed += new ElapsedEventHandler(StoreDelayTimer);
+            storeDelayTimer.SynchronizingObject = this;
+            storeDelayTimer.AutoReset = false;
             storeDelayTimer.Start();
         }
 
         static System.Timers.Timer storeDelayTimer;
         /// <summary>
-        /// Runs on a thread-pool thread, because System.Timers.Timer raises Elapsed there. That is
-        /// why every GUI change below goes through EnableGui, DisableGui and InfoFormClose, which
-        /// marshal to the UI thread with Invoke.
+        /// Runs on the UI thread, because the timer's SynchronizingObject is this panel. EnableGui,
+        /// DisableGui and InfoFormClose still marshal to the UI thread with Invoke when needed.
         /// </summary>
         private void StoreDelayTimer(object sender, ElapsedEventArgs e)
         {
@@ -945,12 +946,15 @@ namespace DaliWizard
                                 resetWarningOff = (0 != ((int)dialogResult1 & (int)Common.Forms.DialogResultEx.Checked));
                             }
                         }
-                        // writeChangeData is added only when the list is first created. Otherwise
+                        // writeChangeData is added only when the list is new or empty. Otherwise
                         // the list keeps whatever the last WriteContinue left in it, which may be
                         // the multi-write descriptor.
                         if (writeDataItemListList == null)
                         {
                             writeDataItemListList = new Common.DataItemDiscriptorList();
+                        }
+                        if (writeDataItemListList.IsEmpty == true)
+                        {
                             writeDataItemListList.list.Add(new Common.DataItemDiscriptor("writeChangeData"));
                         }
 
