@@ -313,7 +313,7 @@ namespace DaliWizard
                     this.memoryBankWizard.Gear = null;
                     this.memoryBankWizard.DaliUnit = this.daliUnit;
 
-                    if (this.controlGearContainer != null)
+                    if ((this.controlGearContainer != null) && (this.daliUnit != null))
                     {
                         if (this.daliUnit.controlGearContainer.ExistMultiPurposCenterAny(DaliControlGear.MemoryBank_ControlGear.TypeMultiPurposCenter.QTi))
                         {
@@ -334,7 +334,7 @@ namespace DaliWizard
                     this.memoryBankWizard.Gear = null;
                     this.memoryBankWizard.DaliUnit = this.daliUnit;
 
-                    if (this.controlGearContainer != null)
+                    if ((this.controlGearContainer != null) && (this.daliUnit != null))
                     {
                         if (this.daliUnit.controlGearContainer.ExistMultiPurposCenterAny(DaliControlGear.MemoryBank_ControlGear.TypeMultiPurposCenter.QTi))
                         {
@@ -748,7 +748,8 @@ namespace DaliWizard
                             if (!(result == Common.Forms.DialogResultEx.Yes_Checked || result == Common.Forms.DialogResultEx.Yes))
                             {
                                 Common.DataItemDiscriptorList items = new Common.DataItemDiscriptorList();
-                                if (this.controlGear.ExistMultiPurposCenter(DaliControlGear.MemoryBank_ControlGear.TypeMultiPurposCenter.QTi))
+                                DaliControlGear.ControlGearContainer resetCont = selectionHelper.SelectElement as DaliControlGear.ControlGearContainer;
+                                if ((resetCont != null) ? resetCont.ExistMultiPurposCenterAny(DaliControlGear.MemoryBank_ControlGear.TypeMultiPurposCenter.QTi) : ((this.controlGear != null) && this.controlGear.ExistMultiPurposCenter(DaliControlGear.MemoryBank_ControlGear.TypeMultiPurposCenter.QTi)))
                                 {
                                     items.AddItem(new Common.DataItemDiscriptor("gMB_Mpc7DCLevel"));
                                     items.AddItem(new Common.DataItemDiscriptor("gMB_Mpc7DCLevelLock"));
@@ -756,7 +757,7 @@ namespace DaliWizard
                                     items.AddItem(new Common.DataItemDiscriptor("gMB_Mpc7DaliParameterLock"));
 
                                 }
-                                else if (this.controlGear.ExistMultiPurposCenter(DaliControlGear.MemoryBank_ControlGear.TypeMultiPurposCenter.Emergency))
+                                else if ((resetCont != null) ? resetCont.ExistMultiPurposCenterAny(DaliControlGear.MemoryBank_ControlGear.TypeMultiPurposCenter.Emergency) : ((this.controlGear != null) && this.controlGear.ExistMultiPurposCenter(DaliControlGear.MemoryBank_ControlGear.TypeMultiPurposCenter.Emergency)))
                                 {
                                     items.AddItem(new Common.DataItemDiscriptor("gMB_Mpc7DCLevel"));
                                     items.AddItem(new Common.DataItemDiscriptor("gMB_Mpc7DCLevelLock"));
@@ -920,7 +921,7 @@ namespace DaliWizard
                 // The reset is run through the wizard, and SetDefaultContinue is given to it as
                 // the next step.
                 memoryBankWizard.NextFunctionToWorkWith = new MemoryBankWizard.NextFunction(SetDefaultContinue);
-                memoryBankWizard.SetDefault(MemoryBankWizard.MemBankFunction.TouchDim);
+                memoryBankWizard.SetDefault(MemoryBankWizard.MemBankFunction.Emergency);
             }
             catch
             {
