@@ -79,6 +79,16 @@ namespace DaliWizard
         //--------------------------------------------------------------------------------
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				// The constructor attaches the broadcast handler twice.
+				Common.BroadcastMessageCenter.ReceiveEventHandler -= new EventHandler(this.DlgReceiveBroadcastMessage) ;
+				Common.BroadcastMessageCenter.ReceiveEventHandler -= new EventHandler(this.DlgReceiveBroadcastMessage) ;
+				if (this.messageListenerOptions != null)
+					this.messageListenerOptions.Disconnect() ;
+				if (this.messageListenerHelper != null)
+					this.messageListenerHelper.Disconnect() ;
+			}
 			if (disposing && this.components != null)
 			{
 				this.components.Dispose() ;
@@ -1123,9 +1133,9 @@ namespace DaliWizard
                 text = Common.DataItemEditor_Bool.ConValueNo;
                 if (text != null)
                 {
-                    changed = this.selectionHelper.SelectElement.CheckDataItem("gMB_Mpc7LampIdentificationLocked", null, ref text, ref name);
+                    changed = this.selectionHelper.SelectElement.CheckDataItem("gMB_Mpc7LampIdentification", null, ref text, ref name);
                     if (changed)
-                        this.selectionHelper.SelectElement.SetDataItem("gMB_Mpc7LampIdentificationLocked", null, ref text, ref name);
+                        this.selectionHelper.SelectElement.SetDataItem("gMB_Mpc7LampIdentification", null, ref text, ref name);
                 }
                 text = Common.DataItemEditor_Bool.ConValueNo;
                 if (text != null)
@@ -1137,9 +1147,9 @@ namespace DaliWizard
                 text = Common.DataItemEditor_Bool.ConValueNo;
                 if (text != null)
                 {
-                    changed = this.selectionHelper.SelectElement.CheckDataItem("gMB_Mpc7DimmingCurveLinear", null, ref text, ref name);
+                    changed = this.selectionHelper.SelectElement.CheckDataItem("gMB_Mpc7DimmingCurve", null, ref text, ref name);
                     if (changed)
-                        this.selectionHelper.SelectElement.SetDataItem("gMB_Mpc7DimmingCurveLinear", null, ref text, ref name);
+                        this.selectionHelper.SelectElement.SetDataItem("gMB_Mpc7DimmingCurve", null, ref text, ref name);
                 }
 
                 // The defaults are staged before the user confirms, so a refusal has to undo their
@@ -1172,9 +1182,9 @@ namespace DaliWizard
                             itemList.AddItem(new Common.DataItemDiscriptor("gMB_Mpc7LampOperationTime"));
                             itemList.AddItem(new Common.DataItemDiscriptor("gMB_Mpc7BurnInTime"));
                             itemList.AddItem(new Common.DataItemDiscriptor("gMB_Mpc7NewLampIdentification"));
-                            itemList.AddItem(new Common.DataItemDiscriptor("gMB_Mpc7LampIdentificationLocked"));
+                            itemList.AddItem(new Common.DataItemDiscriptor("gMB_Mpc7LampIdentification"));
                             itemList.AddItem(new Common.DataItemDiscriptor("gMB_Mpc7LampIdentified"));
-                            itemList.AddItem(new Common.DataItemDiscriptor("gMB_Mpc7DimmingCurveLinear"));
+                            itemList.AddItem(new Common.DataItemDiscriptor("gMB_Mpc7DimmingCurve"));
                         }
                         else if (this.daliUnit.controlGearContainer.ExistMultiPurposCenterAny(MemoryBank_ControlGear.TypeMultiPurposCenter.InfoPageOTp90))
                         {
