@@ -406,8 +406,8 @@ namespace DaliWizard
                 }
                 else if (str == "gMB_Mpc4TdiConfig" && this.ep != null)
                 {
-                    // valueRange is never captured on this path, so wertMax is the value of a
-                    // freshly created ValueRange and goes out with write false.
+                    // The captured wertMax goes out with write false.
+                    this.controlGearSelectionHelper.SelectElement.CaptureValueRange(name, ref valueRange);
                     this.ep(name, System.Convert.ToByte(valueRange.wertMax), false);
                 }
             }
