@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Text;
 
 namespace GenericHid
 {
@@ -9,7 +10,7 @@ namespace GenericHid
 
         [DllImport("kernel32.dll", CharSet = CharSet.Auto, SetLastError = true)]
         internal static extern int FormatMessage(int dwFlags, ref long lpSource, int dwMessageId,
-            int dwLanguageZId, String lpBuffer, int nSize, int Arguments);
+            int dwLanguageZId, StringBuilder lpBuffer, int nSize, int Arguments);
 
         /// <summary>
         /// Returns a test string that contains the name of the called function and an explanation of the Windows error number returned by GetLastError.
@@ -27,7 +28,7 @@ namespace GenericHid
             String ErrorMessage = "";
 
             //Initialize a buffer for the error message:
-            ErrorMessage = String.Empty.PadRight(128 + 1, Convert.ToChar(0));
+            StringBuilder MessageBuffer = new StringBuilder(128 + 1);
 
             //Get the error code from the system:
             ErrorCode = Marshal.GetLastWin32Error();
@@ -37,14 +38,15 @@ namespace GenericHid
             // The error code must be read before this call, because FormatMessage sets the last
             // error itself. The return value is the number of characters written, or 0 on failure.
             // A language ID of 0 lets the system pick the language.
-            Bytes = FormatMessage(FORMAT_MESSAGE_FROM_SYSTEM, ref lpSource, ErrorCode, 0, ErrorMessage, 128, 0);
+            Bytes = FormatMessage(FORMAT_MESSAGE_FROM_SYSTEM, ref lpSource, ErrorCode, 0, MessageBuffer, 128, 0);
+            ErrorMessage = MessageBuffer.ToString();
 
-            //trim the trailing zero and line feed characters:
+            //trim the trailing carriage return and line feed:
             if (Bytes > 2)
             {
                 // System messages end in a carriage return and line feed. For example, Bytes = 30
                 // removes positions 28 and 29.
-                ErrorMessage = ErrorMessage.Remove(Bytes - 2, 2);
+                ErrorMessage = ErrorMessage.Substring(0, Bytes - 2);
             }
 
             //Prepare the final message string:
