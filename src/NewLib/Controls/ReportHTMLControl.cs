@@ -29,12 +29,14 @@ namespace NewLib.Controls
         string fileReport = "ReportInfo.html";
         private Common.Controls.ControlMenu controlMenu = new Common.Controls.ControlMenu();
         private Common.Controls.ControlMenuEntry controlMenuEntry_DaliSceneConfig;
+        private bool daliSceneConfigVisible = true;
         public bool DaliSceneConfigVisible
         {
             set
             {
-                // The entry does not exist until BuildMenuList has run from Init or Load, so
-                // setting this earlier has no effect.
+                // The entry does not exist until BuildMenuList has run from Init or Load, so the
+                // value is kept and applied again by every build.
+                daliSceneConfigVisible = value;
                 if (controlMenuEntry_DaliSceneConfig != null)
                 {
                     ControlMenu.SetToolStripVisibility(controlMenuEntry_DaliSceneConfig, value);
@@ -87,7 +89,7 @@ namespace NewLib.Controls
                 sDescription = "Create DALI scene configuration data";
                 sToolTip = sDescription;
                 // This field is replaced on every rebuild, and every ReportSet rebuilds.
-                // DaliSceneConfigVisible therefore acts only on the entry from the latest build.
+                // The stored DaliSceneConfigVisible value is therefore applied after each build.
                 controlMenuEntry_DaliSceneConfig = ControlMenu.AddMenuEntry("Sun16", sDescription, sToolTip,
                     Common.Controls.ControlMenuEntry.Destination.ToolBar,
                     Common.Controls.ControlMenuEntry.displayType.enabled,
@@ -124,6 +126,10 @@ namespace NewLib.Controls
                                             this.Handler_Delete, null);
 
                 ControlMenu.FillToolBar();
+                if (!daliSceneConfigVisible)
+                {
+                    ControlMenu.SetToolStripVisibility(controlMenuEntry_DaliSceneConfig, false);
+                }
             }
             catch
             {
@@ -194,11 +200,18 @@ namespace NewLib.Controls
                         }
 
 
-                        using (TextWriter tw = File.CreateText(fileName))
+                        try
                         {
-                            // WriteLine adds a line break after the HTML, so the saved file is one
-                            // line ending longer than DocumentText.
-                            tw.WriteLine(webBrowser1.DocumentText);
+                            using (TextWriter tw = File.CreateText(fileName))
+                            {
+                                // WriteLine adds a line break after the HTML, so the saved file is one
+                                // line ending longer than DocumentText.
+                                tw.WriteLine(webBrowser1.DocumentText);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                 }
