@@ -179,7 +179,7 @@ namespace NewLib.Controls {
     [Description("Show don`t change field"), Category("SliderEdit"), DefaultValue(typeof(bool), "true")]
     public bool ShowDontChange {
       set {
-        checkBox_DontChange.Visible = false;
+        checkBox_DontChange.Visible = value;
         if(value == false) {
           checkBox_DontChange.CheckState = CheckState.Unchecked;
           SetControls();
@@ -187,7 +187,7 @@ namespace NewLib.Controls {
         this.Invalidate();
       }
       get {
-        return checkBox_DontChange.Checked;
+        return checkBox_DontChange.Visible;
       }
     }
 
@@ -390,15 +390,15 @@ namespace NewLib.Controls {
         }
         // For Minimum 0 and Maximum 100, a val of 25 gives a fraction of 0.25. It is clamped to
         // the range 0 to 1 after dataDouble is stored.
-        double fraction = val / (Maximum - Minimum);
-        // This must stay before the numericValue assignment below. Moving it after would let a
-        // silent set come back through numericValue_ValueChanged and fire ValueChanged.
-        ignoreChange = !callEvent;
+        double fraction = (val - Minimum) / (Maximum - Minimum);
+        // This must stay before the numericValue assignment below. Moving it after would let the
+        // set come back through numericValue_ValueChanged and fire ValueChanged again.
+        ignoreChange = true;
         this.dataDouble = val;
         fraction = fraction < 0 ? 0 : fraction > 1 ? 1 : fraction;
 
         // ignoreChange is set just above, before this assignment, because assigning numericValue
-        // raises its ValueChanged. For a silent set, DlgUpdateColorInfo then sees ignoreChange and
+        // raises its ValueChanged. DlgUpdateColorInfo then sees ignoreChange and
         // does not set the value again or notify listeners. The equality check also avoids raising
         // that event when the box already shows the value.
         if((double)numericValue.Value != val) numericValue.Value = (decimal)val;   // eventbased
@@ -437,7 +437,7 @@ namespace NewLib.Controls {
           parValue = GetValidValue(parValue);
           this.SetValue(parValue, true, true);
         }
-        // This clears the flag whether or not the change was skipped, so a silent set suppresses
+        // This clears the flag whether or not the change was skipped, so a set from SetValue suppresses
         // only the single numericValue event it caused.
         ignoreChange = false;
       } catch { }
