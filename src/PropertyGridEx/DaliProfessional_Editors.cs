@@ -251,11 +251,15 @@ namespace PropertyGridEx {
                 {
                     frmWeekDay dlg = new frmWeekDay();
 
-                    // The selection is read from and written back to the attribute instance on the
-                    // property, so the last choice is kept on that attribute and seeds the next
-                    // edit.
-                    WeekDayAttribute detail =
+                    // The selection is seeded from the current value when it is an int, otherwise
+                    // from the attribute on the property, and is edited on a private copy.
+                    WeekDayAttribute shared =
                         (WeekDayAttribute)context.PropertyDescriptor.Attributes[typeof(WeekDayAttribute)];
+                    WeekDayAttribute detail = new WeekDayAttribute();
+                    if (value is int)
+                        detail.Set((int)value);
+                    else if (shared != null)
+                        detail.Set(shared.WeekDays);
                     if (detail != null)
                     {
                         dlg.Monday = detail.Monday;
@@ -275,8 +279,7 @@ namespace PropertyGridEx {
                     // returns the value unchanged.
                     if (dlg.DialogResult == System.Windows.Forms.DialogResult.OK)
                     {
-                        // Assumes the property carries a WeekDayAttribute; without one, detail is
-                        // null here.
+                        // detail is a private copy, so it is never null here.
                         detail.Monday = dlg.Monday;
                         detail.Tuesday = dlg.Tuesday;
                         detail.Wednesday = dlg.Wednesday;
