@@ -348,17 +348,17 @@ namespace SYROVIO.Windows.Forms
             // The decimal-to-byte cast throws OverflowException outside 0..255. The setter then
             // clamps to maxLevel, so 255 becomes 254 under the default maximum.
             this.LightValue = (byte)maxValue;
-            if (this.LightValue == 0)
+            if (lightvalue == 0)
             {
               newText = Common.Resource.GetString("IDS_Off");
             }
-            else if (this.LevelType.Equals(LevelTypes.DC_Level) && this.LightValue == 255)
+            else if (this.LevelType.Equals(LevelTypes.DC_Level) && lightvalue == 255)
             {
               newText = Common.Resource.GetString("IDS_DCDetectionOff");
             }
             else
             {
-              newText = LightValue.ToString();
+              newText = lightvalue.ToString();
               // numericUpDown1 is updated only for plain numbers. For Off or DC text it keeps its
               // previous value.
               SETValue((uint)lightvalue, this.numericUpDown1);
