@@ -144,11 +144,11 @@ namespace SYROVIO.Windows.Forms
 			}
 		}
 
-		private delegate void SetWertCallback(byte wert, NumericUpDown tag);
+		private delegate void SetWertCallback(decimal wert, NumericUpDown tag);
 		/// <summary>
 		/// Sets the spin box value, marshalling to the UI thread if required.
 		/// </summary>
-		private void setAnzeige(byte wert, NumericUpDown tag)
+		private void setAnzeige(decimal wert, NumericUpDown tag)
 		{
 			try
 			{
@@ -211,23 +211,21 @@ namespace SYROVIO.Windows.Forms
 			}
 			set
 			{//performance optimization
-				// Values outside the limits are clamped to Minimum or Maximum. Convert.ToByte runs
-				// before setAnzeige's try, so a value or limit outside 0..255 throws
-				// OverflowException to the caller. Fractions round to the nearest integer, halves
-				// to even.
+				// Values outside the limits are clamped to Minimum or Maximum. Fractions round to
+				// the nearest integer, halves to even.
 				if (!value.Equals(numericUpDown1.Value))
 				{
 					if (numericUpDown1.Minimum > value)
 					{
-						setAnzeige(Convert.ToByte(numericUpDown1.Minimum), numericUpDown1);
+						setAnzeige(Math.Round(numericUpDown1.Minimum), numericUpDown1);
 					}
 					else if (numericUpDown1.Maximum < value)
 					{
-						setAnzeige(Convert.ToByte(numericUpDown1.Maximum), numericUpDown1);
+						setAnzeige(Math.Round(numericUpDown1.Maximum), numericUpDown1);
 					}
 					else 
 					{
-					setAnzeige(Convert.ToByte(value), numericUpDown1);
+					setAnzeige(Math.Round(value), numericUpDown1);
 					}
 				}
 			}
@@ -283,6 +281,8 @@ namespace SYROVIO.Windows.Forms
 			// Counts whole wheel notches only: a Delta of 240 gives 2 and -120 gives -1, while a
 			// Delta under 120 gives 0.
 			int wert = e.Delta / WHEEL_DELTA;
+			HandledMouseEventArgs hme = e as HandledMouseEventArgs;
+			if (hme != null) hme.Handled = true;
             // Pickers whose Maximum is above 256 move 10 per notch, the others move 1. The result
             // is clamped to Minimum..Maximum.
             wert = numericUpDown1.Maximum <= 256 ? wert : wert * 10;
