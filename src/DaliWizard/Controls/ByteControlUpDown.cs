@@ -1721,6 +1721,8 @@ namespace DaliWizard.Controls
             // One notch is 120 units, so a Delta of -240 steps down by two. Smaller deltas round
             // to zero by integer division.
             int nCount = (e.Delta / WHEEL_DELTA);
+            HandledMouseEventArgs hme = e as HandledMouseEventArgs;
+            if (hme != null) hme.Handled = true;
 
             this.numericUpDown.Value = Math.Max(
                 this.numericUpDown.Minimum,
