@@ -240,6 +240,32 @@ namespace DaliWizard.Tests
 			}
 		}
 
+		[Fact]
+		public void TheDeleteQuestionHasNoAsItsFocusedDefault()
+		{
+			using (Window window = new Window(GlobalAccessValue.Access))
+			{
+				ControlGear gear = window.Gear()[0];
+				Control panel = window.Panel<Panel_Addressing>("IDS_Panel_Addressing");
+				window.Select(gear, null);
+				object wizard = Part8_MainWindowTests.Field<object>(panel, "addressingWizard1");
+				Assert.True(WaitFor(() => Part8_MainWindowTests.Field<ControlGear>(wizard, "lastselectedGear") == gear), "gear selected");
+
+				// the question is answered with the focused button, as Enter does
+				string focused = null;
+				using (Part8_MainWindowTests.Drive<Common.Forms.MessageBoxCheckable>(box =>
+				{
+					focused = box.ActiveControl.Text;
+					((Button)box.ActiveControl).PerformClick();
+					return true;
+				}))
+				{
+					Click(panel, "buttonDelete");
+				}
+				Assert.Equal(Resource.GetString("IDS_No"), focused);
+			}
+		}
+
 		private static DaliItem Forward(byte b0, byte b1, int second)
 		{
 			return new DaliItem(new DaliEvent(b0, b1), new DateTime(2026, 1, 2, 3, 4, second), false);
