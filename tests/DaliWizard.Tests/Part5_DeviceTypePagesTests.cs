@@ -114,6 +114,25 @@ namespace DaliWizard.Tests
 		}
 
 		[Fact]
+		public void EmergencyGear_Part202SendAllKeepsTheFunctionTestInterval_WhenNoneIsPicked()
+		{
+			using (Panel_ControlGear_Configuration panel = new Panel_ControlGear_Configuration())
+			{
+				DaliUnit_BaseExtended unit;
+				SelectGearOf(1, panel, out unit);
+				Assert.True(Shows(() => panel.tabControl_DeviceType.TabPages.Contains(panel.tabPage_DeviceType1)), "Part 202 page");
+				TabPage page = panel.tabPage_DeviceType1;
+				panel.tabControl_DeviceType.SelectedTab = page;
+				ComboBox interval = (ComboBox)page.Controls.Find("comboBox_p202_FunctionTestInterval", true).Single();
+				Assert.Equal(-1, interval.SelectedIndex);
+				Assert.True(Shows(() => unit.controlGearContainer.Progress.IsFree()));
+				Click(page, "Send_p202_All");
+				Click(page, "btn_QueryAll");
+				Assert.True(Shows(() => interval.SelectedIndex == 7), "the gear's own function test interval read back");
+			}
+		}
+
+		[Fact]
 		public void DimmerGear_Part205PageShowsYes_ForAReferenceRunning()
 		{
 			using (Panel_ControlGear_Configuration panel = new Panel_ControlGear_Configuration())
