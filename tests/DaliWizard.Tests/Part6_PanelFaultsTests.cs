@@ -144,5 +144,36 @@ namespace DaliWizard.Tests
 				Assert.False(spy.Filter.FilterAddressByte);
 			}
 		}
+
+		[Fact]
+		public void ClosingTheFilterDialogWithoutOkLeavesTheSpyColumnsAsTheyWere()
+		{
+			using (Panel_Spy spy = new Panel_Spy())
+			{
+				DataItemDiscriptorList columns = Field<DataItemDiscriptorList>(spy, "columns");
+				int before = columns.list.Count;
+				bool removed = false;
+				// while the dialog is open: remove the first column, then close the window as its
+				// close button does
+				EventHandler idle = null;
+				idle = delegate
+				{
+					FilterPropertiesForm form = Application.OpenForms.OfType<FilterPropertiesForm>().FirstOrDefault();
+					if (form == null || !form.Visible) return;
+					Application.Idle -= idle;
+					Common.Controls.DataItemDescriptorListControl list = Field<Common.Controls.DataItemDescriptorListControl>(form, "dataItemDescriptorListControlColumns");
+					Field<ListBox>(list, "listSelected").SelectedIndex = 0;
+					Field<Button>(list, "buttonRemove").PerformClick();
+					removed = columns.list.Count < before;
+					form.Close();
+				};
+				Application.Idle += idle;
+				Field<ToolStripButton>(spy, "buttonFilter").PerformClick();
+				Application.Idle -= idle;
+
+				Assert.True(removed, "the dialog took the edit");
+				Assert.Equal(before, columns.list.Count);
+			}
+		}
 	}
 }
