@@ -13,6 +13,12 @@ namespace DaliWizard
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Common.BroadcastMessageCenter.ReceiveEventHandler -= new System.EventHandler(DlgReceiveBroadcastMessage);
+                if (messageListenerHelper != null)
+                    messageListenerHelper.Disconnect();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
