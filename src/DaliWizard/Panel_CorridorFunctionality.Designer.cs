@@ -6,6 +6,14 @@ namespace DaliWizard
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Common.BroadcastMessageCenter.ReceiveEventHandler -= new System.EventHandler(DlgReceiveBroadcastMessage);
+                if (messageListenerOptions != null)
+                    messageListenerOptions.Disconnect();
+                if (messageListenerHelper != null)
+                    messageListenerHelper.Disconnect();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
