@@ -27,6 +27,12 @@ namespace DaliWizard
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                BroadcastMessageCenter.ReceiveEventHandler -= new EventHandler(this.DlgReceiveBroadcastMessage);
+                if (this.messageListenerHelper != null)
+                    this.messageListenerHelper.Disconnect();
+            }
             if (disposing && this.components != null)
             {
                 this.components.Dispose();
@@ -141,8 +147,7 @@ namespace DaliWizard
             {
                 InitializeComponent();
 
-                // Subscribed to the static broadcast center and never unsubscribed here, so the
-                // center keeps this panel referenced.
+                // Subscribed to the static broadcast center; Dispose unsubscribes it.
                 BroadcastMessageCenter.ReceiveEventHandler += new EventHandler(this.DlgReceiveBroadcastMessage);
 
 
