@@ -27,6 +27,11 @@ namespace DaliWizard
     {
       if( disposing )
       {
+        BroadcastMessageCenter.ReceiveEventHandler -= new EventHandler(DlgReceiveBroadcastMessage);
+        if(messageListenerHelper != null)
+        {
+          messageListenerHelper.Disconnect();
+        }
         if(components != null)
         {
           components.Dispose();
