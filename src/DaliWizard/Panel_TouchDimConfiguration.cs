@@ -55,6 +55,15 @@ namespace DaliWizard
 			this.toolWindowManager.ActivatePanelById("Panel_TouchDimStandard");
 		}
 
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				BroadcastMessageCenter.ReceiveEventHandler -= new EventHandler(this.DlgReceiveBroadcastMessage);
+			}
+			base.Dispose(disposing);
+		}
+
 		private static int Key(int parPort, int parAddress)
 		{
 			return parPort * 256 + parAddress;
