@@ -1389,6 +1389,12 @@ namespace DaliWizard
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                BroadcastMessageCenter.ReceiveEventHandler -= new System.EventHandler(DlgReceiveBroadcastMessage);
+                if (messageListenerHelper != null)
+                    messageListenerHelper.Disconnect();
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
