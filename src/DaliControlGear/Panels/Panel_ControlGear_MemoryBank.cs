@@ -77,7 +77,7 @@ namespace DaliControlGear.Panels
             // messages it analyses.
             selectionHelper.EnableCommunication = false;
 
-			// Static event, so the panel stays subscribed for as long as the event source lives.
+			// Static event; Dispose unsubscribes the panel.
 			BroadcastMessageCenter.ReceiveEventHandler += new System.EventHandler ( DlgReceiveBroadcastMessage);
 
 			TabText = "DeviceTitelCenter - keine Gerät";
@@ -655,12 +655,17 @@ namespace DaliControlGear.Panels
 		#region IDisposable Member
 
 		/// <summary>
-		/// Disposes only designer components; the static broadcast handler is not removed here.
+		/// Disposes the designer components and detaches the broadcast handler and the listener.
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing) 
 			{
+				BroadcastMessageCenter.ReceiveEventHandler -= new System.EventHandler ( DlgReceiveBroadcastMessage);
+				if( messageListenerHelper != null)
+				{
+					messageListenerHelper.Disconnect( );
+				}
 				if (components != null) 
 				{
 					components.Dispose();
