@@ -15,6 +15,12 @@ namespace Common
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				BroadcastMessageCenter.ReceiveEventHandler -= new System.EventHandler(DlgReceiveBroadcastMessage);
+				if (MessageLH != null)
+					MessageLH.Disconnect();
+			}
 			if (disposing && (components != null))
 			{
 				components.Dispose();
