@@ -79,6 +79,7 @@ namespace Common.Panels
     {
       if (disposing)
       {
+        BroadcastMessageCenter.ReceiveEventHandler -= new EventHandler(DlgReceiveBroadcastMessage);
         if(components != null)
         {
           components.Dispose();
