@@ -13,6 +13,12 @@ namespace DaliWizard.Controls
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Common.BroadcastMessageCenter.ReceiveEventHandler -= new System.EventHandler(DlgReceiveBroadcastMessage);
+                if (MessageLH != null)
+                    MessageLH.Disconnect();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
