@@ -118,6 +118,23 @@ namespace DaliWizard.Tests
 		}
 
 		[Fact]
+		public void ShowSelectedInTheAddressingPanelBlinksTheGroupsNodeChosenInTheTree()
+		{
+			Part8_MainWindowTests.Start();
+			DaliUnit_BaseExtended unit = Part6_ControlGearTests.Connect();
+			Scan(unit, Part6_ControlGearTests.Search(unit), "groups");
+			using (AddressingWizard wizard = new AddressingWizard())
+			{
+				typeof(AddressingWizard).GetMethod("DlgReceiveBroadcastMessage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wizard, new object[] {
+					new BroadcastMessage(null, "selectControlGearGroupContainer", unit, unit.controlGearGroupContainer, null, null), EventArgs.Empty });
+				Field<CheckBox>(wizard, "CheckBoxShowSelected").Checked = true;
+				typeof(AddressingWizard).GetMethod("CheckBoxShowSelected_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wizard, new object[] { null, EventArgs.Empty });
+				Assert.True(ControlGearBlinkCenter.controlGearBlink.active.Wert, "blinking");
+				ControlGearBlinkCenter.controlGearBlink.BlinkStop();
+			}
+		}
+
+		[Fact]
 		public void CancelInTheFilterDialogLeavesTheSpyFilterAsItWas()
 		{
 			using (Panel_Spy spy = new Panel_Spy())
