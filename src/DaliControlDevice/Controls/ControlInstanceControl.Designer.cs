@@ -10,6 +10,9 @@ namespace DaliControlDevice.Controls {
         /// </summary>
         /// <param name="disposing">True, wenn verwaltete Ressourcen gelöscht werden sollen; andernfalls False.</param>
         protected override void Dispose(bool disposing) {
+            if (disposing && controlInstance != null) {
+                controlInstance.changeMessageListener.OnChangeMessage -= on_ChangeMessage;
+            }
             if (disposing && (components != null)) {
                 components.Dispose();
             }
