@@ -65,6 +65,8 @@ namespace DaliControlDevice.Panels
     /// </summary>
     protected override void Dispose(bool disposing)
     {
+      if (disposing)
+        BroadcastMessageCenter.ReceiveEventHandler -= new EventHandler(DlgReceiveBroadcastMessage);
       if (disposing && (components != null))
       {
         components.Dispose();
