@@ -126,6 +126,8 @@ namespace DaliControlGear.Panels
     /// <param name="disposing"><c>true</c> if managed resources should be disposed; otherwise, <c>false</c>.</param>
     protected override void Dispose(bool disposing)
     {
+      if (disposing)
+        Common.BroadcastMessageCenter.ReceiveEventHandler -= this.DlgReceiveBroadcastMessage;
       if (disposing && (components != null))
       {
         components.Dispose();
