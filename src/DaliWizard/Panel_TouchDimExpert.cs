@@ -27,6 +27,12 @@ namespace DaliWizard
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                BroadcastMessageCenter.ReceiveEventHandler -= new EventHandler(this.DlgReceiveBroadcastMessage);
+                if (this.messageListenerHelper != null)
+                    this.messageListenerHelper.Disconnect();
+            }
             if (disposing && this.components != null)
             {
                 this.components.Dispose();
@@ -141,8 +147,7 @@ namespace DaliWizard
             {
                 InitializeComponent();
 
-                // Subscribed to the static broadcast center and never unsubscribed here, so the
-                // center keeps this panel referenced.
+                // Subscribed to the static broadcast center; Dispose unsubscribes it.
                 BroadcastMessageCenter.ReceiveEventHandler += new EventHandler(this.DlgReceiveBroadcastMessage);
 
 
@@ -406,8 +411,8 @@ namespace DaliWizard
                 }
                 else if (str == "gMB_Mpc4TdiConfig" && this.ep != null)
                 {
-                    // valueRange is never captured on this path, so wertMax is the value of a
-                    // freshly created ValueRange and goes out with write false.
+                    // The captured wertMax goes out with write false.
+                    this.controlGearSelectionHelper.SelectElement.CaptureValueRange(name, ref valueRange);
                     this.ep(name, System.Convert.ToByte(valueRange.wertMax), false);
                 }
             }

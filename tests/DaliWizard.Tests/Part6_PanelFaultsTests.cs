@@ -118,6 +118,23 @@ namespace DaliWizard.Tests
 		}
 
 		[Fact]
+		public void ShowSelectedInTheAddressingPanelBlinksTheGroupsNodeChosenInTheTree()
+		{
+			Part8_MainWindowTests.Start();
+			DaliUnit_BaseExtended unit = Part6_ControlGearTests.Connect();
+			Scan(unit, Part6_ControlGearTests.Search(unit), "groups");
+			using (AddressingWizard wizard = new AddressingWizard())
+			{
+				typeof(AddressingWizard).GetMethod("DlgReceiveBroadcastMessage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wizard, new object[] {
+					new BroadcastMessage(null, "selectControlGearGroupContainer", unit, unit.controlGearGroupContainer, null, null), EventArgs.Empty });
+				Field<CheckBox>(wizard, "CheckBoxShowSelected").Checked = true;
+				typeof(AddressingWizard).GetMethod("CheckBoxShowSelected_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wizard, new object[] { null, EventArgs.Empty });
+				Assert.True(ControlGearBlinkCenter.controlGearBlink.active.Wert, "blinking");
+				ControlGearBlinkCenter.controlGearBlink.BlinkStop();
+			}
+		}
+
+		[Fact]
 		public void CancelInTheFilterDialogLeavesTheSpyFilterAsItWas()
 		{
 			using (Panel_Spy spy = new Panel_Spy())
@@ -142,6 +159,37 @@ namespace DaliWizard.Tests
 				Assert.True(edited, "the dialog took the edit");
 				Assert.Same(before, spy.Filter);
 				Assert.False(spy.Filter.FilterAddressByte);
+			}
+		}
+
+		[Fact]
+		public void ClosingTheFilterDialogWithoutOkLeavesTheSpyColumnsAsTheyWere()
+		{
+			using (Panel_Spy spy = new Panel_Spy())
+			{
+				DataItemDiscriptorList columns = Field<DataItemDiscriptorList>(spy, "columns");
+				int before = columns.list.Count;
+				bool removed = false;
+				// while the dialog is open: remove the first column, then close the window as its
+				// close button does
+				EventHandler idle = null;
+				idle = delegate
+				{
+					FilterPropertiesForm form = Application.OpenForms.OfType<FilterPropertiesForm>().FirstOrDefault();
+					if (form == null || !form.Visible) return;
+					Application.Idle -= idle;
+					Common.Controls.DataItemDescriptorListControl list = Field<Common.Controls.DataItemDescriptorListControl>(form, "dataItemDescriptorListControlColumns");
+					Field<ListBox>(list, "listSelected").SelectedIndex = 0;
+					Field<Button>(list, "buttonRemove").PerformClick();
+					removed = columns.list.Count < before;
+					form.Close();
+				};
+				Application.Idle += idle;
+				Field<ToolStripButton>(spy, "buttonFilter").PerformClick();
+				Application.Idle -= idle;
+
+				Assert.True(removed, "the dialog took the edit");
+				Assert.Equal(before, columns.list.Count);
 			}
 		}
 	}
