@@ -447,7 +447,7 @@ namespace DaliControlGear.Controls {
 
 				// Reset is sent with true, like the group commands. Only scene recall passes
 				// false.
-				selectionHelper.SendCommand(0x20, true);
+				selectionHelper.SendCommand(ControlGear.CmdReset, true);
 			} else {
 				ProtocolCenter.Add(LogbookTypes.RaiseCategory.INFO, LogbookTypes.Logging.FILE, string.Format(Resource.GetString(Resource.Name.IDS_ButtonPressFailed), (sender as Button).Name));
 			}

@@ -255,7 +255,7 @@ namespace DaliControlGear.Controls
         {
             if (selectionHelper != null)
             {
-                selectionHelper.SendCommand(0x05, false);
+                selectionHelper.SendCommand(ControlGear.CmdRecallMax, false);
             }
         }
 
@@ -271,7 +271,7 @@ namespace DaliControlGear.Controls
         {
             if (selectionHelper != null)
             {
-                selectionHelper.SendCommand(0x00, false);
+                selectionHelper.SendCommand(ControlGear.CmdOff, false);
             }
         }
 
