@@ -126,7 +126,7 @@ namespace DaliWizard.Controls
       set
       {
         maxMeasuredSupplyVoltage = value;
-        DisplayValue((string)"gMB_InfoMaxMeasuredSupplyVoltage", maxMeasuredSupplyVoltage);
+        DisplayValue("gMB_InfoMaxMeasuredSupplyVoltage", maxMeasuredSupplyVoltage);
       }
     }
 
@@ -136,7 +136,7 @@ namespace DaliWizard.Controls
       set
       {
         totalOvervoltageDuration = value;
-        DisplayValue((string)"gMB_InfoTotalOvervoltageDuration", value);
+        DisplayValue("gMB_InfoTotalOvervoltageDuration", value);
       }
     }
 
@@ -146,7 +146,7 @@ namespace DaliWizard.Controls
       set
       {
         numberOfSupplyOvervoltageShutdownEvents = value;
-        DisplayValue((string)"gMB_InfoNumberOfSupplyOvervoltageShutdownEvents", value);
+        DisplayValue("gMB_InfoNumberOfSupplyOvervoltageShutdownEvents", value);
       }
     }
 
@@ -156,7 +156,7 @@ namespace DaliWizard.Controls
       set
       {
         detectedLamp = value;
-        DisplayValue((string)"gMB_Mpc7DetLampNumber", value);
+        DisplayValue("gMB_Mpc7DetLampNumber", value);
       }
     }
 
@@ -166,7 +166,7 @@ namespace DaliWizard.Controls
       set
       {
         xGtin = value;
-        DisplayValue((string)"xGtin", value);
+        DisplayValue("xGtin", value);
       }
     }
 
@@ -200,7 +200,7 @@ namespace DaliWizard.Controls
       set
       {
         lampOperationTime = value;
-        DisplayValue((string)"gMB_Mpc7LampOperationTime", value);
+        DisplayValue("gMB_Mpc7LampOperationTime", value);
       }
     }
 
@@ -210,7 +210,7 @@ namespace DaliWizard.Controls
       set
       {
         burnInTime = value;
-        DisplayValue((string)"gMB_Mpc7BurnInTime", value);
+        DisplayValue("gMB_Mpc7BurnInTime", value);
       }
     }
 
@@ -220,7 +220,7 @@ namespace DaliWizard.Controls
       set
       {
         forceNewLampIdentification = value;
-        DisplayValue((string)"gMB_Mpc7NewLampIdentification", value);
+        DisplayValue("gMB_Mpc7NewLampIdentification", value);
       }
     }
 
@@ -230,7 +230,7 @@ namespace DaliWizard.Controls
       set
       {
         lampIdentified = value;
-        DisplayValue((string)"gMB_Mpc7LampIdentified", value);
+        DisplayValue("gMB_Mpc7LampIdentified", value);
       }
     }
 
@@ -240,7 +240,7 @@ namespace DaliWizard.Controls
       set
       {
         dimmingCurveLinear = value;
-        DisplayValue((string)"gMB_Mpc7DimmingCurve", value);
+        DisplayValue("gMB_Mpc7DimmingCurve", value);
       }
     }
 
@@ -250,7 +250,7 @@ namespace DaliWizard.Controls
       set
       {
         lampIdentificationLocked = value;
-        DisplayValue((string)"gMB_Mpc7LampIdentification", value);
+        DisplayValue("gMB_Mpc7LampIdentification", value);
         // The lock box is set a second time, after DisplayValue, but only for Range and Value
         // states. Here only a single value of exactly 1 counts as checked. A single value of 2 is
         // first shown Checked by DisplayValue, then turned Indeterminate here. Every other state
@@ -280,7 +280,7 @@ namespace DaliWizard.Controls
       set
       {
         burnInFunctionality = value;
-        DisplayValue((string)"gMB_Mpc7BurnInFunctionality", value);
+        DisplayValue("gMB_Mpc7BurnInFunctionality", value);
       }
     }
 
@@ -685,7 +685,7 @@ namespace DaliWizard.Controls
         // BITena has to be true before DlgOptionEnabled runs, so the write button can be enabled
         // for the new default.
         BITena = true;
-        DlgOptionEnabled((string)"gMB_Mpc7BurnInTime");
+        DlgOptionEnabled("gMB_Mpc7BurnInTime");
         if (OnValueChanged != null)
         {
           // 100 hours in minutes, the unit the Leave handler uses: 60 * 100 = 6000. Functionality
@@ -714,12 +714,12 @@ namespace DaliWizard.Controls
           // after validation is logged as not executed.
           string val = Common.DataItemEditor_Bool.ConValueYes;
           string err = string.Empty;
-          bool ok = selectionHelper.SelectElement.CheckDataItem((string)"gMB_Mpc7NewLampIdentification", null, ref val, ref err);
+          bool ok = selectionHelper.SelectElement.CheckDataItem("gMB_Mpc7NewLampIdentification", null, ref val, ref err);
           if (ok)
           {
             if (val != null)
             {
-              selectionHelper.SelectElement.SetDataItem((string)"gMB_Mpc7NewLampIdentification", null, ref val, ref err);
+              selectionHelper.SelectElement.SetDataItem("gMB_Mpc7NewLampIdentification", null, ref val, ref err);
               Common.ProtocolCenter.Add(Common.Interfaces.LogbookTypes.RaiseCategory.INFO, Common.Interfaces.LogbookTypes.Logging.FILE, Common.Resource.GetString("IDS_WriteButtonPressed", english) + "- Forced new lamp identification");
 
             }
