@@ -320,7 +320,7 @@ namespace DaliWizard.Controls
             if (daliUnit != null)
             {
                 Element element = daliUnit.GetElementByXmlName("ControlGearContainer");
-                ControlGearContainer controlGearContainer = (ControlGearContainer)(object)element;
+                ControlGearContainer controlGearContainer = (ControlGearContainer)element;
                 controlGearContainer.ResetInvalidMissingReply();
 
                 // Protocoll
