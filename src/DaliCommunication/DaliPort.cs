@@ -717,7 +717,7 @@ namespace DaliCommunication
 
                     // Wait budget in milliseconds, about 2805 per step, so a 4-step sequence waits
                     // about 11220 ms. Past that the result is reported as ErrorNoBusAccess.
-                    maximumWaitTime = (int)Math.Round((double)sequence.Count * 51d * (double)5d * (double)1.1 * (double)10d); //5	->	Bitperiodfactor (1..n)
+                    maximumWaitTime = (int)Math.Round((double)sequence.Count * 51d * 5d * 1.1 * 10d); //5	->	Bitperiodfactor (1..n)
                     long startTime = DateTime.Now.Ticks;
                     SendSequence(sequence);
                     // Monitor.Wait gives up the lock while waiting, so DlgSequenceEnd can enqueue
