@@ -18,7 +18,7 @@ namespace DaliWizard.Tests
 	}
 
 	/// <summary>
-	/// Part 2 (Common core): change messages, broadcasts, the settings file, Valid* values and
+	/// Common core: change messages, broadcasts, the settings file, Valid* values and
 	/// data item lists.
 	/// </summary>
 	[Collection("Part2 message centers")]
@@ -171,7 +171,7 @@ namespace DaliWizard.Tests
 		[Fact]
 		public void BrokenSettingsFileFallsBackToBackupOrReportsNoFile()
 		{
-			string folder = Path.Combine(Path.GetTempPath(), "part2_" + Guid.NewGuid().ToString("N"));
+			string folder = Path.Combine(Path.GetTempPath(), "settings_" + Guid.NewGuid().ToString("N"));
 			string file = Path.Combine(folder, "settings.osrxml");
 			try
 			{

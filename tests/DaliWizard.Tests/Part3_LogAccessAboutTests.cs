@@ -16,7 +16,7 @@ namespace DaliWizard.Tests
 		[Fact]
 		public void ProtocolCenterWritesTheLogFileAndFillsTheProtocol()
 		{
-			string folder = Path.Combine(Path.GetTempPath(), "part3log" + Guid.NewGuid().ToString("N"));
+			string folder = Path.Combine(Path.GetTempPath(), "log" + Guid.NewGuid().ToString("N"));
 			string file = Path.Combine(folder, "Log.csv");
 			string raisedDisplay = null;
 			Common.Interfaces.Raised listener = delegate(DateTime t, RaiseCategory c, Logging l, string m, string d) { if (m == "port; \"A\"") raisedDisplay = d; };

@@ -6,7 +6,7 @@ using Xunit;
 namespace DaliWizard.Tests
 {
 	/// <summary>
-	/// Part 3: the settings file is read with the key MainForm gives, so a plain file written by
+	/// The settings file is read with the key MainForm gives, so a plain file written by
 	/// hand is no settings file and grants nothing.
 	/// </summary>
 	[Collection("Bus stand-in")]
@@ -15,7 +15,7 @@ namespace DaliWizard.Tests
 		[Fact]
 		public void APlainSettingsFileWrittenByHandGrantsNoAccessRight()
 		{
-			string file = Path.Combine(Path.GetTempPath(), "part3settings" + Guid.NewGuid().ToString("N") + ".osrxml");
+			string file = Path.Combine(Path.GetTempPath(), "settings" + Guid.NewGuid().ToString("N") + ".osrxml");
 			AccessRight before = GlobalAccessValue.Access;
 			Part8_MainWindowTests.Start();
 			MainForm form = new MainForm();

@@ -10,7 +10,7 @@ using Xunit;
 namespace DaliWizard.Tests
 {
 	/// <summary>
-	/// Part 5: a sequence through DaliUnitCenter -> DaliUnit_MagicLight -> DaliPort -> Adapter_Test
+	/// A sequence through DaliUnitCenter -> DaliUnit_MagicLight -> DaliPort -> Adapter_Test
 	/// (the stand-in interface with its simulated control gear on short addresses 0..3) gives
 	/// one reply per step, in order.
 	/// </summary>

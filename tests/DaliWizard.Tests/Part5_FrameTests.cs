@@ -4,7 +4,7 @@ using Xunit;
 namespace DaliWizard.Tests
 {
 	/// <summary>
-	/// Part 5: the wire and file forms of frames and sequence blocks.
+	/// The wire and file forms of frames and sequence blocks.
 	/// </summary>
 	public class Part5_FrameTests
 	{

@@ -10,7 +10,7 @@ using Xunit;
 namespace DaliWizard.Tests
 {
 	/// <summary>
-	/// Part 6 (control gear) on the bus stand-in: DaliUnitCenter's unit with Adapter_Test and its
+	/// Control gear on the bus stand-in: DaliUnitCenter's unit with Adapter_Test and its
 	/// four simulated control gear on port A, driven through ControlGearContainer and
 	/// ControlGearSelectionHelper as the screens drive them.
 	/// </summary>
@@ -226,7 +226,7 @@ namespace DaliWizard.Tests
 	using Window = Part8_MainWindowTests.Window;
 
 	/// <summary>
-	/// Part 6 expert panels in the main window, behind the ExpertIII right: the gear list and
+	/// Control gear expert panels in the main window, behind the ExpertIII right: the gear list and
 	/// the command terminal.
 	/// </summary>
 	[Collection("Bus stand-in")]

@@ -10,7 +10,7 @@ using Window = DaliWizard.Tests.Part8_MainWindowTests.Window;
 namespace DaliWizard.Tests
 {
 	/// <summary>
-	/// Part 6: the Wizard option "Show communication problems permanent" (autoResetReplayAnalyse
+	/// The Wizard option "Show communication problems permanent" (autoResetReplayAnalyse
 	/// off) keeps a gear's missing-reply mark until Reset; a gear that answers gets no mark.
 	/// </summary>
 	[Collection("Bus stand-in")]

@@ -14,7 +14,7 @@ using Xunit;
 namespace DaliWizard.Tests
 {
 	/// <summary>
-	/// Faults seen in the panels (issue 12): the level display after a blink, the state panel's
+	/// Faults seen in the panels: the level display after a blink, the state panel's
 	/// random address and firmware, and Cancel in the spy filter dialog.
 	/// </summary>
 	[Collection("Bus stand-in")]

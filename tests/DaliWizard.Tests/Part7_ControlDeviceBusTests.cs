@@ -9,7 +9,7 @@ using Xunit;
 namespace DaliWizard.Tests
 {
 	/// <summary>
-	/// Part 7 (control devices) on the bus stand-in: DaliUnitCenter's unit with Adapter_Test and
+	/// Control devices on the bus stand-in: DaliUnitCenter's unit with Adapter_Test and
 	/// its simulated 103 devices (a push-button coupler, a sensor with occupancy and light).
 	/// </summary>
 	[Collection("Bus stand-in")]

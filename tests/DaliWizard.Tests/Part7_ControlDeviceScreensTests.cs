@@ -14,7 +14,7 @@ using Window = DaliWizard.Tests.Part8_MainWindowTests.Window;
 namespace DaliWizard.Tests
 {
 	/// <summary>
-	/// Part 7 (control devices): the expert panels in the main window, behind the ExpertIII
+	/// Control devices: the expert panels in the main window, behind the ExpertIII
 	/// right, and the instance screen, on the bus stand-in's unit.
 	/// </summary>
 	[Collection("Bus stand-in")]

@@ -8,7 +8,7 @@ using Xunit;
 namespace DaliWizard.Tests
 {
 	/// <summary>
-	/// Part 7 (control devices): the 103 queries a device builds for its items and how the
+	/// Control devices: the 103 queries a device builds for its items and how the
 	/// replies are taken (instance types, input values, missing replies).
 	/// </summary>
 	public class Part7_ControlDeviceTests

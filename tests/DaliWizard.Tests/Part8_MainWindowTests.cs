@@ -13,7 +13,7 @@ using Xunit;
 namespace DaliWizard.Tests
 {
 	/// <summary>
-	/// Part 8: the main window as the program starts it: the panels AddPanels registers, the
+	/// The main window as the program starts it: the panels AddPanels registers, the
 	/// settings and dock layout kept across a restart, reset layout, the toolbar's jobs.
 	/// </summary>
 	[Collection("Bus stand-in")]

@@ -17,7 +17,7 @@ using Window = DaliWizard.Tests.Part8_MainWindowTests.Window;
 namespace DaliWizard.Tests
 {
 	/// <summary>
-	/// Part 8: the panels AddPanels registers, driven by their buttons in the main window on the
+	/// The panels AddPanels registers, driven by their buttons in the main window on the
 	/// bus stand-in: address tree, wizard options, light level, control gear configuration and
 	/// state, addressing, and the spy (live list, filter, spy files).
 	/// </summary>
@@ -297,7 +297,7 @@ namespace DaliWizard.Tests
 		[Fact]
 		public void ARecordedSpyFileLoadsBackAsTheSameItems()
 		{
-			string folder = Path.Combine(Path.GetTempPath(), "part8spy" + Guid.NewGuid().ToString("N"));
+			string folder = Path.Combine(Path.GetTempPath(), "spy" + Guid.NewGuid().ToString("N"));
 			try
 			{
 				using (Panel_Spy spy = new Panel_Spy())
