@@ -10,14 +10,14 @@ namespace DaliWizard.Tests
 	/// hand is no settings file and grants nothing.
 	/// </summary>
 	[Collection("Bus stand-in")]
-	public class Part3_SettingsFileTests
+	public class SettingsFileTests
 	{
 		[Fact]
 		public void APlainSettingsFileWrittenByHandGrantsNoAccessRight()
 		{
 			string file = Path.Combine(Path.GetTempPath(), "settings" + Guid.NewGuid().ToString("N") + ".osrxml");
 			AccessRight before = GlobalAccessValue.Access;
-			Part8_MainWindowTests.Start();
+			MainWindowTests.Start();
 			MainForm form = new MainForm();
 			try
 			{
@@ -31,7 +31,7 @@ namespace DaliWizard.Tests
 			finally
 			{
 				GlobalAccessValue.Access = before;
-				Part8_MainWindowTests.Dispose(form);
+				MainWindowTests.Dispose(form);
 				File.Delete(file);
 			}
 		}

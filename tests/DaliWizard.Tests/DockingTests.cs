@@ -4,7 +4,7 @@ using Xunit;
 
 namespace DaliWizard.Tests
 {
-	public class Part1_DockingTests
+	public class DockingTests
 	{
 		[Fact]
 		public void ManagerShowsRegisteredPanelsAsTabsOfOnePaneAndSwitchesAndHidesThem()

@@ -16,14 +16,14 @@ namespace DaliWizard.Tests
 	/// gear opens its page in the configuration panel, and what the page writes reads back.
 	/// </summary>
 	[Collection("Bus stand-in")]
-	public class Part5_DeviceTypePagesTests
+	public class DeviceTypePagesTests
 	{
 		/// <summary>
 		/// Pumps the screens' change messages (the main window's timer does it) until it holds.
 		/// </summary>
 		private static bool Shows(Func<bool> condition)
 		{
-			return Part8_MainWindowTests.WaitFor(delegate() { ChangeMessageCenter.Action(); return condition(); }, 10000);
+			return MainWindowTests.WaitFor(delegate() { ChangeMessageCenter.Action(); return condition(); }, 10000);
 		}
 
 		private static void Click(Control page, string name)
@@ -34,9 +34,9 @@ namespace DaliWizard.Tests
 		[Fact]
 		public void SwitchingGear_OpensItsPart208Page_AndAThresholdItWritesReadsBack()
 		{
-			Part8_MainWindowTests.Start();
-			DaliUnit_BaseExtended unit = Part6_ControlGearTests.Connect();
-			List<ControlGear> gear = Part6_ControlGearTests.Search(unit);
+			MainWindowTests.Start();
+			DaliUnit_BaseExtended unit = ControlGearTests.Connect();
+			List<ControlGear> gear = ControlGearTests.Search(unit);
 			// the device types, read as the device search reads them (MASK, QUERY NEXT DEVICE TYPE)
 			DataItemDiscriptorList list = new DataItemDiscriptorList();
 			list.AddItem("deviceType");
@@ -76,9 +76,9 @@ namespace DaliWizard.Tests
 		/// </summary>
 		private static ControlGear SelectGearOf(byte deviceType, Panel_ControlGear_Configuration panel, out DaliUnit_BaseExtended unit)
 		{
-			Part8_MainWindowTests.Start();
-			unit = Part6_ControlGearTests.Connect();
-			List<ControlGear> gear = Part6_ControlGearTests.Search(unit);
+			MainWindowTests.Start();
+			unit = ControlGearTests.Connect();
+			List<ControlGear> gear = ControlGearTests.Search(unit);
 			DataItemDiscriptorList list = new DataItemDiscriptorList();
 			list.AddItem("deviceType");
 			list.AddItem("p209_ColourTypeFeature");

@@ -13,7 +13,7 @@ namespace DaliWizard.Tests
 	/// its simulated 103 devices (a push-button coupler, a sensor with occupancy and light).
 	/// </summary>
 	[Collection("Bus stand-in")]
-	public class Part7_ControlDeviceBusTests
+	public class ControlDeviceBusTests
 	{
 		private const int Wait = 60000;
 

@@ -17,7 +17,7 @@ namespace DaliWizard.Tests
 	/// settings and dock layout kept across a restart, reset layout, the toolbar's jobs.
 	/// </summary>
 	[Collection("Bus stand-in")]
-	public class Part8_MainWindowTests
+	public class MainWindowTests
 	{
 		internal static void Start()
 		{
@@ -231,7 +231,7 @@ namespace DaliWizard.Tests
 				// the window's communication lamp listens to the port for as long as the program runs
 				((DaliPort)Unit.daliPortContainer.GetElement(0)).OnReceiveDaliItem -= (ReceiveDaliItemEventHandler)Delegate.CreateDelegate(
 					typeof(ReceiveDaliItemEventHandler), Form, typeof(MainForm).GetMethod("DaliItemEventHandlerTimer", BindingFlags.NonPublic | BindingFlags.Instance));
-				Part8_MainWindowTests.Dispose(Form);
+				MainWindowTests.Dispose(Form);
 				GlobalAccessValue.Access = before;
 			}
 		}

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace DaliWizard.Tests
 {
-	public class Part4_WidgetsTests
+	public class WidgetsTests
 	{
 		/// <summary>
 		/// A byte control set up like the level fields of the configuration screens.
@@ -268,7 +268,7 @@ namespace DaliWizard.Tests
 				progress.SetStepCount(0, 4);
 				progress.SetStep(0, 2);
 				control.Progress = progress;
-				Assert.Equal(50, Part8_MainWindowTests.Field<int>(control, "percent"));
+				Assert.Equal(50, MainWindowTests.Field<int>(control, "percent"));
 
 				Button cancel = (Button)control.Controls[1];
 				Assert.True(cancel.Visible);

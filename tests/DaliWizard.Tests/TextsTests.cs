@@ -12,7 +12,7 @@ namespace DaliWizard.Tests
 	/// up through Resource, as MainForm connects them.
 	/// </summary>
 	[Collection("Part3")]
-	public class Part3_TextsTests
+	public class TextsTests
 	{
 		private static readonly CultureInfo English = new CultureInfo("en-US");
 		private static readonly CultureInfo German = new CultureInfo("de-DE");

@@ -15,7 +15,7 @@ namespace DaliWizard.Tests
 	/// one reply per step, in order.
 	/// </summary>
 	[Collection("Bus stand-in")]
-	public class Part5_BusTests
+	public class BusTests
 	{
 		private static DaliUnit_MagicLight Connect()
 		{

@@ -12,7 +12,7 @@ using DaliWizard;
 using DaliWizard.Panels;
 using Spy.Panels;
 using Xunit;
-using Window = DaliWizard.Tests.Part8_MainWindowTests.Window;
+using Window = DaliWizard.Tests.MainWindowTests.Window;
 
 namespace DaliWizard.Tests
 {
@@ -22,7 +22,7 @@ namespace DaliWizard.Tests
 	/// state, addressing, and the spy (live list, filter, spy files).
 	/// </summary>
 	[Collection("Bus stand-in")]
-	public class Part8_PanelsTests
+	public class PanelsTests
 	{
 		/// <summary>
 		/// The configuration panel as AddPanels creates it; only its selection is read out.
@@ -44,12 +44,12 @@ namespace DaliWizard.Tests
 
 		private static T Find<T>(Control parent, string name) where T : Control
 		{
-			return Part8_MainWindowTests.Find<T>(parent, name);
+			return MainWindowTests.Find<T>(parent, name);
 		}
 
 		private static bool WaitFor(Func<bool> condition)
 		{
-			return Part8_MainWindowTests.WaitFor(condition, 10000);
+			return MainWindowTests.WaitFor(condition, 10000);
 		}
 
 		private static void Click(Control parent, string name)
@@ -68,7 +68,7 @@ namespace DaliWizard.Tests
 		[Fact]
 		public void SelectingAGearInTheTreeReachesTheConfigurationPanel()
 		{
-			Part8_MainWindowTests.Start();
+			MainWindowTests.Start();
 			DaliUnit_BaseExtended unit = UnitWithGear(3);
 			ControlGear gear = (ControlGear)unit.controlGearContainer.GetElement(1);
 
@@ -76,26 +76,26 @@ namespace DaliWizard.Tests
 			using (ConfigurationProbe configuration = new ConfigurationProbe())
 			{
 				IntPtr handle = configuration.Handle;
-				DaliUnitTreeControl tree = Part8_MainWindowTests.Field<DaliUnitTreeControl>(treePanel, "daliUnitTreeControl");
+				DaliUnitTreeControl tree = MainWindowTests.Field<DaliUnitTreeControl>(treePanel, "daliUnitTreeControl");
 				TreeView treeView = Find<TreeView>(tree, "treeView");
 				handle = treeView.Handle;
 				tree.SetDaliUnit(unit);
 
 				// every gear of the unit has its node under the broadcast node
-				TreeNode gearNode = Part8_MainWindowTests.FindNode(treeView.Nodes, gear);
+				TreeNode gearNode = MainWindowTests.FindNode(treeView.Nodes, gear);
 				Assert.NotNull(gearNode);
 				Assert.Same(unit.controlGearContainer, gearNode.Parent.Tag);
 				Assert.Equal(3, gearNode.Parent.Nodes.Count);
 
 				// the user's click is broadcast, and the configuration panel selects that gear
 				treeView.SelectedNode = gearNode;
-				Assert.True(Part8_MainWindowTests.WaitFor(() => configuration.Selected == gear, 3000), "selection reached the panel");
+				Assert.True(MainWindowTests.WaitFor(() => configuration.Selected == gear, 3000), "selection reached the panel");
 
 				// a selection made elsewhere moves the tree without being sent back
 				ControlGear other = (ControlGear)unit.controlGearContainer.GetElement(2);
 				tree.SelectElement = other;
 				Assert.Same(other, tree.SelectElement);
-				Part8_MainWindowTests.WaitFor(() => false, 200);
+				MainWindowTests.WaitFor(() => false, 200);
 				Assert.Same(gear, configuration.Selected);
 			}
 		}
@@ -117,7 +117,7 @@ namespace DaliWizard.Tests
 					ListBox spy = Find<ListBox>(window.Panel<Panel_Spy>("Spy"), "listBoxItems");
 					int listed = spy.Items.Count;
 					window.Select(gear[1], window.Panel<Panel_LightLevelControl>("IDS_Panel_LightLevelSimpleControl"));
-					Assert.False(Part8_MainWindowTests.WaitFor(() => spy.Items.Count > listed, 2000), "a frame went out");
+					Assert.False(MainWindowTests.WaitFor(() => spy.Items.Count > listed, 2000), "a frame went out");
 
 					Control page = window.Panel<Panel_ControlGear_Configuration>("IDS_Panel_ControlGear_Configuration");
 					window.Select(window.Gear()[0], page);
@@ -162,7 +162,7 @@ namespace DaliWizard.Tests
 				// blink: the gear goes between two levels until Stop
 				Click(panel, "blinkButton");
 				HashSet<byte> levels = new HashSet<byte>();
-				Assert.True(Part8_MainWindowTests.WaitFor(() => { levels.Add(OnTheBus(window, gear).Level); return levels.Count > 2; }, 10000), "blinking");
+				Assert.True(MainWindowTests.WaitFor(() => { levels.Add(OnTheBus(window, gear).Level); return levels.Count > 2; }, 10000), "blinking");
 				Click(panel, "btn_StopBlinking");
 				Assert.True(WaitFor(() => !ControlGearBlinkCenter.controlGearBlink.active.Wert), "blink stopped");
 			}
@@ -217,14 +217,14 @@ namespace DaliWizard.Tests
 				byte address = gear.shortAddress.Wert;
 				Control panel = window.Panel<Panel_Addressing>("IDS_Panel_Addressing");
 				window.Select(gear, null);
-				object wizard = Part8_MainWindowTests.Field<object>(panel, "addressingWizard1");
-				Assert.True(WaitFor(() => Part8_MainWindowTests.Field<ControlGear>(wizard, "lastselectedGear") == gear), "gear selected");
+				object wizard = MainWindowTests.Field<object>(panel, "addressingWizard1");
+				Assert.True(WaitFor(() => MainWindowTests.Field<ControlGear>(wizard, "lastselectedGear") == gear), "gear selected");
 
 				// delete the selected address, confirming the question, once the selection is read
 				Assert.True(WaitFor(() => window.Unit.controlGearContainer.Progress.IsFree()));
-				using (Part8_MainWindowTests.Drive<Common.Forms.MessageBoxCheckable>(box =>
+				using (MainWindowTests.Drive<Common.Forms.MessageBoxCheckable>(box =>
 				{
-					Part8_MainWindowTests.All(box).OfType<Button>().First(b => b.Text == Resource.GetString("IDS_Yes")).PerformClick();
+					MainWindowTests.All(box).OfType<Button>().First(b => b.Text == Resource.GetString("IDS_Yes")).PerformClick();
 					return true;
 				}))
 				{
@@ -235,7 +235,7 @@ namespace DaliWizard.Tests
 
 				// addressing gives every gear on the bus its own short address again
 				Click(panel, "buttonAddressingStart");
-				Assert.True(Part8_MainWindowTests.WaitFor(() => bus.ballastContainer.All(b => b.Address < 64) && window.Unit.controlGearContainer.Progress.IsFree(), 120000), "addressed");
+				Assert.True(MainWindowTests.WaitFor(() => bus.ballastContainer.All(b => b.Address < 64) && window.Unit.controlGearContainer.Progress.IsFree(), 120000), "addressed");
 				Assert.Equal(4, bus.ballastContainer.Select(b => b.Address).Distinct().Count());
 			}
 		}
@@ -248,12 +248,12 @@ namespace DaliWizard.Tests
 				ControlGear gear = window.Gear()[0];
 				Control panel = window.Panel<Panel_Addressing>("IDS_Panel_Addressing");
 				window.Select(gear, null);
-				object wizard = Part8_MainWindowTests.Field<object>(panel, "addressingWizard1");
-				Assert.True(WaitFor(() => Part8_MainWindowTests.Field<ControlGear>(wizard, "lastselectedGear") == gear), "gear selected");
+				object wizard = MainWindowTests.Field<object>(panel, "addressingWizard1");
+				Assert.True(WaitFor(() => MainWindowTests.Field<ControlGear>(wizard, "lastselectedGear") == gear), "gear selected");
 
 				// the question is answered with the focused button, as Enter does
 				string focused = null;
-				using (Part8_MainWindowTests.Drive<Common.Forms.MessageBoxCheckable>(box =>
+				using (MainWindowTests.Drive<Common.Forms.MessageBoxCheckable>(box =>
 				{
 					focused = box.ActiveControl.Text;
 					((Button)box.ActiveControl).PerformClick();
@@ -302,7 +302,7 @@ namespace DaliWizard.Tests
 			{
 				using (Panel_Spy spy = new Panel_Spy())
 				{
-					Part8_MainWindowTests.Field<SpyFileManager>(spy, "spyFileManager").FilePath = folder;
+					MainWindowTests.Field<SpyFileManager>(spy, "spyFileManager").FilePath = folder;
 					DaliEvent answer = new DaliEvent(TypeDaliEventType.Answer);
 					answer.b0 = 0x7F;
 					List<DaliItem> sent = new List<DaliItem>

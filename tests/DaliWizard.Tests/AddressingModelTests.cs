@@ -15,7 +15,7 @@ namespace DaliWizard.Tests
 	/// statistics of the gear.
 	/// </summary>
 	[Collection("Bus stand-in")]
-	public class Part6_AddressingModelTests
+	public class AddressingModelTests
 	{
 		private static object Call(AddressingWizard wizard, string method, params object[] args)
 		{
@@ -28,8 +28,8 @@ namespace DaliWizard.Tests
 		/// </summary>
 		private static AddressingWizard Addressed(out DaliUnit_BaseExtended unit)
 		{
-			Part8_MainWindowTests.Start();
-			unit = Part6_ControlGearTests.Connect();
+			MainWindowTests.Start();
+			unit = ControlGearTests.Connect();
 			AddressingWizard wizard = new AddressingWizard();
 			Call(wizard, "SetDaliUnit", unit);
 			StartAddressing(wizard, unit, false);
@@ -47,12 +47,12 @@ namespace DaliWizard.Tests
 		private static void StartAddressing(AddressingWizard wizard, DaliUnit_BaseExtended unit, bool analysis)
 		{
 			ControlGearContainer container = unit.controlGearContainer;
-			Assert.True(Part8_MainWindowTests.WaitFor(() => container.Progress.IsFree(), 60000));
+			Assert.True(MainWindowTests.WaitFor(() => container.Progress.IsFree(), 60000));
 			CheckBox(wizard, "checkBoxRandomAddressFixed").Checked = true;
 			CheckBox(wizard, "CheckBoxAnalysis").Checked = analysis;
 			Call(wizard, "ButtonAddressingStart_Click", null, EventArgs.Empty);
 			Assert.False(container.Progress.IsFree());
-			Assert.True(Part8_MainWindowTests.WaitFor(() => container.Progress.IsFree(), 60000));
+			Assert.True(MainWindowTests.WaitFor(() => container.Progress.IsFree(), 60000));
 		}
 
 		/// <summary>
@@ -147,15 +147,15 @@ namespace DaliWizard.Tests
 		[Fact]
 		public void SearchStatistics_ShowWhatTheSearchReadFromTheGear()
 		{
-			DaliUnit_BaseExtended unit = Part6_ControlGearTests.Connect();
+			DaliUnit_BaseExtended unit = ControlGearTests.Connect();
 			ControlGearContainer container = unit.controlGearContainer;
-			Part6_ControlGearTests.Search(unit);
+			ControlGearTests.Search(unit);
 			// The device data the device search reads after addressing, by its names.
 			DataItemDiscriptorList list = new DataItemDiscriptorList();
 			foreach (string name in new string[] { "xGtin", "xSerialNumber", "firmwareVersion" })
 				list.AddItem(name);
 			Assert.True(container.Scan(1, list, null));
-			Assert.True(Part8_MainWindowTests.WaitFor(() => container.Progress.IsFree(), 60000));
+			Assert.True(MainWindowTests.WaitFor(() => container.Progress.IsFree(), 60000));
 
 			DeviceDataStatisticContainer statistic = DeviceDataStatistic_Gear.CalculateStatistic(container, false);
 			Assert.Equal(1, statistic.Count);

@@ -9,7 +9,7 @@ using DaliControlDevice;
 using DaliControlDevice.Controls;
 using DaliControlDevice.Panels;
 using Xunit;
-using Window = DaliWizard.Tests.Part8_MainWindowTests.Window;
+using Window = DaliWizard.Tests.MainWindowTests.Window;
 
 namespace DaliWizard.Tests
 {
@@ -18,11 +18,11 @@ namespace DaliWizard.Tests
 	/// right, and the instance screen, on the bus stand-in's unit.
 	/// </summary>
 	[Collection("Bus stand-in")]
-	public class Part7_ControlDeviceScreensTests
+	public class ControlDeviceScreensTests
 	{
 		private static T Find<T>(Control parent, string name) where T : Control
 		{
-			return Part8_MainWindowTests.Find<T>(parent, name);
+			return MainWindowTests.Find<T>(parent, name);
 		}
 
 		[Fact]
@@ -33,13 +33,13 @@ namespace DaliWizard.Tests
 				Control panel = window.Expert<Panel_ControlDevice>("toolStripMenuItem_ControlDeviceListDevices", "Control_Device");
 				ControlDeviceContainer devices = window.Unit.controlDeviceContainer;
 				Find<Button>(panel, "btn_Addressing").PerformClick();
-				Assert.True(Part8_MainWindowTests.WaitFor(() => devices.Progress.IsFree() && devices.Count == 2, 60000), "addressed");
+				Assert.True(MainWindowTests.WaitFor(() => devices.Progress.IsFree() && devices.Count == 2, 60000), "addressed");
 
 				// the scan reads the instance count of each device into its row
 				foreach (ControlDevice device in devices.GetDevices(1)) device.instanceSize.Clear();
 				Find<Button>(panel, "btn_Scan").PerformClick();
 				ListView rows = Find<ListView>(panel, "listView");
-				Assert.True(Part8_MainWindowTests.WaitFor(() => devices.Progress.IsFree()
+				Assert.True(MainWindowTests.WaitFor(() => devices.Progress.IsFree()
 					&& rows.Items.Cast<ListViewItem>().Select(r => r.SubItems[3].Text).OrderBy(t => t).SequenceEqual(new[] { "2", "4" }), 60000), "scanned");
 			}
 		}
@@ -47,14 +47,14 @@ namespace DaliWizard.Tests
 		[Fact]
 		public void AShortTimerWrittenFromTheInstanceListReadsBack()
 		{
-			Part7_ControlDeviceBusTests.Prepare();
+			ControlDeviceBusTests.Prepare();
 			using (Window window = new Window(AccessRight.ExpertIII))
 			{
 				Control panel = window.Expert<Panel_ControlDeviceInstances>("toolStripMenuItem_ControlDeviceListInstances", "Control_Device_Instances");
-				ControlInstance instance = Part7_ControlDeviceBusTests.FindInstance(window.Unit, ControlInstance.InstanceTypePushButton);
+				ControlInstance instance = ControlDeviceBusTests.FindInstance(window.Unit, ControlInstance.InstanceTypePushButton);
 				ListView rows = Find<ListView>(panel, "listView");
 				ListViewItem row = null;
-				Assert.True(Part8_MainWindowTests.WaitFor(() => (row = rows.Items.Cast<ListViewItem>().FirstOrDefault(r => r.Tag == instance)) != null, 3000));
+				Assert.True(MainWindowTests.WaitFor(() => (row = rows.Items.Cast<ListViewItem>().FirstOrDefault(r => r.Tag == instance)) != null, 3000));
 				row.Selected = true;
 				Find<TabControl>(panel, "tabControl").SelectedTab = Find<TabPage>(panel, "tabPage_Configuration");
 
@@ -65,15 +65,15 @@ namespace DaliWizard.Tests
 				((ControlInstance301)instance.deviceTypeInstance).p301_tShort.Clear();
 				Find<Button>(panel, "btn_QueryShortTimer").PerformClick();
 				// 40 steps of 20 ms
-				Assert.True(Part8_MainWindowTests.WaitFor(() => Find<Control>(panel, "label_ShortTimer").Text == "800 ms", 10000), "read back");
+				Assert.True(MainWindowTests.WaitFor(() => Find<Control>(panel, "label_ShortTimer").Text == "800 ms", 10000), "read back");
 			}
 		}
 
 		[Fact]
 		public void InstanceScreenDisablesTheInstanceAndSetsQuiescentMode()
 		{
-			DaliUnit_BaseExtended unit = Part7_ControlDeviceBusTests.Prepare();
-			DaliControlDevice.ControlInstance instance = Part7_ControlDeviceBusTests.FindInstance(unit, DaliControlDevice.ControlInstance.InstanceTypePushButton);
+			DaliUnit_BaseExtended unit = ControlDeviceBusTests.Prepare();
+			DaliControlDevice.ControlInstance instance = ControlDeviceBusTests.FindInstance(unit, DaliControlDevice.ControlInstance.InstanceTypePushButton);
 			DaliPort port = instance.controlDevice.DaliPort;
 			using (Form form = new Form())
 			{
@@ -97,16 +97,16 @@ namespace DaliWizard.Tests
 		{
 			Click(control, "btn_SignalDisable");
 			Click(control, "btn_QuiescentEnable");
-			Part7_ControlDeviceBusTests.ScanItem(instance, port, "signalMode");
-			Part7_ControlDeviceBusTests.ScanItem(instance.controlDevice, port, "quiescentMode");
+			ControlDeviceBusTests.ScanItem(instance, port, "signalMode");
+			ControlDeviceBusTests.ScanItem(instance.controlDevice, port, "quiescentMode");
 			Assert.True(instance.signalMode.Valid);
 			Assert.False(instance.signalMode.Wert);
 			Assert.True(instance.controlDevice.quiescentMode.Wert);
 
 			Click(control, "btn_SignalEnable");
 			Click(control, "btn_QuiescentDisable");
-			Part7_ControlDeviceBusTests.ScanItem(instance, port, "signalMode");
-			Part7_ControlDeviceBusTests.ScanItem(instance.controlDevice, port, "quiescentMode");
+			ControlDeviceBusTests.ScanItem(instance, port, "signalMode");
+			ControlDeviceBusTests.ScanItem(instance.controlDevice, port, "quiescentMode");
 			Assert.True(instance.signalMode.Wert);
 			Assert.False(instance.controlDevice.quiescentMode.Wert);
 		}
@@ -131,7 +131,7 @@ namespace DaliWizard.Tests
 				terminal.Controls.OfType<Button>().First(b => b.Text == "Send").PerformClick();
 
 				ListBox history = terminal.Controls.OfType<ListBox>().First();
-				Assert.True(Part8_MainWindowTests.WaitFor(() => history.Items.Count > 0, 10000));
+				Assert.True(MainWindowTests.WaitFor(() => history.Items.Count > 0, 10000));
 				Assert.Equal(1, history.Items.Count);
 				Assert.Contains("FF FE 34 : 0x08", history.Items[0].ToString());
 			}

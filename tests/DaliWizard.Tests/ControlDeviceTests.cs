@@ -11,7 +11,7 @@ namespace DaliWizard.Tests
 	/// Control devices: the 103 queries a device builds for its items and how the
 	/// replies are taken (instance types, input values, missing replies).
 	/// </summary>
-	public class Part7_ControlDeviceTests
+	public class ControlDeviceTests
 	{
 		private static ControlDevice MakeDevice(out ControlInstanceContainer instances)
 		{

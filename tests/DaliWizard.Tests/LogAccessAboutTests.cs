@@ -11,7 +11,7 @@ using Xunit;
 namespace DaliWizard.Tests
 {
 	[Collection("Part3")]
-	public class Part3_LogAccessAboutTests
+	public class LogAccessAboutTests
 	{
 		[Fact]
 		public void ProtocolCenterWritesTheLogFileAndFillsTheProtocol()

@@ -15,7 +15,7 @@ namespace DaliWizard.Tests
 	/// ControlGearSelectionHelper as the screens drive them.
 	/// </summary>
 	[Collection("Bus stand-in")]
-	public class Part6_ControlGearTests
+	public class ControlGearTests
 	{
 		private const int Wait = 60000;
 
@@ -223,18 +223,18 @@ namespace DaliWizard.Tests
 	using System.Linq;
 	using System.Windows.Forms;
 	using DaliControlGear.Panels;
-	using Window = Part8_MainWindowTests.Window;
+	using Window = MainWindowTests.Window;
 
 	/// <summary>
 	/// Control gear expert panels in the main window, behind the ExpertIII right: the gear list and
 	/// the command terminal.
 	/// </summary>
 	[Collection("Bus stand-in")]
-	public class Part6_ControlGearScreensTests
+	public class ControlGearScreensTests
 	{
 		private static T Find<T>(Control parent, string name) where T : Control
 		{
-			return Part8_MainWindowTests.Find<T>(parent, name);
+			return MainWindowTests.Find<T>(parent, name);
 		}
 
 		[Fact]
@@ -246,11 +246,11 @@ namespace DaliWizard.Tests
 				// a gear the project holds but the bus does not answer for
 				ControlGear ghost = window.Unit.controlGearContainer.GetMakeControlGear(0, 60);
 				ListView rows = Find<ListView>(panel, "listView");
-				Assert.True(Part8_MainWindowTests.WaitFor(() => rows.Items.Cast<ListViewItem>().Any(r => r.Tag == ghost), 3000));
+				Assert.True(MainWindowTests.WaitFor(() => rows.Items.Cast<ListViewItem>().Any(r => r.Tag == ghost), 3000));
 
 				Find<Button>(panel, "btn_Search").PerformClick();
 				byte[] bus = ((DaliCommunication.Adapter.Adapter_Test)window.Unit.adapter).simulator.ballastContainer.Select(b => b.Address).OrderBy(a => a).ToArray();
-				Assert.True(Part8_MainWindowTests.WaitFor(() => window.Unit.controlGearContainer.Progress.IsFree()
+				Assert.True(MainWindowTests.WaitFor(() => window.Unit.controlGearContainer.Progress.IsFree()
 					&& rows.Items.Cast<ListViewItem>().Select(r => ((ControlGear)r.Tag).shortAddress.Wert).OrderBy(a => a).SequenceEqual(bus), 30000), "listed");
 			}
 		}
@@ -268,7 +268,7 @@ namespace DaliWizard.Tests
 				Find<Button>(panel, "btn_Send").PerformClick();
 
 				ListBox replies = Find<ListBox>(panel, "listBox_Reply");
-				Assert.True(Part8_MainWindowTests.WaitFor(() => replies.Items.Count > 0, 10000));
+				Assert.True(MainWindowTests.WaitFor(() => replies.Items.Count > 0, 10000));
 				Assert.Contains("FF 98: Ok [1] 0x2A", replies.Items[0].ToString());
 			}
 		}

@@ -8,7 +8,7 @@ using Xunit;
 namespace DaliWizard.Tests
 {
 	[Collection("Part3")]
-	public class Part3_OptionsTests
+	public class OptionsTests
 	{
 		[Fact]
 		public void OptionChangesEnableAndDisableTheRegisteredCommandControls()

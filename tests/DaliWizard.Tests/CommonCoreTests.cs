@@ -13,7 +13,7 @@ namespace DaliWizard.Tests
 	/// other test delivers their messages meanwhile.
 	/// </summary>
 	[CollectionDefinition("Part2 message centers", DisableParallelization = true)]
-	public class Part2_MessageCentersCollection
+	public class MessageCentersCollection
 	{
 	}
 
@@ -22,7 +22,7 @@ namespace DaliWizard.Tests
 	/// data item lists.
 	/// </summary>
 	[Collection("Part2 message centers")]
-	public class Part2_CommonCoreTests
+	public class CommonCoreTests
 	{
 		/// <summary>
 		/// A small element as the model classes build them: values registered in dataItems.

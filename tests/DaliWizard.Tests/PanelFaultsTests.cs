@@ -18,7 +18,7 @@ namespace DaliWizard.Tests
 	/// random address and firmware, and Cancel in the spy filter dialog.
 	/// </summary>
 	[Collection("Bus stand-in")]
-	public class Part6_PanelFaultsTests
+	public class PanelFaultsTests
 	{
 		private static T Field<T>(object owner, string name)
 		{
@@ -35,15 +35,15 @@ namespace DaliWizard.Tests
 				list.AddItem(name);
 			bool done = false;
 			Assert.True(unit.controlGearContainer.ScanDevices(gear, list, null, delegate { done = true; }));
-			Assert.True(Part8_MainWindowTests.WaitFor(() => done, 20000), "scanned");
+			Assert.True(MainWindowTests.WaitFor(() => done, 20000), "scanned");
 		}
 
 		[Fact]
 		public void AfterABlinkStopTheBroadcastLevelDisplayShowsTheLevelTheGearAnswered()
 		{
-			Part8_MainWindowTests.Start();
-			DaliUnit_BaseExtended unit = Part6_ControlGearTests.Connect();
-			List<ControlGear> gear = Part6_ControlGearTests.Search(unit);
+			MainWindowTests.Start();
+			DaliUnit_BaseExtended unit = ControlGearTests.Connect();
+			List<ControlGear> gear = ControlGearTests.Search(unit);
 			using (LightControllerControl light = new LightControllerControl())
 			{
 				IntPtr handle = light.Handle;
@@ -52,14 +52,14 @@ namespace DaliWizard.Tests
 				light.DlgReceiveBroadcastMessage(new BroadcastMessage(null, "selectControlGearContainer", unit, unit.controlGearContainer, null, null), EventArgs.Empty);
 				BlinkControl blink = Field<BlinkControl>(light, "blinkControl2");
 				ControlGearBlinkCenter.controlGearBlink.BlinkStart(unit.controlGearContainer);
-				Assert.True(Part8_MainWindowTests.WaitFor(() => blink.blinkChange == ControlGearBlink.Blinkstate.on, 5000), "blinking");
+				Assert.True(MainWindowTests.WaitFor(() => blink.blinkChange == ControlGearBlink.Blinkstate.on, 5000), "blinking");
 				ControlGearBlinkCenter.controlGearBlink.BlinkStop();
 
 				// all gear are set to 170 and answer it
 				DaliSequence sequence = new DaliSequence(TypePriority.PROGRAM, true);
 				sequence.AddTwoByteCommand(0xFE, 170);
 				((DaliPort)unit.daliPortContainer.GetElement(0)).SendSequence(sequence);
-				Part8_MainWindowTests.WaitFor(() => false, 500);
+				MainWindowTests.WaitFor(() => false, 500);
 				Scan(unit, gear, "level");
 				Assert.All(gear, g => Assert.Equal(170, g.level.Wert));
 				light.UpdateElement("level");
@@ -70,9 +70,9 @@ namespace DaliWizard.Tests
 		[Fact]
 		public void TheStatePanelShowsTheRandomAddressAndFirmwareOfASearchedGear()
 		{
-			Part8_MainWindowTests.Start();
-			DaliUnit_BaseExtended unit = Part6_ControlGearTests.Connect();
-			ControlGear gear = Part6_ControlGearTests.Search(unit)[0];
+			MainWindowTests.Start();
+			DaliUnit_BaseExtended unit = ControlGearTests.Connect();
+			ControlGear gear = ControlGearTests.Search(unit)[0];
 			Scan(unit, new List<ControlGear> { gear }, "randomAddress", "firmwareVersion");
 			using (DaliWizard.Panels.Panel_ControlGear_State state = new DaliWizard.Panels.Panel_ControlGear_State())
 			{
@@ -83,7 +83,7 @@ namespace DaliWizard.Tests
 				BroadcastMessageCenter.Send(null, "selectControlGear", unit, gear);
 
 				uint random = (uint)(gear.randomHigh.Wert << 16 | gear.randomMid.Wert << 8 | gear.randomLow.Wert);
-				Assert.True(Part8_MainWindowTests.WaitFor(() => randomAddress.Text == DaliHelper.RandomAddressToString(random), 5000), "random address: " + randomAddress.Text);
+				Assert.True(MainWindowTests.WaitFor(() => randomAddress.Text == DaliHelper.RandomAddressToString(random), 5000), "random address: " + randomAddress.Text);
 				Assert.NotEqual(string.Empty, firmware.Text);
 				Assert.Equal(gear.GetDataItemStringObject("firmwareVersion").text, firmware.Text);
 			}
@@ -92,20 +92,20 @@ namespace DaliWizard.Tests
 		[Fact]
 		public void AScanWhileTheBusIsPoweredOffPutsItsFailureWithTheGearIntoTheErrorContainer()
 		{
-			DaliUnit_BaseExtended unit = Part6_ControlGearTests.Connect();
-			ControlGear gear = Part6_ControlGearTests.Search(unit)[0];
+			DaliUnit_BaseExtended unit = ControlGearTests.Connect();
+			ControlGear gear = ControlGearTests.Search(unit)[0];
 			DaliPort port = (DaliPort)unit.daliPortContainer.GetElement(0);
 			port.SupplyOff();
 			try
 			{
-				Assert.True(Part8_MainWindowTests.WaitFor(() => port.daliVoltage.Valid && !port.daliVoltage.Wert, 3000), "power off");
+				Assert.True(MainWindowTests.WaitFor(() => port.daliVoltage.Valid && !port.daliVoltage.Wert, 3000), "power off");
 				// as the gear list's Scan button does
 				ErrorContainer errors = new ErrorContainer(true);
 				DataItemDiscriptorList list = new DataItemDiscriptorList();
 				list.AddItem(new DataItemDiscriptor("levelMin"));
 				bool done = false, result = true;
 				Assert.True(unit.controlGearContainer.Scan(1, list, errors, delegate(bool ok, object tag) { result = ok; done = true; }));
-				Assert.True(Part8_MainWindowTests.WaitFor(() => done, 20000), "scanned");
+				Assert.True(MainWindowTests.WaitFor(() => done, 20000), "scanned");
 				Assert.False(result);
 				ErrorContainer.ErrorItem error = Assert.Single(errors.Items, e => e.source == gear);
 				Assert.Equal(Resource.GetString("IDS_ReadParametersFailed"), error.text);
@@ -113,16 +113,16 @@ namespace DaliWizard.Tests
 			finally
 			{
 				port.SupplyOn();
-				Part8_MainWindowTests.WaitFor(() => port.daliVoltage.Wert, 3000);
+				MainWindowTests.WaitFor(() => port.daliVoltage.Wert, 3000);
 			}
 		}
 
 		[Fact]
 		public void ShowSelectedInTheAddressingPanelBlinksTheGroupsNodeChosenInTheTree()
 		{
-			Part8_MainWindowTests.Start();
-			DaliUnit_BaseExtended unit = Part6_ControlGearTests.Connect();
-			Scan(unit, Part6_ControlGearTests.Search(unit), "groups");
+			MainWindowTests.Start();
+			DaliUnit_BaseExtended unit = ControlGearTests.Connect();
+			Scan(unit, ControlGearTests.Search(unit), "groups");
 			using (AddressingWizard wizard = new AddressingWizard())
 			{
 				typeof(AddressingWizard).GetMethod("DlgReceiveBroadcastMessage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wizard, new object[] {

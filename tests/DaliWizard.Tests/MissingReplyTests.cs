@@ -5,7 +5,7 @@ using DaliCommunication;
 using DaliControlGear;
 using DaliControlGear.Panels;
 using Xunit;
-using Window = DaliWizard.Tests.Part8_MainWindowTests.Window;
+using Window = DaliWizard.Tests.MainWindowTests.Window;
 
 namespace DaliWizard.Tests
 {
@@ -14,7 +14,7 @@ namespace DaliWizard.Tests
 	/// off) keeps a gear's missing-reply mark until Reset; a gear that answers gets no mark.
 	/// </summary>
 	[Collection("Bus stand-in")]
-	public class Part6_MissingReplyTests
+	public class MissingReplyTests
 	{
 		/// <summary>
 		/// Gives the gear at the bus address highByte the short address "to" on the bus, behind the
@@ -41,11 +41,11 @@ namespace DaliWizard.Tests
 				DataItemDiscriptorList types = new DataItemDiscriptorList();
 				types.AddItem("deviceType");
 				Assert.True(container.Scan(1, types, null));
-				Assert.True(Part8_MainWindowTests.WaitFor(() => container.Progress.IsFree() && gear.TrueForAll(g => g.deviceType.Valid), 60000), "device types read");
+				Assert.True(MainWindowTests.WaitFor(() => container.Progress.IsFree() && gear.TrueForAll(g => g.deviceType.Valid), 60000), "device types read");
 				gear.ForEach(g => g.levelMin.Clear());
 				// the list's Scan asks also for the parts of device types 50-52, which these gear lack
-				Part8_MainWindowTests.Find<Button>(panel, "btn_Scan").PerformClick();
-				Assert.True(Part8_MainWindowTests.WaitFor(() => container.Progress.IsFree() && gear.TrueForAll(g => g.levelMin.Valid), 60000), "scanned");
+				MainWindowTests.Find<Button>(panel, "btn_Scan").PerformClick();
+				Assert.True(MainWindowTests.WaitFor(() => container.Progress.IsFree() && gear.TrueForAll(g => g.levelMin.Valid), 60000), "scanned");
 				Assert.DoesNotContain(gear, g => g.missingReply.Wert);
 			}
 		}
@@ -53,8 +53,8 @@ namespace DaliWizard.Tests
 		[Fact]
 		public void KeptCommunicationProblem_StaysAfterTheNextReply_UntilReset()
 		{
-			DaliUnit_BaseExtended unit = Part6_ControlGearTests.Connect();
-			ControlGear gear = Part6_ControlGearTests.Search(unit)[0];
+			DaliUnit_BaseExtended unit = ControlGearTests.Connect();
+			ControlGear gear = ControlGearTests.Search(unit)[0];
 			Options.PropOptionData.autoResetReplayAnalyse.ValidWert = false;
 			try
 			{

@@ -4,7 +4,7 @@ using Common;
 using Common.Controls;
 using Common.Forms;
 using Xunit;
-using Window = DaliWizard.Tests.Part8_MainWindowTests.Window;
+using Window = DaliWizard.Tests.MainWindowTests.Window;
 
 namespace DaliWizard.Tests
 {
@@ -13,7 +13,7 @@ namespace DaliWizard.Tests
 	/// shares its collection).
 	/// </summary>
 	[Collection("Bus stand-in")]
-	public class Part3_AboutUnitTests
+	public class AboutUnitTests
 	{
 		[Fact]
 		public void AboutShowsTheFirmwareOfTheConnectedUnitAndTheAccessLevel()
@@ -21,16 +21,16 @@ namespace DaliWizard.Tests
 			using (Window window = new Window(GlobalAccessValue.Access))
 			{
 				string firmware = null, level = null;
-				using (Part8_MainWindowTests.Drive<AboutForm>(about =>
+				using (MainWindowTests.Drive<AboutForm>(about =>
 				{
-					firmware = Part8_MainWindowTests.Find<Control>(about, "label_AboutDaliUnitFirmwareVersion").Text;
+					firmware = MainWindowTests.Find<Control>(about, "label_AboutDaliUnitFirmwareVersion").Text;
 					// the service page only shows the level of this session
-					level = Part8_MainWindowTests.All(Part8_MainWindowTests.All(about).OfType<AboutPage_ServiceMode>().Single()).Last().Text;
+					level = MainWindowTests.All(MainWindowTests.All(about).OfType<AboutPage_ServiceMode>().Single()).Last().Text;
 					about.Close();
 					return true;
 				}))
 				{
-					Part8_MainWindowTests.Click(window.Form, "toolStripButton_Help_About_Click");
+					MainWindowTests.Click(window.Form, "toolStripButton_Help_About_Click");
 				}
 				Assert.Equal(window.Unit.daliUnitProperties.Version, firmware);
 				Assert.Equal(GlobalAccessValue.Access.ToString(), level);

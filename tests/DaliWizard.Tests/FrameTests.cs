@@ -6,7 +6,7 @@ namespace DaliWizard.Tests
 	/// <summary>
 	/// The wire and file forms of frames and sequence blocks.
 	/// </summary>
-	public class Part5_FrameTests
+	public class FrameTests
 	{
 		[Fact]
 		public void DaliEvent_SerialiseParse_AndBinary_RoundTrip()
