@@ -12,7 +12,7 @@ namespace DaliWizard.Tests
 	/// ChangeMessageCenter and BroadcastMessageCenter are static: their tests run alone, so no
 	/// other test delivers their messages meanwhile.
 	/// </summary>
-	[CollectionDefinition("Part2 message centers", DisableParallelization = true)]
+	[CollectionDefinition("Message centers", DisableParallelization = true)]
 	public class MessageCentersCollection
 	{
 	}
@@ -21,7 +21,7 @@ namespace DaliWizard.Tests
 	/// Common core: change messages, broadcasts, the settings file, Valid* values and
 	/// data item lists.
 	/// </summary>
-	[Collection("Part2 message centers")]
+	[Collection("Message centers")]
 	public class CommonCoreTests
 	{
 		/// <summary>

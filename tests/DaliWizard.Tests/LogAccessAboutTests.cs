@@ -10,7 +10,7 @@ using Xunit;
 
 namespace DaliWizard.Tests
 {
-	[Collection("Part3")]
+	[Collection("Texts and options")]
 	public class LogAccessAboutTests
 	{
 		[Fact]

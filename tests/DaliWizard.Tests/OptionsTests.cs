@@ -7,7 +7,7 @@ using Xunit;
 
 namespace DaliWizard.Tests
 {
-	[Collection("Part3")]
+	[Collection("Texts and options")]
 	public class OptionsTests
 	{
 		[Fact]

@@ -11,7 +11,7 @@ namespace DaliWizard.Tests
 	/// Texts: the tables register through the start step (Program.RunInitOnLoad) and are looked
 	/// up through Resource, as MainForm connects them.
 	/// </summary>
-	[Collection("Part3")]
+	[Collection("Texts and options")]
 	public class TextsTests
 	{
 		private static readonly CultureInfo English = new CultureInfo("en-US");
