@@ -231,6 +231,8 @@ namespace DaliWizard.Tests
 				// the window's communication lamp listens to the port for as long as the program runs
 				((DaliPort)Unit.daliPortContainer.GetElement(0)).OnReceiveDaliItem -= (ReceiveDaliItemEventHandler)Delegate.CreateDelegate(
 					typeof(ReceiveDaliItemEventHandler), Form, typeof(MainForm).GetMethod("DaliItemEventHandlerTimer", BindingFlags.NonPublic | BindingFlags.Instance));
+				// the port's delivery thread may wait in the lamp's Invoke, which a disposed window never runs
+				Application.DoEvents();
 				MainWindowTests.Dispose(Form);
 				GlobalAccessValue.Access = before;
 			}
