@@ -40,6 +40,8 @@ namespace Common
                 switch (this.state)
                 {
                     case TypeValueRangeState.Set:
+                        //Colour mode; a MASK found below replaces it
+                        result.ColourMode = (ValidColour.TypeColourMode)wertMin;
                         // Set all needed colour data
                         switch (this.wertMin)
                         {
@@ -83,13 +85,12 @@ namespace Common
                                     }
                                 }
 
-                                // All of these conditions must hold at once for the MASK mode to
-                                // be set here.
+                                // Red, green and blue at 0xFF, with white at 0xFF or not given,
+                                // are turned into the MASK mode.
                                 if (result.rgb[0].Valid && result.rgb[0].Wert == 0xFF 
                                     && result.rgb[1].Valid && result.rgb[1].Wert == 0xFF
                                     && result.rgb[2].Valid && result.rgb[2].Wert == 0xFF
-                                    && result.rgb[3].Valid && result.rgb[3].Wert == 0xFF 
-                                    && result.rgb[3].Valid == false)
+                                    && (result.rgb[3].Valid == false || result.rgb[3].Wert == 0xFF))
                                 {
                                     result.SetColourMode(ValidColour.TypeColourMode.MASK);
                                 }
@@ -112,8 +113,6 @@ namespace Common
                             case (int)ValidColour.TypeColourMode.Differing:
                                 break;
                         }
-                        //Colour mode					   
-                        result.ColourMode = (ValidColour.TypeColourMode)wertMin;
                         result.ValidState = Common.TypeValidState.Valid;
                         break;
 

@@ -273,6 +273,18 @@ namespace DaliWizard.Tests
 			Assert.True(a.comment.ValidState != TypeValidState.Invalid);
 		}
 
+		[Fact]
+		public void ColourRangeOfFullRgbChannelsReadsAsMask()
+		{
+			ValidColour full = new ValidColour();
+			full.SetColourMode(ValidColour.TypeColourMode.RGB);
+			for (int i = 0; i < 3; i++)
+				full.rgb[i].ValidWert = 0xFF;
+			ValueRange_Colour range = new ValueRange_Colour();
+			range.CaptureValidColour(full);
+			Assert.Equal(ValidColour.TypeColourMode.MASK, range.Colour.ColourMode);
+		}
+
 		private class OnlyTestItems : ElementFilter
 		{
 			public override bool IsUsable(Element parElement)
