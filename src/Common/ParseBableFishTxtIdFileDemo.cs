@@ -214,7 +214,7 @@ namespace Common
       file.WriteLine( "" );
       file.WriteLine( "    static DemoData_Factory()" );
       file.WriteLine( "    {" );
-      file.WriteLine( "      global::Common.ResourceManager.factories.Add(DemoData_Generated.Factory);" );
+      file.WriteLine( "      global::Common.ResourceManager.factories.Add(new global::Common.Factory(DemoData_Generated.Factory));" );
       file.WriteLine( "    }" );
       file.WriteLine( "  }" );
       file.WriteLine( "" );
@@ -223,8 +223,9 @@ namespace Common
       file.WriteLine( "  {" );
       file.WriteLine( "    public static void Factory (global::Common.ResourceManager self)" );
       file.WriteLine( "    {" );
-      // The generated Factory takes a ResourceManager and reaches static members through it.
-      file.WriteLine( "      self.defaultLanguage = \"eng\";" );
+      // The generated Factory fills the tables through the ResourceManager it is given; the
+      // default language is static.
+      file.WriteLine( "      global::Common.ResourceManager.defaultLanguage = \"eng\";" );
       file.WriteLine( "      if( !self.texts.ContainsKey( \"eng\" ) )" );
       file.WriteLine( "        self.texts.Add( \"eng\", new Dictionary<string, string>() );" );
       file.WriteLine( "      if( !self.texts.ContainsKey( \"deu\" ) )" );
@@ -277,7 +278,7 @@ namespace Common
       file.WriteLine( "    " );
       file.WriteLine( "    static DaliProfessional_Factory()" );
       file.WriteLine( "    {" );
-      file.WriteLine( "      global::Common.ResourceManager.factories.Add(DaliProfessional_Generated.Factory);" );
+      file.WriteLine( "      global::Common.ResourceManager.factories.Add(new global::System.EventHandler(DaliProfessional_Generated.Factory));" );
       file.WriteLine( "    }" );
       file.WriteLine( "  }" );
       file.WriteLine( "   " );
