@@ -979,7 +979,7 @@ namespace DaliWizard
 					dcLevelLockOnChange.wertMin = (uint)0;
 					dcLevelLockOnChange.wertMax = (uint)1;
 				}
-				dcLevelLockOnChange.wertMax = (uint)lightLevelPickerDcLightLevel.Value;
+				dcLevelOnChange.wertMin = dcLevelOnChange.wertMax = (uint)lightLevelPickerDcLightLevel.Value;
 				return dcLevelLockOnChange;
 			}
 			

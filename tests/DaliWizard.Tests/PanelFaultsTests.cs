@@ -192,5 +192,22 @@ namespace DaliWizard.Tests
 				Assert.Equal(before, columns.list.Count);
 			}
 		}
+
+		[Fact]
+		public void TheDcLevelLockReadsBackAsItWasSetWhateverLevelThePickerHolds()
+		{
+			MainWindowTests.Start();
+			using (EmergencyPowerToLamp lamp = new EmergencyPowerToLamp())
+			{
+				// the picker holds its starting level 254
+				ValueRange locked = new ValueRange();
+				locked.CaptureUInt32(1);
+				lamp.DcLevelLockOnChange = locked;
+
+				ValueRange read = lamp.DcLevelLockOnChange;
+				Assert.Equal(1u, read.wertMin);
+				Assert.Equal(1u, read.wertMax);
+			}
+		}
 	}
 }
