@@ -1043,9 +1043,9 @@ namespace DaliWizard
 		{
 			get
 			{
-				// Only the Boost LED is read: Checked gives wertMax 1, and anything else,
+				// Only the energy-saving LED is read: Checked gives wertMax 1, and anything else,
 				// including Unknown, gives 0.
-				if (ledBoxBoost.ChkState == LedBox.CheckState.Checked)
+				if (ledBoxEnergySaving.ChkState == LedBox.CheckState.Checked)
 				{
 					enaEnergySaverLamps.wertMax = (uint)1;
 				}
@@ -1069,7 +1069,7 @@ namespace DaliWizard
 							ledBoxEnergySaving.ChkState = LedBox.CheckState.Indeterminate;
 							ledBoxBoost.ChkState = LedBox.CheckState.Indeterminate;
 						}
-						else if (enaEnergySaverLamps.wertMin == 1)
+						else if (enaEnergySaverLamps.wertMin == 0)
 						{
 							ledBoxBoost.ChkState = LedBox.CheckState.Checked;
 							ledBoxEnergySaving.ChkState = LedBox.CheckState.Unchecked;

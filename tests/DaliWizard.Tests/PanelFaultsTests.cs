@@ -209,5 +209,25 @@ namespace DaliWizard.Tests
 				Assert.Equal(1u, read.wertMax);
 			}
 		}
+
+		[Fact]
+		public void TheEnergySaverFlagShowsEnergySavingAsRangeAndAsValueAndReadsBackSet()
+		{
+			MainWindowTests.Start();
+			using (EmergencyPowerToLamp lamp = new EmergencyPowerToLamp())
+			{
+				ValueRange range = new ValueRange();
+				range.wertMin = range.wertMax = 1;
+				range.State = ValueRange.TypeValueRangeState.Range;
+				lamp.EnaEnergySaverLamps = range;
+				Assert.Equal(Common.Controls.LedBox.CheckState.Checked, Field<Common.Controls.LedBox>(lamp, "ledBoxEnergySaving").ChkState);
+				Assert.Equal(Common.Controls.LedBox.CheckState.Unchecked, Field<Common.Controls.LedBox>(lamp, "ledBoxBoost").ChkState);
+
+				ValueRange value = new ValueRange();
+				value.CaptureUInt32(1);
+				lamp.EnaEnergySaverLamps = value;
+				Assert.Equal(1u, lamp.EnaEnergySaverLamps.wertMax);
+			}
+		}
 	}
 }
