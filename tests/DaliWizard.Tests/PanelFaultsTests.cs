@@ -192,5 +192,42 @@ namespace DaliWizard.Tests
 				Assert.Equal(before, columns.list.Count);
 			}
 		}
+
+		[Fact]
+		public void TheDcLevelLockReadsBackAsItWasSetWhateverLevelThePickerHolds()
+		{
+			MainWindowTests.Start();
+			using (EmergencyPowerToLamp lamp = new EmergencyPowerToLamp())
+			{
+				// the picker holds its starting level 254
+				ValueRange locked = new ValueRange();
+				locked.CaptureUInt32(1);
+				lamp.DcLevelLockOnChange = locked;
+
+				ValueRange read = lamp.DcLevelLockOnChange;
+				Assert.Equal(1u, read.wertMin);
+				Assert.Equal(1u, read.wertMax);
+			}
+		}
+
+		[Fact]
+		public void TheEnergySaverFlagShowsEnergySavingAsRangeAndAsValueAndReadsBackSet()
+		{
+			MainWindowTests.Start();
+			using (EmergencyPowerToLamp lamp = new EmergencyPowerToLamp())
+			{
+				ValueRange range = new ValueRange();
+				range.wertMin = range.wertMax = 1;
+				range.State = ValueRange.TypeValueRangeState.Range;
+				lamp.EnaEnergySaverLamps = range;
+				Assert.Equal(Common.Controls.LedBox.CheckState.Checked, Field<Common.Controls.LedBox>(lamp, "ledBoxEnergySaving").ChkState);
+				Assert.Equal(Common.Controls.LedBox.CheckState.Unchecked, Field<Common.Controls.LedBox>(lamp, "ledBoxBoost").ChkState);
+
+				ValueRange value = new ValueRange();
+				value.CaptureUInt32(1);
+				lamp.EnaEnergySaverLamps = value;
+				Assert.Equal(1u, lamp.EnaEnergySaverLamps.wertMax);
+			}
+		}
 	}
 }
