@@ -68,6 +68,17 @@ namespace DaliWizard.Tests
 		}
 
 		[Fact]
+		public void ADisposedBlinkControlNoLongerFollowsTheBlinkSequence()
+		{
+			BlinkControl blink = new BlinkControl();
+			blink.Dispose();
+			// the sequence stops, as the Stop button does
+			ControlGearBlinkCenter.controlGearBlink.BlinkStop();
+			Assert.Equal(ControlGearBlink.Blinkstate.noState, blink.blinkChange);
+			Assert.Null(Field<MessageListenerHelper>(blink, "messageListenerHelper").Element);
+		}
+
+		[Fact]
 		public void TheStatePanelShowsTheRandomAddressAndFirmwareOfASearchedGear()
 		{
 			MainWindowTests.Start();

@@ -106,6 +106,12 @@ namespace DaliWizard.Controls
 		#region Controls
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				DaliControlGear.ControlGearContainer.OnBlinkLedChange -= new DaliControlGear.ControlGearContainer.BlinkLedChanged(LedState);
+				if (messageListenerHelper != null)
+					messageListenerHelper.Disconnect();
+			}
 			if (disposing && components != null) {
 				components.Dispose();
 			}
