@@ -271,6 +271,7 @@ namespace DaliWizard
             this.Icon = ((System.Drawing.Icon)(componentResourceManager.GetObject("$this.Icon")));
             this.Name = "Panel_Monitoring";
             this.ShowHint = WeifenLuo.WinFormsUI.Docking.DockState.Unknown;
+            this.TabText = "";
             this.Text = "IDS_Panel_Monitoring";
             this.tableLayoutPanelMemoryBanks.ResumeLayout(false);
             this.tableLayoutPanelMemoryBanks.PerformLayout();
