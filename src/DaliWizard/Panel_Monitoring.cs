@@ -1386,8 +1386,8 @@ namespace DaliWizard
 
                     case ("gMB_Mpc7LampIdentification"):
                         // The warning appears only when identification is being switched on (value
-                        // 1) and the user has not chosen don't-ask-again. After that choice, this
-                        // case neither prompts nor writes anything.
+                        // 1) and the user has not chosen don't-ask-again. The value is stored in
+                        // the data item in every case; No stores it switched off.
                         if (!this.lampDetAlreadyWarned && (value == 1))
                         {
                             string msg = Common.Resource.GetString("IDS_MultiLampFunctionalityDisabled") + "\r\n" + Common.Resource.GetString("IDS_NextLampChangeWithDifferentLampCanCauseWrongOperationConditions");
@@ -1398,7 +1398,6 @@ namespace DaliWizard
                             DialogResultEx res = MessageBoxCheckable.Show(msg, title, MessageBoxButtons.YesNo, MessageBoxDefaultButton.Button2, MessageBoxIconEx.Exclamation, check);
 
                             // Yes, with or without the tick, locks identification in the control.
-                            // Only No stores the requested value into the data item.
                             bool resBool = (res == DialogResultEx.Yes_Checked || res == DialogResultEx.Yes);
                             
                             if (resBool)
@@ -1416,12 +1415,13 @@ namespace DaliWizard
                             else
                             {
                                 this.monitoringControl1.ContLampIdentificationLocked = false;
-                                changed = selectionHelper.SelectElement.CheckDataItem("gMB_Mpc7LampIdentification", null, ref text, ref subname);
-                                if (changed)
-                                {
-                                    selectionHelper.SelectElement.SetDataItem("gMB_Mpc7LampIdentification", null, ref text, ref subname);
-                                }
+                                text = Common.DataItemEditor_Bool.ConValueNo;
                             }
+                        }
+                        changed = selectionHelper.SelectElement.CheckDataItem("gMB_Mpc7LampIdentification", null, ref text, ref subname);
+                        if (changed)
+                        {
+                            selectionHelper.SelectElement.SetDataItem("gMB_Mpc7LampIdentification", null, ref text, ref subname);
                         }
                         break;
 

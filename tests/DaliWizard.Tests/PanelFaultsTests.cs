@@ -15,7 +15,8 @@ namespace DaliWizard.Tests
 {
 	/// <summary>
 	/// Faults seen in the panels: the level display after a blink, the state panel's
-	/// random address and firmware, and Cancel in the spy filter dialog.
+	/// random address and firmware, the monitoring panel's lamp identification, and Cancel in
+	/// the spy filter dialog.
 	/// </summary>
 	[Collection("Bus stand-in")]
 	public class PanelFaultsTests
@@ -86,6 +87,54 @@ namespace DaliWizard.Tests
 				Assert.True(MainWindowTests.WaitFor(() => randomAddress.Text == DaliHelper.RandomAddressToString(random), 5000), "random address: " + randomAddress.Text);
 				Assert.NotEqual(string.Empty, firmware.Text);
 				Assert.Equal(gear.GetDataItemStringObject("firmwareVersion").text, firmware.Text);
+			}
+		}
+
+		/// <summary>
+		/// The lamp identification item of a gear's monitoring memory bank.
+		/// </summary>
+		private class MonitoringItem : ElementDataItems
+		{
+			public ValidBool lampIdentification;
+
+			public MonitoringItem()
+			{
+				lampIdentification = new ValidBool(new DataItemDiscriptor("gMB_Mpc7LampIdentification"), this);
+				dataItems.Add(lampIdentification);
+			}
+		}
+
+		[Fact]
+		public void TheMonitoringPanelKeepsTheLampIdentificationTheUserChose()
+		{
+			MainWindowTests.Start();
+			MonitoringItem item = new MonitoringItem();
+			using (Panel_Monitoring panel = new Panel_Monitoring())
+			{
+				panel.ControlGearSelectionHelper.SelectElement = item;
+				Action<int> change = value => typeof(Panel_Monitoring).GetMethod("monitoringControl1_OnValueChanged", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(panel, new object[] { "gMB_Mpc7LampIdentification", value, false });
+				// switching on, the warning answered with the button given, the tick set
+				Action<string> answer = button =>
+				{
+					using (MainWindowTests.Drive<Common.Forms.MessageBoxCheckable>(box =>
+					{
+						MainWindowTests.All(box).OfType<CheckBox>().Single().Checked = true;
+						MainWindowTests.All(box).OfType<Button>().First(b => b.Text == Resource.GetString(button)).PerformClick();
+						return true;
+					}))
+					{
+						change(1);
+					}
+				};
+
+				answer("IDS_No");
+				Assert.True(item.lampIdentification.Valid && !item.lampIdentification.Wert, "No leaves it off");
+				answer("IDS_Yes");
+				Assert.True(item.lampIdentification.Wert, "Yes switches it on");
+				// no warning after don't-ask-again
+				change(0);
+				Assert.False(item.lampIdentification.Wert, "switched off");
 			}
 		}
 
