@@ -15,8 +15,8 @@ namespace DaliWizard.Tests
 {
 	/// <summary>
 	/// Faults seen in the panels: the level display after a blink, the state panel's
-	/// random address and firmware, the monitoring panel's lamp identification, and Cancel in
-	/// the spy filter dialog.
+	/// random address and firmware, the monitoring panel's lamp identification, the group
+	/// grid's numbering, and Cancel in the spy filter dialog.
 	/// </summary>
 	[Collection("Bus stand-in")]
 	public class PanelFaultsTests
@@ -287,6 +287,27 @@ namespace DaliWizard.Tests
 				value.CaptureUInt32(1);
 				lamp.EnaEnergySaverLamps = value;
 				Assert.Equal(1u, lamp.EnaEnergySaverLamps.wertMax);
+			}
+		}
+
+		[Fact]
+		public void TheGroupGridOfTheConfigurationPageCountsFromOneWhenTheOptionIsOn()
+		{
+			OptionData options = Options.PropOptionData;
+			bool startWithOne = options.startWithOne.Wert;
+			options.startWithOne.ValidWert = true;
+			try
+			{
+				using (Panel_ControlGear_Configuration panel = new Panel_ControlGear_Configuration())
+				{
+					Control grid = panel.Controls.Find("gridControl", true).Single();
+					Assert.Equal("1", ((Common.Controls.Led)grid.Controls[0]).LedTxt);
+					Assert.Equal("16", ((Common.Controls.Led)grid.Controls[15]).LedTxt);
+				}
+			}
+			finally
+			{
+				options.startWithOne.ValidWert = startWithOne;
 			}
 		}
 	}

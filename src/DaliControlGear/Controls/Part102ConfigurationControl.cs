@@ -281,16 +281,16 @@ namespace DaliControlGear.Controls
             // Ergebnis von n Geräten
             Resource.GetString("IDS_ResultFromNDevices");
 
-            // Option zur Ausgabe
-            DlgOptionStartWithOne(Options.GetOptionBool("startWithOne"));
-
             //Gruppenanzeige
             for (byte i = 0; i < 16; i++)
             {
                 // One grid cell per group 0..15 starts in the not-used colour. The label text is
-                // reset later by DlgOptionStartWithOne when numbering starts at one.
+                // reset just below by DlgOptionStartWithOne when numbering starts at one.
                 gridControl.AddData(colorNotUsed, controlStyle, i.ToString(), i, gridControl.GetPosX(i), gridControl.GetPosY(i));
             }
+
+            // Option zur Ausgabe
+            DlgOptionStartWithOne(Options.GetOptionBool("startWithOne"));
 
             // The stored minimum and maximum start cleared, so no level is known until a device
             // has been read.
