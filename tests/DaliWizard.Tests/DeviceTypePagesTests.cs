@@ -74,7 +74,7 @@ namespace DaliWizard.Tests
 		/// Searches the gear, reads what the device search reads of their types (device types,
 		/// colour type features) and selects the gear of deviceType in the panel.
 		/// </summary>
-		private static ControlGear SelectGearOf(byte deviceType, Panel_ControlGear_Configuration panel, out DaliUnit_BaseExtended unit)
+		private static ControlGear SelectGearOf(byte deviceType, DaliWizard.Panels.Panel_DeviceType_Base panel, out DaliUnit_BaseExtended unit)
 		{
 			MainWindowTests.Start();
 			unit = ControlGearTests.Connect();
@@ -146,6 +146,31 @@ namespace DaliWizard.Tests
 				Click(page, "btn_Send_p205_ReferenceSystemPower");
 				Click(page, "btn_Query_p205_ReferenceRunning");
 				Assert.True(Shows(() => running.Text == Resource.GetString("IDS_Yes")), "reference running (the gear answered yes)");
+			}
+		}
+
+		[Fact]
+		public void DimmerGear_Part205StatePageShowsItsDimmingMethodAndItsLoadRating()
+		{
+			using (DaliWizard.Panels.Panel_ControlGear_State panel = new DaliWizard.Panels.Panel_ControlGear_State())
+			{
+				DaliUnit_BaseExtended unit;
+				ControlGear dimmer = SelectGearOf(4, panel, out unit);
+				Assert.True(Shows(() => panel.tabControl_DeviceType.TabPages.Contains(panel.tabPage_DeviceType4)), "Part 205 page");
+				TabPage page = panel.tabPage_DeviceType4;
+				panel.tabControl_DeviceType.SelectedTab = page;
+				// the gear reports trailing edge only (bit 1 of feature byte 3), read as the gear
+				// list reads a column, and a load rating of 10 steps
+				Label method = (Label)page.Controls.Find("label_DimmingMethod", true).Single();
+				TextBox rating = (TextBox)page.Controls.Find("Box_LoadRating", true).Single();
+				DataItemDiscriptorList list = new DataItemDiscriptorList();
+				list.AddItem("p205_DimmerFeaturesByte3");
+				ManualResetEvent done = new ManualResetEvent(false);
+				Assert.True(unit.controlGearContainer.ScanDevices(new List<ControlGear> { dimmer }, list, null, delegate { done.Set(); }));
+				Assert.True(done.WaitOne(20000));
+				Click(page, "btn_QueryLoadRating");
+				Assert.True(Shows(() => method.Text.EndsWith(": " + Resource.GetString("IDS_TrailingOnly"))), "dimming method: " + method.Text);
+				Assert.True(Shows(() => rating.Text == Convert.ToString(1.5) + " A"), "load rating in 0.15 A steps: " + rating.Text);
 			}
 		}
 	}

@@ -696,7 +696,7 @@ namespace DaliCommunication.Adapter
                 case 0x4F0:
                     // feature bytes 2 and 3: all measurements; trailing edge only, curve selectable
                     dtr1 = 0x7F;
-                    dtr2 = 0x09;
+                    dtr2 = 0x0A;
                     break;
                 case 0x4F3:
                 case 0x4F5:

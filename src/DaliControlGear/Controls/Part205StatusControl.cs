@@ -369,7 +369,7 @@ namespace DaliControlGear.Controls
 
                         // This reads the LED states set just above from bits 0 and 1, so those two
                         // SetField calls must stay before it. Both bits checked gives sine wave,
-                        // only bit 0 gives trailing only, and only bit 1 gives leading only.
+                        // only bit 0 gives leading only, and only bit 1 gives trailing only.
                         // Neither checked gives leading/trailing, and so does any state other than
                         // Checked, such as Unknown.
                         if (check_Features16.ChkState == Led.CheckState.Checked)
@@ -377,12 +377,12 @@ namespace DaliControlGear.Controls
                             if (check_Features17.ChkState == Led.CheckState.Checked)
                                 label_DimmingMethod.Text = Resource.GetString("IDS_DimmingMethod") + ": " + Resource.GetString("IDS_SineWave");
                             else
-                                label_DimmingMethod.Text = Resource.GetString("IDS_DimmingMethod") + ": " + Resource.GetString("IDS_TrailingOnly");
+                                label_DimmingMethod.Text = Resource.GetString("IDS_DimmingMethod") + ": " + Resource.GetString("IDS_LeadingOnly");
                         }
                         else
                         {
                             if (check_Features17.ChkState == Led.CheckState.Checked)
-                                label_DimmingMethod.Text = Resource.GetString("IDS_DimmingMethod") + ": " + Resource.GetString("IDS_LeadingOnly");
+                                label_DimmingMethod.Text = Resource.GetString("IDS_DimmingMethod") + ": " + Resource.GetString("IDS_TrailingOnly");
                             else
                                 label_DimmingMethod.Text = Resource.GetString("IDS_DimmingMethod") + ": " + Resource.GetString("IDS_LeadingTrailing");
                         }
@@ -621,13 +621,13 @@ namespace DaliControlGear.Controls
                         if ((value_range.Count != 0) && (value_range.State == ValueRange.TypeValueRangeState.Value))
                         {
                             string max;
-                            // Raw 255 shows the unknown text. Other raw values are halved before
-                            // display, so raw 100 shows 50.
-                            if (value_range.wertMax != 255) max = Convert.ToString(value_range.wertMax / 2) + " Hz";
+                            // Raw 255 shows the unknown text. Each other raw step is 0.15 A, so
+                            // raw 10 shows 1.5 A.
+                            if (value_range.wertMax != 255) max = Convert.ToString(value_range.wertMax * 0.15) + " A";
                             else max = Resource.GetString("IDS_Unknown");
 
                             string min;
-                            if (value_range.wertMin != 255) min = Convert.ToString(value_range.wertMin / 2) + " Hz";
+                            if (value_range.wertMin != 255) min = Convert.ToString(value_range.wertMin * 0.15) + " A";
                             else min = Resource.GetString("IDS_Unknown");
 
                             if (max != min)
